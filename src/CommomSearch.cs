@@ -9,15 +9,12 @@ using System.Reflection;
 using System.Linq;
 
 using Shared;
-using Shared.CommonDataElements;
 using Nucleus_GateWay;
 using WBizLogics;
-using WCustomizedControls;
 using WSecurity;
 using DevExpress.XtraGrid;
 
 
-using Services;
 #endregion
 
 namespace Search
@@ -4042,7 +4039,7 @@ namespace Search
 
                     // The timestamp comes from GetDate. If that call does not return 1, the local
                     // clock is used instead. Either way it is rewritten as yyyy/MM/dd HH:mm:ss.
-                    iReturn = oTools.GetDate(ref sCreatedOn, ref sErr);
+                    iReturn = oTools.GetDate(out sCreatedOn, out sErr);
                     if (!(iReturn == 1))
                     {
                         sCreatedOn = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
@@ -4211,7 +4208,7 @@ namespace Search
                 // Nothing is executed when no statements were built. A named save with no rows
                 // returns -1 at this point.
                 if (sSQLs.Length == 0) goto OnReturn;
-                iReturn = oTools.ExecuteSQL(oTools.Native, sSQLs, ref sWSQL, ref sErr);
+                iReturn = oTools.ExecuteSQL(oTools.Native, sSQLs, out sWSQL, out sErr);
                 if (iReturn == -1) goto OnReturn;
 
             }

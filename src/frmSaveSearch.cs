@@ -1068,7 +1068,7 @@ namespace Search
                         "' AND  IS_PUBLIC = " + iPriPub.ToString() + " AND  SEARCH_TYPE = " + iSearchType.ToString();
                 }
 
-                iRet = oTools.ExecuteSQL(oTools.Native, sSql, ref sTables, ref sErr);
+                iRet = oTools.ExecuteSQL(oTools.Native, sSql, out sTables, out sErr);
                 if (iRet == -1)
                 {
                     return iRet;

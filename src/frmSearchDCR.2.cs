@@ -5,26 +5,15 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
-using Nucleus.Database;
 using DevExpress.XtraTreeList.Columns;
-using Nucleus.Shared.ClientServer;
-using Nucleus.BizLogics;
-using Customizer.CustomControls;
 using System.Drawing.Drawing2D;
-using FileManager;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Data.Printing;
 using DevExpress.XtraPrinting;
-using Customizer.CustomProperties;
-using Nucleus.Security;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
-using Gateway;
-using Nucleus.Shared.ClientUtil;
-using Customizer.ExceptionHandling;
-using Services.CRProcessService;
 
 namespace Search
 {

@@ -6,11 +6,9 @@ using System.Globalization;
 using System.Drawing.Drawing2D;
 using Shared;
 using WSecurity;
-using Nucleus;
 using WMsg;
 using CustomProperties;
 using WBizLogics;
-using FileManager;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 

@@ -6,7 +6,7 @@ using System.Reflection;
 using System.Data;
 using Shared;
 using WSecurity;
-using Services;
+using Tools = Shared.Tools;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 

@@ -15,7 +15,6 @@ using DevExpress.XtraTreeList;
 
 using Shared;
 
-using FileManager;
 using WMsg;
 #endregion
 

@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Sql;
-using WCodeManager;
 using Shared;
-using Security;
 using Nucleus_GateWay;
-using FileManager;
 using CustomProperties;
 namespace Search
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.IO;
 using System.Globalization;
-using Services;
 using System.Text;
 using Shared.DTO;
 using System.Data.Common;
@@ -1112,7 +1111,7 @@ namespace Search
                 sSQLArray[0] = sSQL.ToString();
                 // Errors from ExecuteSQL are not checked, so a failed save only means the
                 // preference is not kept.
-                oTools.ExecuteSQL(oTools.Native, sSQLArray, ref sErrArray, ref sMsg);
+                oTools.ExecuteSQL(oTools.Native, sSQLArray, out sErrArray, out sMsg);
             }
             catch (Exception ex)
             {

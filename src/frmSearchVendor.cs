@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 using Nucleus_GateWay;
 using Nucleus_GateWay.Utilities;
-using Services;
 using WMsg;
 using CustomProperties;
 using Shared;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using System.Collections.Generic;
-using Services;
 using WMsg;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;

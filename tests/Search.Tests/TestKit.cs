@@ -1,0 +1,107 @@
+using System;
+using System.Data;
+using System.Data.Common;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Search.Tests
+{
+    /// <summary>The test database (the SQL Server stand-in's factory and setting) and its rows.</summary>
+    public static class Db
+    {
+        public static Shared.Tools NewTools(string sLogin = "admin")
+        {
+            return new Shared.Tools(SqlServer.SqlServerFactory.Instance, SqlServer.SqlServerFactory.ConnectionString, sLogin);
+        }
+
+        /// <summary>Runs one statement with @p0, @p1 … bound to the values.</summary>
+        public static void Exec(string sSQL, params object[] aoValues)
+        {
+            using (DbConnection oCon = SqlServer.SqlServerFactory.Instance.CreateConnection())
+            {
+                oCon.ConnectionString = SqlServer.SqlServerFactory.ConnectionString;
+                oCon.Open();
+                using (DbCommand oCmd = oCon.CreateCommand())
+                {
+                    oCmd.CommandText = sSQL;
+                    for (int i = 0; i < aoValues.Length; i++)
+                    {
+                        DbParameter oPar = oCmd.CreateParameter();
+                        oPar.ParameterName = "@p" + i;
+                        oPar.Value = aoValues[i] ?? DBNull.Value;
+                        oCmd.Parameters.Add(oPar);
+                    }
+                    oCmd.ExecuteNonQuery();
+                }
+            }
+        }
+    }
+
+    /// <summary>Drives a modal dialog: waits on Application.Idle for the form, then runs the test's steps on it.</summary>
+    public static class Dialog
+    {
+        /// <summary>Runs drive on the first visible form of type T once the UI is idle; the job's call then returns.
+        /// A form still open after the steps (or after 30 s) is closed, and an exception in the steps is rethrown by Check.</summary>
+        public static void When<T>(Action<T> drive) where T : Form
+        {
+            EventHandler oIdle = null;
+            DateTime dtStart = DateTime.Now;
+            oIdle = delegate
+            {
+                T oForm = null;
+                foreach (Form f in Application.OpenForms)
+                    if (f is T && f.Visible) { oForm = (T)f; break; }
+                if (oForm == null)
+                {
+                    if ((DateTime.Now - dtStart).TotalSeconds > 30) Application.Idle -= oIdle;
+                    return;
+                }
+                Application.Idle -= oIdle;
+                try { drive(oForm); }
+                catch (Exception ex) { oError = ex; }
+                if (oForm.Visible && oForm.Modal) oForm.Hide();
+            };
+            oError = null;
+            Application.Idle += oIdle;
+        }
+
+        private static Exception oError;
+
+        /// <summary>Rethrows what went wrong while driving the dialog.</summary>
+        public static void Check()
+        {
+            Exception ex = oError;
+            oError = null;
+            if (ex != null) throw new Exception("while driving the dialog: " + ex.Message, ex);
+        }
+
+        /// <summary>A field of the form (its controls are private), by name.</summary>
+        public static TField Field<TField>(object oForm, string sName)
+        {
+            for (Type t = oForm.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo fi = t.GetField(sName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (fi != null) return (TField)fi.GetValue(oForm);
+            }
+            throw new MissingFieldException(oForm.GetType().Name, sName);
+        }
+
+        public static void Type(object oForm, string sControl, string sText)
+        {
+            Field<Control>(oForm, sControl).Text = sText;
+            Application.DoEvents();
+        }
+
+        /// <summary>Presses a button or tool strip button of the form.</summary>
+        public static void Click(object oForm, string sButton)
+        {
+            object o = Field<object>(oForm, sButton);
+            if (o is ToolStripItem) ((ToolStripItem)o).PerformClick();
+            else ((Button)o).PerformClick();
+            Application.DoEvents();
+        }
+    }
+}
