@@ -95,6 +95,30 @@ namespace Search.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Focuses and selects the tree's node whose field holds the value, as a click on it does.</summary>
+        public static void Pick(object oForm, string sTree, string sField, object oValue)
+        {
+            DevExpress.XtraTreeList.TreeList oTree = Field<DevExpress.XtraTreeList.TreeList>(oForm, sTree);
+            foreach (DevExpress.XtraTreeList.Nodes.TreeListNode oNode in Nodes(oTree.Nodes))
+                if (string.Equals(Convert.ToString(oNode[sField]), Convert.ToString(oValue), StringComparison.OrdinalIgnoreCase))
+                {
+                    oTree.FocusedNode = oNode;
+                    oNode.Selected = true;
+                    Application.DoEvents();
+                    return;
+                }
+            throw new ArgumentException("no node with " + sField + " = " + oValue);
+        }
+
+        private static System.Collections.Generic.IEnumerable<DevExpress.XtraTreeList.Nodes.TreeListNode> Nodes(DevExpress.XtraTreeList.Nodes.TreeListNodes oNodes)
+        {
+            foreach (DevExpress.XtraTreeList.Nodes.TreeListNode oNode in oNodes)
+            {
+                yield return oNode;
+                foreach (DevExpress.XtraTreeList.Nodes.TreeListNode oChild in Nodes(Field<DevExpress.XtraTreeList.Nodes.TreeListNodes>(oNode, "oChildren"))) yield return oChild;
+            }
+        }
+
         /// <summary>Presses a button or tool strip button of the form.</summary>
         public static void Click(object oForm, string sButton)
         {
