@@ -142,3 +142,16 @@ CREATE TABLE CUSTOM_CR_CHAR_DETAILS (OBJECT_ID int, OBJECT_TYPE int, CHAR_1 nvar
   CHAR_4 nvarchar, CHAR_5 nvarchar, DATE_1 timestamp, DATE_2 timestamp);
 -- origins (customer, vendor, other unit) a login may use when origin administration is on
 CREATE TABLE USER_ORIGIN_MAP (LOGIN_NAME nvarchar, ORIGIN_ID int);
+-- Missing dialogs, part 1 (helper I): frmTaskCategory, frmTaskType, frmWBSTaskSearch, frmSelectPE,
+-- frmOrderStructure, frmSystemIdentifierRpt. Projects, enquiries and WBS read ORDER_MASTER, ORDER_TYPE, WBS_HEADER.
+CREATE TABLE TASK_CATEGORY_MSTR (CATEGORY_ID int PRIMARY KEY, CATEGORY_CODE nvarchar, CATEGORY_DESC nvarchar);
+CREATE TABLE TASK_TYPE_MSTR (TASK_TYPE_ID int PRIMARY KEY, TASK_TYPE_CODE nvarchar, TASK_TYPE_DESC nvarchar);
+CREATE TABLE WBS_TASK_MSTR (WBS_TASK_ID int PRIMARY KEY, TASK_CODE nvarchar, TASK_NAME nvarchar, CATEGORY_ID int, TASK_TYPE_ID int);
+CREATE TABLE PE_MSTR (PE_ID int PRIMARY KEY, PE_CODE nvarchar, PE_DESC nvarchar);
+CREATE TABLE ORDER_STRUCTURE (STRUCTURE_ID int PRIMARY KEY, ORDER_ID int, PARENT_ID int, STRUCTURE_CODE nvarchar, STRUCTURE_DESC nvarchar);
+CREATE TABLE ORDER_SYSTEM_IDENTIFIER (ORDER_ID int, SYSTEM_IDENTIFIER nvarchar, DESCRIPTION nvarchar);
+-- frmSelectUser / frmUserList: timesheet approvers of an order, an order's external resources (not users),
+-- and whether a user is internal (0 or null) or external (1)
+CREATE TABLE ORDER_TIMESHEET_APPROVERS (ORDER_ID int, LOGIN_NAME nvarchar);
+CREATE TABLE ORDER_EXT_RESOURCES (EXT_RES_ID int PRIMARY KEY, ORDER_ID int, RES_NAME nvarchar, EMAIL_ID nvarchar);
+ALTER TABLE USER_MSTR ADD USER_ORIGIN int;
