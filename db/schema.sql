@@ -155,3 +155,24 @@ CREATE TABLE ORDER_SYSTEM_IDENTIFIER (ORDER_ID int, SYSTEM_IDENTIFIER nvarchar, 
 CREATE TABLE ORDER_TIMESHEET_APPROVERS (ORDER_ID int, LOGIN_NAME nvarchar);
 CREATE TABLE ORDER_EXT_RESOURCES (EXT_RES_ID int PRIMARY KEY, ORDER_ID int, RES_NAME nvarchar, EMAIL_ID nvarchar);
 ALTER TABLE USER_MSTR ADD USER_ORIGIN int;
+-- Missing dialogs, part 3 (helper K). frmGenealogySearch: GENEALOGY as a tree (PARENT_GENO_KEY; null = top),
+-- a node's own name, the object type it classifies (eObject) and its source (iSource: 0 standard, 1 wrench).
+ALTER TABLE GENEALOGY ADD PARENT_GENO_KEY int, ADD GENO_NAME nvarchar, ADD OBJECT_TYPE int, ADD GENO_SOURCE int;
+-- frmSelectAssocPurpose (FOR_SUBMITTAL 1 = offered when called from a submittal), frmSelectSubmittalDocType,
+-- frmSearchBoard, frmSelectCheckList, frmCauseCodeSearch, frmChangeReasonSearch.
+CREATE TABLE ASSOC_PURPOSE_MSTR (PURPOSE_ID int PRIMARY KEY, PURPOSE_CODE nvarchar, PURPOSE_DESC nvarchar, FOR_SUBMITTAL int);
+CREATE TABLE SUBMITTAL_DOC_TYPE_MSTR (DOC_TYPE_ID int PRIMARY KEY, DOC_TYPE_CODE nvarchar, DOC_TYPE_DESC nvarchar);
+CREATE TABLE BOARD_MSTR (BOARD_ID int PRIMARY KEY, BOARD_CODE nvarchar, BOARD_DESC nvarchar);
+CREATE TABLE CHKL_MSTR (CHKL_ID int PRIMARY KEY, CHKL_CODE nvarchar, CHKL_DESC nvarchar);
+CREATE TABLE CAUSE_CODE_MSTR (CAUSE_ID int PRIMARY KEY, CAUSE_CODE nvarchar, CAUSE_DESC nvarchar);
+CREATE TABLE CHANGE_REASON_MSTR (REASON_ID int PRIMARY KEY, REASON_CODE nvarchar, REASON_DESC nvarchar);
+-- WBizLogics (helper W): a project's disciplines (CProject; in use while a document of the project
+-- carries it), and the definitions of frmSearchAdvanced's searches (CSearch; SEARCH_ID = the
+-- Enumerators.SearchIds value, TABLE_NAME the table searched, one field row per criterion/result column).
+CREATE TABLE ORDER_DISCIPLINE (ORDER_ID int, DISPLN_CODE nvarchar, CREATED_BY nvarchar, PRIMARY KEY (ORDER_ID, DISPLN_CODE));
+ALTER TABLE DOC_INFO ADD DISPLN_CODE nvarchar;
+CREATE TABLE SEARCH_MSTR (SEARCH_ID int PRIMARY KEY, SEARCH_DESC nvarchar, TABLE_NAME nvarchar);
+CREATE TABLE SEARCH_FIELD_MSTR (SEARCH_ID int, FIELD_ORDER int, FIELD_NAME nvarchar, DATA_TYPE nvarchar, FIELD_CAPTION nvarchar,
+  DATA_LENGTH int, LOV_TYPE int, PRIMARY KEY (SEARCH_ID, FIELD_NAME));
+-- frmSearchDCR: names of the classes of custom characteristics (the custom-property grid's Class column)
+CREATE TABLE CUSTOM_CLASS_MSTR (CLASS_ID int PRIMARY KEY, CLASS_NAME nvarchar);

@@ -2476,9 +2476,9 @@ namespace Search
             int iReturn = -1;
             try
             {
-                frmPartGroup frm = new frmPartGroup(ref oTools);
+                frmSearchPartGroup frm = new frmSearchPartGroup(ref oTools);
                 frm.ShowDialog();
-                roDs = frm.coDs;
+                roDs = frm.oDsSearchResult;
                 frm.Dispose();
             }
             catch (System.Exception err)
@@ -4658,9 +4658,9 @@ namespace Search
             int iReturn = -1;
             try
             {
-                frmSerach Shapeform = new frmSerach(ref oTools, Shared.Enumerators.SearchIds.ShapeId, Shared.Enumerators.SearchSelection.Single, "");
+                frmSearchAdvanced Shapeform = new frmSearchAdvanced(ref oTools, Shared.Enumerators.SearchIds.ShapeId, Shared.Enumerators.SearchSelection.Single, "", "");
                 Shapeform.ShowDialog();
-                roDs = Shapeform.PropDsSearchResult;
+                roDs = (DataSet)Shapeform.PropDsSearchResult;
                 Shapeform.Dispose();
                 iReturn = 1;
             }

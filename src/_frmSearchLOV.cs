@@ -95,7 +95,7 @@ namespace Search
                 DataRow[] dr = oDs.Tables[0].Select("LOV_DESCRIPTION ='" + xtlLOVSelect.Selection[0]["LOV_DESCRIPTION"].ToString().Replace("'", "''") + "'");
                 if (dr.Length != 0)
                 {
-                    DataRow drData = oDs.Tables[0].NewRow();
+                    DataRow drData = coDs.Tables[0].NewRow();
                     // Copies by position, so columns 3 and 4 of CUSTOM_LOV_MSTR must stay the
                     // value and the description.
                     drData[0] = dr[0].ItemArray[0].ToString();

@@ -89,25 +89,99 @@ namespace Search.Tests
             throw new MissingFieldException(oForm.GetType().Name, sName);
         }
 
+        /// <summary>Types into a text box or a tool strip box (combo, text).</summary>
         public static void Type(object oForm, string sControl, string sText)
         {
-            Field<Control>(oForm, sControl).Text = sText;
+            object o = Field<object>(oForm, sControl);
+            if (o is ToolStripItem) ((ToolStripItem)o).Text = sText;
+            else ((Control)o).Text = sText;
             Application.DoEvents();
         }
 
-        /// <summary>Focuses and selects the tree's node whose field holds the value, as a click on it does.</summary>
-        public static void Pick(object oForm, string sTree, string sField, object oValue)
+        /// <summary>Focuses and selects the tree node / grid row whose field holds the value, as a click on it does;
+        /// bAdd adds it to the selection as a Ctrl+click does.</summary>
+        public static void Pick(object oForm, string sTree, string sField, object oValue, bool bAdd = false)
         {
-            DevExpress.XtraTreeList.TreeList oTree = Field<DevExpress.XtraTreeList.TreeList>(oForm, sTree);
+            object oHost = Field<object>(oForm, sTree);
+            if (oHost is DevExpress.XtraGrid.GridControl)
+            {
+                DataGridView oDgv = Field<DataGridView>(oHost, "oDgv");
+                DataGridViewRow oRow = GridRow(oDgv, sField, oValue);
+                if (!bAdd) oDgv.ClearSelection();
+                oDgv.CurrentCell = oRow.Cells[FirstShown(oDgv)];
+                oRow.Selected = true;
+                Application.DoEvents();
+                return;
+            }
+            DevExpress.XtraTreeList.TreeList oTree = (DevExpress.XtraTreeList.TreeList)oHost;
+            DevExpress.XtraTreeList.Nodes.TreeListNode oNode = Node(oTree, sField, oValue);
+            if (!bAdd) oTree.FocusedNode = oNode;
+            oNode.Selected = true;
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks the check-box cell (column of sCheckField) of the node / row whose sField holds the value.</summary>
+        public static void Tick(object oForm, string sTree, string sField, object oValue, string sCheckField)
+        {
+            object oHost = Field<object>(oForm, sTree);
+            DataGridView oDgv;
+            int iRow;
+            if (oHost is DevExpress.XtraGrid.GridControl)
+            {
+                oDgv = Field<DataGridView>(oHost, "oDgv");
+                iRow = GridRow(oDgv, sField, oValue).Index;
+            }
+            else
+            {
+                DevExpress.XtraTreeList.TreeList oTree = (DevExpress.XtraTreeList.TreeList)oHost;
+                oDgv = Field<DataGridView>(oTree, "oGrid");
+                iRow = Field<System.Collections.IList>(oTree, "lShown").IndexOf(Node(oTree, sField, oValue));
+            }
+            int iCol = -1;
+            foreach (DataGridViewColumn oCol in oDgv.Columns)
+            {
+                object oTag = oCol.Tag;
+                string sColField = oTag is DevExpress.XtraGrid.Columns.GridColumn ? ((DevExpress.XtraGrid.Columns.GridColumn)oTag).FieldName
+                                 : oTag is DevExpress.XtraTreeList.Columns.TreeListColumn ? ((DevExpress.XtraTreeList.Columns.TreeListColumn)oTag).FieldName : null;
+                if (oCol.Visible && string.Equals(sColField, sCheckField, StringComparison.OrdinalIgnoreCase)) iCol = oCol.Index;
+            }
+            if (iCol < 0) throw new ArgumentException("no shown check column " + sCheckField);
+            typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(oDgv, new object[] { new DataGridViewCellMouseEventArgs(iCol, iRow, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+            Application.DoEvents();
+        }
+
+        private static DevExpress.XtraTreeList.Nodes.TreeListNode Node(DevExpress.XtraTreeList.TreeList oTree, string sField, object oValue)
+        {
             foreach (DevExpress.XtraTreeList.Nodes.TreeListNode oNode in Nodes(oTree.Nodes))
-                if (string.Equals(Convert.ToString(oNode[sField]), Convert.ToString(oValue), StringComparison.OrdinalIgnoreCase))
-                {
-                    oTree.FocusedNode = oNode;
-                    oNode.Selected = true;
-                    Application.DoEvents();
-                    return;
-                }
+                if (string.Equals(Convert.ToString(oNode[sField]), Convert.ToString(oValue), StringComparison.OrdinalIgnoreCase)) return oNode;
             throw new ArgumentException("no node with " + sField + " = " + oValue);
+        }
+
+        private static DataGridViewRow GridRow(DataGridView oDgv, string sField, object oValue)
+        {
+            foreach (DataGridViewRow oRow in oDgv.Rows)
+            {
+                DataRow oDr = oRow.Tag as DataRow;
+                if (oDr != null && string.Equals(Convert.ToString(oDr[sField]), Convert.ToString(oValue), StringComparison.OrdinalIgnoreCase)) return oRow;
+            }
+            throw new ArgumentException("no row with " + sField + " = " + oValue);
+        }
+
+        private static int FirstShown(DataGridView oDgv)
+        {
+            foreach (DataGridViewColumn oCol in oDgv.Columns) if (oCol.Visible) return oCol.Index;
+            return 0;
+        }
+
+        /// <summary>The rows a grid (GridControl) or tree shows, in display order (group rows left out).</summary>
+        public static int Shown(object oForm, string sTree)
+        {
+            object oHost = Field<object>(oForm, sTree);
+            if (oHost is DevExpress.XtraTreeList.TreeList) return Field<System.Collections.IList>(oHost, "lShown").Count;
+            int iCount = 0;
+            foreach (DataGridViewRow oRow in Field<DataGridView>(oHost, "oDgv").Rows) if (oRow.Tag is DataRow) iCount++;
+            return iCount;
         }
 
         private static System.Collections.Generic.IEnumerable<DevExpress.XtraTreeList.Nodes.TreeListNode> Nodes(DevExpress.XtraTreeList.Nodes.TreeListNodes oNodes)
