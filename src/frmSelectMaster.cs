@@ -149,7 +149,7 @@ namespace Search
                         DataRow oDr = this.oDs.Tables[0].Rows.Find(oNode[this.sKeyField]);
                         if (oDr != null) lRows.Add(oDr);
                     }
-                if (lRows.Count == 0) return;
+                if (lRows.Count == 0 && !this.bMultiSelect) return;
                 this.coDs = this.oDs.Clone();
                 foreach (DataRow oDr in lRows) this.coDs.Tables[0].ImportRow(oDr);
                 this.coDs.AcceptChanges();

@@ -65,6 +65,7 @@ namespace Shared
             DateTimeFormatInfo oDtf = CultureInfo.CurrentCulture.DateTimeFormat;
             sLocalDateTimeFormat = oDtf.ShortDatePattern + " " + oDtf.ShortTimePattern;
             sToken = string.Empty;
+            WBizLogics.CAccessGateway.Register(this);
         }
         #endregion
 
