@@ -36,7 +36,7 @@ namespace Shared
 
         public enum SearchSelection { NONE = 0, SINGLE_SELECTION = 1, Single = SINGLE_SELECTION, MULTIPLE_SELECTION = 2, RADIO_SELECTION = 3 }
 
-        public enum Objects { SecurityDCR }
+        public enum Objects { SecurityDCR = 1 }
 
         public enum ObjectType { }
 
