@@ -88,7 +88,7 @@ CREATE TABLE REV_SERIES_HDR_MST (REV_SERIES_ID int PRIMARY KEY, DESCR nvarchar);
 -- S-Z
 CREATE TABLE SAVE_SEARCH (SEARCH_NAME nvarchar, IS_PUBLIC int, SEARCH_TYPE int, LOCATION_TYPE int, SEARCH_LOCATION nvarchar,
   SEARCH_VALUE nvarchar, INTERNAL_VALUE nvarchar, OPERATOR_ORG nvarchar, MULTY_VALUE int, IS_MASTER_DATA int,
-  IS_ADVANCE_SEARCH int, LOGIN_NAME nvarchar, FILE_ID int, WCRITERIA nvarchar, CREATED_ON timestamp, SL_NO int);
+  IS_ADVANCE_SEARCH int, LOGIN_NAME nvarchar, FILE_ID int, WCRITERIA nvarchar, CREATED_ON nvarchar, SL_NO int);
 CREATE TABLE SEARCH_LOV (SEARCH_ID int, FIELD_NAME nvarchar, TABLE_NAME nvarchar, DISPLAY_FIELD nvarchar, FILTER_FIELD nvarchar);
 CREATE TABLE SERVER_MST (SERVER_ID int PRIMARY KEY, SERVER_DESC nvarchar);
 CREATE TABLE SOURCE_DETAILS (SOURCE_ID int, VENDOR_CODE nvarchar);
@@ -176,3 +176,5 @@ CREATE TABLE SEARCH_FIELD_MSTR (SEARCH_ID int, FIELD_ORDER int, FIELD_NAME nvarc
   DATA_LENGTH int, LOV_TYPE int, PRIMARY KEY (SEARCH_ID, FIELD_NAME));
 -- frmSearchDCR: names of the classes of custom characteristics (the custom-property grid's Class column)
 CREATE TABLE CUSTOM_CLASS_MSTR (CLASS_ID int PRIMARY KEY, CLASS_NAME nvarchar);
+-- Get_Shape (frmSearchAdvanced, search ShapeId): the shapes its search definition names.
+CREATE TABLE SHAPE_MSTR (SHAPE_ID int PRIMARY KEY, SHAPE_CODE nvarchar, SHAPE_DESC nvarchar);

@@ -1386,7 +1386,7 @@ namespace Search
                     if (oDsExt != null && oDsExt.Tables.Count > 0 && oDsExt.Tables[0].Rows.Count > 0)
                     {
                         frm.oDsExtResource = new DataSet();
-                        frm.oDsExtResource.Tables.Add(oDsExt.Tables[0]);
+                        frm.oDsExtResource.Tables.Add(oDsExt.Tables[0].Copy());
                     }
 
                 }
@@ -3800,9 +3800,9 @@ namespace Search
             try
             {
                 frmSearchUOM frm = new frmSearchUOM(ref oTools);
-                frm.ShowDialog();
                 if (iIncludeinBomWeight == 1)
                     frm.IncludeBomWeight = 1;
+                frm.ShowDialog();
                 oDs = frm.oDsSearchResult;
                 frm.Dispose();
             }

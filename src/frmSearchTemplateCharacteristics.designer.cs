@@ -336,7 +336,7 @@ namespace Search
             }
             if (sFileType != string.Empty)
             {
-                sConditions = "WHERE TEMPLATE_HDR.TEMPLATE_TYPE =  N'" + sFileType.ToUpper().Replace("'", "''") + "'";
+                sConditions += " WHERE TEMPLATE_HDR.TEMPLATE_TYPE =  N'" + sFileType.ToUpper().Replace("'", "''") + "'";
                 if (sFileType.ToUpper() == ".DWG")
                 {
                     sConditions += " AND TEMPLATE_HDR.TEMPLALATE_TO_INSERT = 1";

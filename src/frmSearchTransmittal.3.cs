@@ -780,7 +780,7 @@ namespace Search
                 if (oTools.DB_Type == Enumerators.ControlData.DatabaseType.SQLServer)
                 {
                     strMsg1 = strSql[0].ToString();
-                    strSql[0] = "*,select DISTINCT " + (strSQL != "" ? " TOP " + strSQL + " " : "") +
+                    strSql[0] = "*,select DISTINCT " + (intMaxSearchRecCount > 0 ? " TOP " + intMaxSearchRecCount + " " : "") +
                         "  CHK,TRANS_REF_NO,TRANS_ID,ORDER_NO,ORDER_DESCRIPTION,PROJECT_ID,TRANS_DESC,REPORT_FILE_ID, TRANS_CATEGORY," +
                         "TRANS_TYPE_CODE,RELEASED_BY,RELEASED_ON,TRANS_STATUS,CREATED_BY, CREATED_ON,CREATED_ON_SYS,LCS_CODE,STATUS_DESC," +
                         "REV_SERIES_ID,STATUS_TYPE,PROJ_REV_SERIES_ID,USE_EXT_REV_SERIES " + 

@@ -39,6 +39,8 @@ namespace Search
             cboGroup.SelectedIndexChanged += new EventHandler(cboGroup_SelectedIndexChanged);
             Control[] aoBox = this.Controls.Find("groupBox1", true);
             if (aoBox.Length > 0) aoBox[0].Controls.AddRange(new Control[] { lblGroup, cboGroup });
+            Control[] aoChk = this.Controls.Find("chkSelectAll", true);
+            if (aoChk.Length > 0) ((CheckBox)aoChk[0]).CheckStateChanged += new EventHandler(chkSelectAll_CheckStateChanged);
         }
         #endregion
 
@@ -95,6 +97,17 @@ namespace Search
                 try { oToolsUser.ErrorLog(ex.ToString(), ex.Message, "", this.Name, "Search"); }
                 catch { }
             }
+        }
+
+        /// <summary>Select all (run after the base form's handler) leaves the users the group filter hides unticked.</summary>
+        private void chkSelectAll_CheckStateChanged(object sender, EventArgs e)
+        {
+            if (oDtUsers == null || oDtUsers.DefaultView.RowFilter.Length == 0) return;
+            List<DataRow> lShown = new List<DataRow>();
+            foreach (DataRowView oDrv in oDtUsers.DefaultView) lShown.Add(oDrv.Row);
+            foreach (DataRow oDr in oDtUsers.Rows)
+                if (!lShown.Contains(oDr)) oDr["CHK"] = 0;
+            oDtUsers.AcceptChanges();
         }
         #endregion
 

@@ -22,6 +22,8 @@ namespace Search
         /// <summary>The caller's list, edited in place.</summary>
         private DataSet oDsList;
         private DataView oDvList;
+        /// <summary>The caller's list as given (row states too), put back on Cancel.</summary>
+        private DataTable oDtGiven = null;
         private DataSet oDsUsers = null;
         private DataSet oDsExtRes = null;
         /// <summary>From a report: disabled users are offered too.</summary>
@@ -104,6 +106,7 @@ namespace Search
                 DataTable oDt = oDsList.Tables[0];
                 foreach (string sCol in new string[] { "ROW_STATUS", "LOGIN_NAME", "USER_NAME" })
                     if (!oDt.Columns.Contains(sCol)) oDt.Columns.Add(sCol);
+                oDtGiven = oDt.Copy();
                 oDvList = new DataView(oDt);
                 oDvList.Sort = "LOGIN_NAME";
                 xtlList.DataSource = oDvList;
@@ -228,8 +231,9 @@ namespace Search
         private void frmUserList_VisibleChanged(object sender, EventArgs e)
         {
             // Cancel or close: the list goes back to what was given.
-            if (this.Visible || bOKClick || oDsList.Tables.Count == 0) return;
-            oDsList.Tables[0].RejectChanges();
+            if (this.Visible || bOKClick || oDtGiven == null) return;
+            oDsList.Tables[0].Clear();
+            oDsList.Tables[0].Merge(oDtGiven);
             coDs = oDsList;
         }
 

@@ -28,7 +28,7 @@ namespace Shared
 
         public class WBS
         {
-            public enum ObjectType { Task = 0 }
+            public enum ObjectType { Task = 1 }
 
             public enum LinkType { Link = 0 }
         }

@@ -117,7 +117,8 @@ namespace Shared
 
         /// <summary>
         /// Runs each item ("*," + SELECT, split on the first comma) and puts the rows of item i
-        /// into roDs.Tables[i], replacing what roDs held. 1 on success, -1 with rsErr on failure.
+        /// into roDs.Tables[i], replacing what roDs held; a null or empty item (callers size the array
+        /// larger than they fill it) adds no table. 1 on success, -1 with rsErr on failure.
         /// </summary>
         public int GetData(object voNative, string[] saSQL, ref DataSet roDs, ref string rsErr)
         {
@@ -130,6 +131,7 @@ namespace Shared
                     for (int i = 0; i < saSQL.Length; i++)
                     {
                         string sItem = saSQL[i];
+                        if (string.IsNullOrEmpty(sItem)) continue;
                         int iComma = sItem.IndexOf(',');
                         using (DbCommand oCmd = oCon.CreateCommand())
                         {

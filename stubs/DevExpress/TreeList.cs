@@ -314,6 +314,8 @@ namespace DevExpress.XtraTreeList
         {
             List<TreeListNode> lSel = oSelection.Items.Cast<TreeListNode>().ToList();
             if (!bSelect) { lSel.Remove(roNode); SetFocusAndSelection(oFocused, lSel); return; }
+            // Single selection follows the focused node: ticking another node selected leaves the user's pick.
+            if (!OptionsSelection.MultiSelect && oFocused != null && roNode != oFocused && lSel.Contains(oFocused)) return;
             if (!OptionsSelection.MultiSelect) lSel.Clear();
             if (!lSel.Contains(roNode)) lSel.Add(roNode);
             SetFocusAndSelection(roNode, lSel);

@@ -66,6 +66,27 @@ namespace Search.Tests
             };
             oError = null;
             Application.Idle += oIdle;
+            if (!bWatching) { bWatching = true; Application.Idle += CloseMessageBoxes; }
+        }
+
+        private static bool bWatching;
+
+        /// <summary>When a test sets this list, message boxes are expected: their texts are kept here instead of reported.</summary>
+        public static System.Collections.Generic.List<string> Messages;
+
+        /// <summary>A message box shown while a dialog is driven is closed and reported by Check (its text as the error).</summary>
+        private static void CloseMessageBoxes(object sender, EventArgs e)
+        {
+            foreach (Form f in Application.OpenForms)
+                if (f.GetType().Name == "MessageBoxForm" && f.Visible)
+                {
+                    FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    string sText = fi != null ? Convert.ToString(fi.GetValue(f)) : f.Text;
+                    if (Messages != null) Messages.Add(sText);
+                    else if (oError == null) oError = new Exception("message box: " + sText);
+                    f.Close();
+                    return;
+                }
         }
 
         private static Exception oError;
@@ -115,7 +136,7 @@ namespace Search.Tests
             }
             DevExpress.XtraTreeList.TreeList oTree = (DevExpress.XtraTreeList.TreeList)oHost;
             DevExpress.XtraTreeList.Nodes.TreeListNode oNode = Node(oTree, sField, oValue);
-            if (!bAdd) oTree.FocusedNode = oNode;
+            if (!bAdd || !oTree.OptionsSelection.MultiSelect) oTree.FocusedNode = oNode;
             oNode.Selected = true;
             Application.DoEvents();
         }
@@ -137,18 +158,33 @@ namespace Search.Tests
                 oDgv = Field<DataGridView>(oTree, "oGrid");
                 iRow = Field<System.Collections.IList>(oTree, "lShown").IndexOf(Node(oTree, sField, oValue));
             }
-            int iCol = -1;
+            MouseClick(oDgv, "OnCellMouseClick", ColumnIndex(oDgv, sCheckField), iRow);
+        }
+
+        /// <summary>Clicks the header of the grid's column of that field (sorts by it, then the other way).</summary>
+        public static void ClickHeader(object oForm, string sGrid, string sField)
+        {
+            DataGridView oDgv = Field<DataGridView>(Field<object>(oForm, sGrid), "oDgv");
+            MouseClick(oDgv, "OnColumnHeaderMouseClick", ColumnIndex(oDgv, sField), -1);
+        }
+
+        private static void MouseClick(DataGridView oDgv, string sHandler, int iCol, int iRow)
+        {
+            typeof(DataGridView).GetMethod(sHandler, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(oDgv, new object[] { new DataGridViewCellMouseEventArgs(iCol, iRow, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+            Application.DoEvents();
+        }
+
+        private static int ColumnIndex(DataGridView oDgv, string sField)
+        {
             foreach (DataGridViewColumn oCol in oDgv.Columns)
             {
                 object oTag = oCol.Tag;
                 string sColField = oTag is DevExpress.XtraGrid.Columns.GridColumn ? ((DevExpress.XtraGrid.Columns.GridColumn)oTag).FieldName
                                  : oTag is DevExpress.XtraTreeList.Columns.TreeListColumn ? ((DevExpress.XtraTreeList.Columns.TreeListColumn)oTag).FieldName : null;
-                if (oCol.Visible && string.Equals(sColField, sCheckField, StringComparison.OrdinalIgnoreCase)) iCol = oCol.Index;
+                if (oCol.Visible && string.Equals(sColField, sField, StringComparison.OrdinalIgnoreCase)) return oCol.Index;
             }
-            if (iCol < 0) throw new ArgumentException("no shown check column " + sCheckField);
-            typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(oDgv, new object[] { new DataGridViewCellMouseEventArgs(iCol, iRow, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
-            Application.DoEvents();
+            throw new ArgumentException("no shown column " + sField);
         }
 
         private static DevExpress.XtraTreeList.Nodes.TreeListNode Node(DevExpress.XtraTreeList.TreeList oTree, string sField, object oValue)

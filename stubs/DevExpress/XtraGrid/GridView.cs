@@ -112,7 +112,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowObjectCustomDrawEventHandler CustomDrawGroupRow;
 
         internal override bool ShowGroupedColumns { get { return OptionsView.ShowGroupedColumns; } }
-        private DataGridView Dgv { get { return oGrid == null ? null : oGrid.oDgv; } }
+        private DataGridView Dgv { get { return oGrid == null || oGrid.MainView != this ? null : oGrid.oDgv; } }
 
         #region Handles, focus and selection
         private int HandleOf(object oTag)
