@@ -5,7 +5,8 @@
 //   GetSQL(List<object> lValues) - the query (parameters @p0, @p1 … added to lValues; Like() helps),
 //     it reads txtCode / txtDesc and the subclass's own criteria;
 //   bMultiSelect (check-box column CHK, "Select all"), sPreselect (keys or codes split by "," or "#ENT#",
-//     matched on sPreselectField, default the key field), bSearchOnLoad, OnSelected() after coDs is set.
+//     matched on sPreselectField, default the key field), bSearchOnLoad, OnSelected() after coDs is set,
+//   CanSelect(node) - whether a node may be picked in single-select mode.
 // Select copies the picked rows into coDs (a clone of the result holding only them), sets DialogResult OK
 // and hides; Cancel/close hides with DialogResult Cancel and coDs as it was.
 using System;
@@ -95,6 +96,9 @@ namespace Search
         }
 
         protected virtual void OnSelected() { }
+
+        /// <summary>Whether the node may be picked in single-select mode; Select is greyed when not.</summary>
+        protected virtual bool CanSelect(TreeListNode oNode) { return true; }
         #endregion
 
         #region Events
@@ -147,7 +151,7 @@ namespace Search
                     foreach (TreeListNode oNode in this.xtlList.Selection)
                     {
                         DataRow oDr = this.oDs.Tables[0].Rows.Find(oNode[this.sKeyField]);
-                        if (oDr != null) lRows.Add(oDr);
+                        if (oDr != null && this.CanSelect(oNode)) lRows.Add(oDr);
                     }
                 if (lRows.Count == 0 && !this.bMultiSelect) return;
                 this.coDs = this.oDs.Clone();
@@ -263,10 +267,18 @@ namespace Search
                 sFilter += (sFilter.Length > 0 ? " AND " : "") + "CONVERT(" + this.sDescField + ", 'System.String') LIKE '" + this.txtDesc.Text.Trim().Replace("'", "''").Replace("[", "[[]").Replace("*", "[*]").Replace("%", "[%]") + "*'";
             this.oDs.Tables[0].DefaultView.RowFilter = sFilter;
             foreach (TreeListNode oNode in this.xtlList.Nodes) oNode.ExpandAll();
+            // A node's id is its row's index in the bound view, so a preselected child node is found too.
+            DataView oDv = this.oDs.Tables[0].DefaultView;
             if (this.oFirstPreselected != null && this.oFirstPreselected.Length > 0)
-                foreach (TreeListNode oNode in this.xtlList.Nodes)
-                    if (oNode[this.sKeyField].Equals(this.oFirstPreselected[0][this.sKeyField])) { this.xtlList.FocusedNode = oNode; break; }
-            this.tsbtnSelect.Enabled = this.xtlList.Nodes.Count > 0;
+                for (int i = 0; i < oDv.Count; i++)
+                    if (oDv[i].Row == this.oFirstPreselected[0] && this.xtlList.FindNodeByID(i) != null) { this.xtlList.FocusedNode = this.xtlList.FindNodeByID(i); break; }
+            this.xtlList_FocusedNodeChanged(this.xtlList, null);
+        }
+
+        private void xtlList_FocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e)
+        {
+            TreeListNode oNode = this.xtlList.FocusedNode;
+            this.tsbtnSelect.Enabled = this.xtlList.Nodes.Count > 0 && (this.bMultiSelect || oNode == null || this.CanSelect(oNode));
         }
 
         protected void ShowError(Exception ex)
@@ -341,6 +353,7 @@ namespace Search
             this.xtlList.OptionsView.ShowRoot = false;
             this.xtlList.OptionsMenu.EnableColumnMenu = false;
             this.xtlList.MouseDoubleClick += new MouseEventHandler(this.xtlList_MouseDoubleClick);
+            this.xtlList.FocusedNodeChanged += new FocusedNodeChangedEventHandler(this.xtlList_FocusedNodeChanged);
 
             this.Controls.Add(this.xtlList);
             this.Controls.Add(this.gboCriteria);

@@ -161,13 +161,13 @@ namespace Search.Tests
             bool bParentSelectable = true, bOpenAfterParent = false;
             Dialog.When<frmGenealogySearch>(f =>
             {
-                iShown = Dialog.Shown(f, "xtlGenealogy");
-                Dialog.Pick(f, "xtlGenealogy", "GENO_KEY", 2);
+                iShown = Dialog.Shown(f, "xtlList");
+                Dialog.Pick(f, "xtlList", "GENO_KEY", 2);
                 bParentSelectable = Dialog.Field<ToolStripButton>(f, "tsbtnSelect").Enabled;
                 Dialog.Click(f, "tsbtnSelect");
                 bOpenAfterParent = f.Visible;
-                Dialog.Pick(f, "xtlGenealogy", "GENO_KEY", 3);
-                Assert.Equal(2, Dialog.Field<TreeList>(f, "xtlGenealogy").FocusedNode.ParentNode["GENO_KEY"]);
+                Dialog.Pick(f, "xtlList", "GENO_KEY", 3);
+                Assert.Equal(2, Dialog.Field<TreeList>(f, "xtlList").FocusedNode.ParentNode["GENO_KEY"]);
                 Dialog.Click(f, "tsbtnSelect");
             });
             Assert.Equal(1, oSearch.Get_Genealogy((Shared.Enumerators.Objects)0, true, ref iId, ref sString, ref oDt, ref sErr));
@@ -193,10 +193,10 @@ namespace Search.Tests
             DataTable oDt = null;
             Dialog.When<frmGenealogySearch>(f =>
             {
-                oFocused = Dialog.Field<TreeList>(f, "xtlGenealogy").FocusedNode["GENO_KEY"];
-                iAll = Dialog.Shown(f, "xtlGenealogy");
-                Dialog.Type(f, "txtGenealogy", "pum");
-                iTyped = Dialog.Shown(f, "xtlGenealogy");
+                oFocused = Dialog.Field<TreeList>(f, "xtlList").FocusedNode["GENO_KEY"];
+                iAll = Dialog.Shown(f, "xtlList");
+                Dialog.Type(f, "txtCode", "pum");
+                iTyped = Dialog.Shown(f, "xtlList");
                 Dialog.Click(f, "tsbtnCancel");
             });
             Assert.Equal(0, oSearch.Get_Genealogy((Shared.Enumerators.Objects)0, ref iId, ref oDt, ref sErr));
@@ -217,7 +217,7 @@ namespace Search.Tests
             int iId = 0, iShown = 0;
             string sString = "";
             DataTable oDt = null;
-            Dialog.When<frmGenealogySearch>(f => { iShown = Dialog.Shown(f, "xtlGenealogy"); Dialog.Pick(f, "xtlGenealogy", "GENO_KEY", 1); Dialog.Click(f, "tsbtnSelect"); });
+            Dialog.When<frmGenealogySearch>(f => { iShown = Dialog.Shown(f, "xtlList"); Dialog.Pick(f, "xtlList", "GENO_KEY", 1); Dialog.Click(f, "tsbtnSelect"); });
             Assert.Equal(1, oSearch.Get_Genealogy((Shared.Enumerators.Objects)0, false, new DataSet(), ref iId, ref sString, ref oDt, ref sErr));
             Dialog.Check();
             Assert.Equal(4, iShown);
