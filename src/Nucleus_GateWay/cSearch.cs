@@ -49,7 +49,8 @@ namespace Nucleus_GateWay
 
         /// <summary>
         /// TaskDetails: the tasks (WBS_DETAILS of the projects' WBS_HEADER) meeting every criterion
-        /// (EqualTo / NotEqualTo), with the asked fields in their order (unknown ones are left out),
+        /// (EqualTo / NotEqualTo), with the asked fields in their order (a task custom characteristic by its
+        /// name; unknown ones are left out),
         /// ROW_COUNT rows of page PAGE_NUMBER, in roResult.Tables[0]. SuccessfulOperation or Failed with rsErr.
         /// </summary>
         public NucleusEnumerators.ReturnCode_Nucleus ObjectSearch(ref DataSet roInput, NucleusEnumerators.Search.SearchableObject eObject,
@@ -60,11 +61,23 @@ namespace Nucleus_GateWay
             {
                 List<object> oValues = new List<object>();
                 List<string> oFields = new List<string>();
+                // A task's custom characteristic is asked for by its name (CHAR_NAME) and read from its
+                // column (FIELD_NAME) of CUSTOM_TASK_CHAR_DETAILS.
+                DataSet oDsChars = null;
+                if (oTools.GetData("SELECT C.CHAR_NAME, L.FIELD_NAME FROM CUSTOM_CHAR_MSTR C INNER JOIN CUSTOM_OBJECT_TYPE_CHAR_LINK L" +
+                    " ON L.CHAR_ID = C.CHAR_ID AND L.OBJECT_TYPE = 1", new object[0], ref oDsChars, ref rsErr) != 1) goto OnReturn;
                 foreach (DataRow oRow in roInput.Tables["INPUT_FILTER_FIELDS"].Rows)
                 {
                     string sField = oRow["FIELD_NAME"].ToString().Trim();
-                    if (oTaskFields.ContainsKey(sField) && !oFields.Contains(oTaskFields[sField] + " AS " + sField.ToUpperInvariant()))
-                        oFields.Add(oTaskFields[sField] + " AS " + sField.ToUpperInvariant());
+                    string sItem = null;
+                    if (oTaskFields.ContainsKey(sField))
+                        sItem = oTaskFields[sField] + " AS " + sField.ToUpperInvariant();
+                    else
+                        foreach (DataRow oChar in oDsChars.Tables[0].Rows)
+                            if (string.Equals(oChar["CHAR_NAME"].ToString(), sField, StringComparison.OrdinalIgnoreCase)
+                                && System.Text.RegularExpressions.Regex.IsMatch(oChar["FIELD_NAME"].ToString(), "^[A-Za-z_][A-Za-z0-9_]*$"))
+                                sItem = "COCD." + oChar["FIELD_NAME"] + " AS \"" + oChar["CHAR_NAME"].ToString().Replace("\"", "\"\"") + "\"";
+                    if (sItem != null && !oFields.Contains(sItem)) oFields.Add(sItem);
                 }
                 if (oFields.Count == 0) oFields.Add("WD.TASK_ID");
                 string sWhere = string.Empty;
@@ -89,7 +102,8 @@ namespace Nucleus_GateWay
                 string sSQL = "SELECT " + string.Join(", ", oFields.ToArray()) +
                     " FROM WBS_DETAILS WD INNER JOIN WBS_HEADER WH ON WH.WBS_ID = WD.WBS_ID LEFT JOIN ORDER_MASTER OM ON OM.ORDER_ID = WH.ORDER_ID" +
                     " LEFT JOIN CUSTOMER_MSTR CM ON CM.CUSTOMER_CODE = OM.CUSTOMER LEFT JOIN GENEALOGY GEN ON GEN.GENO_KEY = WD.DOC_GENO_KEY" +
-                    " LEFT JOIN ORDER_AREA OA ON OA.ORD_AREA_ID = WD.AREACODE_ID WHERE 1 = 1" + sWhere +
+                    " LEFT JOIN ORDER_AREA OA ON OA.ORD_AREA_ID = WD.AREACODE_ID" +
+                    " LEFT JOIN CUSTOM_TASK_CHAR_DETAILS COCD ON COCD.OBJECT_ID = WD.TASK_ID AND COCD.OBJECT_TYPE = 1 WHERE 1 = 1" + sWhere +
                     " ORDER BY WD.TASK_ID OFFSET @p" + oValues.Count + " ROWS FETCH NEXT @p" + (oValues.Count + 1) + " ROWS ONLY";
                 oValues.Add((long)(iPage - 1) * iRows);
                 oValues.Add((long)iRows);

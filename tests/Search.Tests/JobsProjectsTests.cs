@@ -463,17 +463,25 @@ namespace Search.Tests
             Assert.Equal("P-100,P-100", Col(oDs, "ORDER_NO"));
         }
 
-        // Get_Task(…, "", WBS id): that WBS's tasks, the picked one; a negative WBS id opens nothing and returns -1.
+        // Get_Task(…, "", WBS id): that WBS's tasks with their custom characteristics, the picked one; a negative
+        // WBS id opens nothing and returns -1.
         [Fact]
-        public void Task_ByWbsId_PickedTask()
+        public void Task_ByWbsId_PickedTaskWithItsCustomCharacteristic()
         {
             Tasks();
+            Db.Exec("DELETE FROM CUSTOM_CHAR_MSTR");
+            Db.Exec("DELETE FROM CUSTOM_OBJECT_TYPE_CHAR_LINK");
+            Db.Exec("DELETE FROM CUSTOM_TASK_CHAR_DETAILS");
+            Db.Exec("INSERT INTO CUSTOM_CHAR_MSTR (CHAR_ID, DATA_TYPE, CHAR_NAME) VALUES (1, 1, 'Owner''s Ref')");
+            Db.Exec("INSERT INTO CUSTOM_OBJECT_TYPE_CHAR_LINK (CHAR_ID, OBJECT_TYPE, FIELD_NAME) VALUES (1, 1, 'CHAR_2')");
+            Db.Exec("INSERT INTO CUSTOM_TASK_CHAR_DETAILS (OBJECT_ID, OBJECT_TYPE, CHAR_2) VALUES (120, 1, 'OR-7')");
             string sProNo = "";
             Dialog.When<frmSearchTask>(f => { Dialog.Pick(f, "gcTaskDetails", "TASK_ID", 120); Dialog.Click(f, "btnSelect"); });
             Assert.Equal(1, Search().Get_Task(ref oDs, 0, -1, ref sErr, ref sProNo, 12));
             Dialog.Check();
             Assert.Equal("Berth works", Col(oDs, "TASK_NAME"));
             Assert.Equal("J-120", Col(oDs, "DOC_NO"));
+            Assert.Equal("OR-7", Col(oDs, "Owner's Ref"));
 
             oDs = null;
             Assert.Equal(-1, Search().Get_Task(ref oDs, 0, -1, ref sErr, ref sProNo, -1));
