@@ -1,6 +1,6 @@
 // frmSelectTransmittalType: the transmittal-type picker that CommomSearch.Get_TransType opens
-// (TRANSMITTAL_TYPE_MSTR). iCategory (>= 0) keeps one CATEGORY; sOrderNumber (ORDER_NO) or the report
-// constructor's project id (ORDER_ID) keeps the types mapped to that project (ORDER_TRANSMITTAL_TYPES), except
+// (TRANSMITTAL_TYPE_MSTR). iCategory (>= 0) keeps one CATEGORY; sOrderNumber or the report constructor's
+// project id (both an ORDER_ID) keeps the types mapped to that project (ORDER_TRANSMITTAL_TYPES), except
 // from a personal folder, which belongs to no project. The report constructor picks several types, ticking
 // the ids given as "|1|2|3". Select hands the types back in coDs with DialogResult OK.
 using System;
@@ -40,14 +40,13 @@ namespace Search
                 lValues.Add(iCategory);
                 sSQL += " AND T.CATEGORY = @p" + (lValues.Count - 1);
             }
-            if (!bFromPersonalFolder && sOrderNumber != null && sOrderNumber.Trim().Length > 0)
+            // Like frmSelectProjectBasedTransmittalType.OrderNumber, which the facade fills from the same value,
+            // sOrderNumber holds the project's ORDER_ID.
+            int iOrderID = oTools.ConvertToInt(sOrderNumber);
+            if (iOrderID <= 0) iOrderID = iProjectID;
+            if (!bFromPersonalFolder && iOrderID > 0)
             {
-                lValues.Add(sOrderNumber.Trim());
-                sSQL += " AND T.TRANS_CODE IN (SELECT OT.TRANS_TYPE_CODE FROM ORDER_TRANSMITTAL_TYPES OT JOIN ORDER_MASTER O ON O.ORDER_ID = OT.ORDER_ID WHERE O.ORDER_NO = @p" + (lValues.Count - 1) + ")";
-            }
-            else if (!bFromPersonalFolder && iProjectID > 0)
-            {
-                lValues.Add(iProjectID);
+                lValues.Add(iOrderID);
                 sSQL += " AND T.TRANS_CODE IN (SELECT TRANS_TYPE_CODE FROM ORDER_TRANSMITTAL_TYPES WHERE ORDER_ID = @p" + (lValues.Count - 1) + ")";
             }
             return sSQL + Like(lValues, "T.TRANS_CODE", txtCode.Text) + Like(lValues, "T.TRANS_DESC", txtDesc.Text) + " ORDER BY T.TRANS_CODE";

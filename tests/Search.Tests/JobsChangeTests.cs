@@ -392,7 +392,7 @@ namespace Search.Tests
             Rows("ORDER_LCS", null);
         }
 
-        // J47 Get_TransType(order no, …) outside transmittals: the project's types of the category.
+        // J47 Get_TransType(order id, …) outside transmittals: the project's types of the category.
         [Fact]
         public void TransType_OfTheProjectAndCategory()
         {
@@ -402,7 +402,7 @@ namespace Search.Tests
             DataSet oDs = null;
             int iShown = 0;
             Dialog.When<frmSelectTransmittalType>(f => { iShown = Dialog.Shown(f, "xtlList"); Dialog.Click(f, "tsbtnSelect"); });
-            oSearch.Get_TransType("P-5", ref oDs, ref sErr);
+            oSearch.Get_TransType("5", ref oDs, ref sErr);
             Dialog.Check();
             Assert.Equal(1, iShown);
             Assert.Equal("T1", Col(oDs, "TRANS_CODE"));
