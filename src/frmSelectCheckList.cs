@@ -13,12 +13,7 @@ namespace Search
         {
             Setup("Select Check Lists", "CHKL_ID", "CHKL_CODE", "Check List", "CHKL_DESC", "Description");
             bMultiSelect = true;
-            coDs = roDs;
-            List<string> lIds = new List<string>();
-            if (roDs != null && roDs.Tables.Count > 0 && roDs.Tables[0].Columns.Contains("CHKL_ID"))
-                foreach (DataRow oDr in roDs.Tables[0].Rows)
-                    if (oDr.RowState != DataRowState.Deleted) lIds.Add(oDr["CHKL_ID"].ToString());
-            sPreselect = string.Join("#ENT#", lIds);
+            PreselectFrom(roDs);
         }
         #endregion
 

@@ -6,7 +6,7 @@
 //     it reads txtCode / txtDesc and the subclass's own criteria;
 //   bMultiSelect (check-box column CHK, "Select all"), sPreselect (keys or codes split by "," or "#ENT#",
 //     matched on sPreselectField, default the key field), bSearchOnLoad, OnSelected() after coDs is set,
-//   CanSelect(node) - whether a node may be picked in single-select mode.
+//   CanSelect(node) - whether a node may be picked in single-select mode; PreselectFrom(ds) ticks a caller's list.
 // Select copies the picked rows into coDs (a clone of the result holding only them), sets DialogResult OK
 // and hides; Cancel/close hides with DialogResult Cancel and coDs as it was.
 using System;
@@ -96,6 +96,17 @@ namespace Search
         }
 
         protected virtual void OnSelected() { }
+
+        /// <summary>Keeps the caller's list as the result until Select, and ticks its rows (by the key field).</summary>
+        protected void PreselectFrom(DataSet roDs)
+        {
+            this.coDs = roDs;
+            List<string> lKeys = new List<string>();
+            if (roDs != null && roDs.Tables.Count > 0 && roDs.Tables[0].Columns.Contains(this.sKeyField))
+                foreach (DataRow oDr in roDs.Tables[0].Rows)
+                    if (oDr.RowState != DataRowState.Deleted) lKeys.Add(oDr[this.sKeyField].ToString());
+            this.sPreselect = string.Join("#ENT#", lKeys);
+        }
 
         /// <summary>Whether the node may be picked in single-select mode; Select is greyed when not.</summary>
         protected virtual bool CanSelect(TreeListNode oNode) { return true; }

@@ -13,12 +13,7 @@ namespace Search
         {
             Setup("Select user groups", "GROUP_CODE", "GROUP_CODE", "Group code", "GROUP_DESC", "Description");
             bMultiSelect = true;
-            coDs = roDs;
-            List<string> lCodes = new List<string>();
-            if (roDs != null && roDs.Tables.Count > 0 && roDs.Tables[0].Columns.Contains("GROUP_CODE"))
-                foreach (DataRow oDr in roDs.Tables[0].Rows)
-                    if (oDr.RowState != DataRowState.Deleted) lCodes.Add(oDr["GROUP_CODE"].ToString());
-            sPreselect = string.Join("#ENT#", lCodes);
+            PreselectFrom(roDs);
         }
         #endregion
 
