@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using Xunit;
+using static Search.Tests.Result;
 
 namespace Search.Tests
 {
@@ -14,10 +15,6 @@ namespace Search.Tests
         private string sErr = "";
 
         #region Helpers
-        private static string Col(DataSet oDs, string sField, string sFilter = null, int iTable = 0)
-        {
-            return string.Join(",", oDs.Tables[iTable].Select(sFilter).Select(r => System.Convert.ToString(r[sField])).OrderBy(x => x));
-        }
 
         private static void Rows(string sTable, string sInsert)
         {

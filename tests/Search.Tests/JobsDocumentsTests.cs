@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Xunit;
+using static Search.Tests.Result;
 
 namespace Search.Tests
 {
@@ -27,10 +28,6 @@ namespace Search.Tests
 
         #region Helpers
         /// <summary>The sorted values of a field (of the rows matching sFilter), comma separated.</summary>
-        private static string Col(DataSet oDs, string sField, string sFilter = null, int iTable = 0)
-        {
-            return string.Join(",", oDs.Tables[iTable].Select(sFilter).Select(r => Convert.ToString(r[sField])).OrderBy(x => x));
-        }
 
         private static int Nodes(object frm, string sTree) { return Dialog.Field<TreeList>(frm, sTree).Nodes.Count; }
 

@@ -2,6 +2,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static Search.Tests.Result;
 
 namespace Search.Tests
 {
@@ -18,10 +19,6 @@ namespace Search.Tests
             Db.Exec("INSERT INTO USER_MSTR (LOGIN_NAME, USER_NAME, USER_ID, USERDISABLED, USER_ORIGIN) VALUES ('ANNA', 'Anna Berg', 1, 0, NULL), ('BOB', 'Bob Stone', 2, 0, 0), ('CARL', 'Carl Dahl', 3, 0, NULL), ('DAN', 'Dan Off', 4, 1, 0), ('EVE', 'Eve Extern', 5, 0, 1)");
         }
 
-        private static string Col(DataSet oDs, string sField)
-        {
-            return string.Join(",", oDs.Tables[0].Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).Select(r => System.Convert.ToString(r[sField])).OrderBy(s => s));
-        }
 
         /// <summary>A caller's user list without ROW_STATUS (LOGIN_NAME, USER_NAME).</summary>
         private static DataSet UserList(params string[] asLogins)

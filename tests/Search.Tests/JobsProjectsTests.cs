@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static Search.Tests.Result;
 
 namespace Search.Tests
 {
@@ -28,11 +29,6 @@ namespace Search.Tests
         private CommomSearch Search() { return new CommomSearch(ref oTools); }
 
         /// <summary>The values of sField in the first table, "," joined in row order ("" for none / null).</summary>
-        private static string Col(DataSet oDs, string sField)
-        {
-            if (oDs == null || oDs.Tables.Count == 0) return "";
-            return string.Join(",", oDs.Tables[0].Rows.Cast<DataRow>().Select(r => System.Convert.ToString(r[sField])).ToArray());
-        }
         #endregion
 
         #region J1 projects

@@ -40,6 +40,18 @@ namespace Search.Tests
         }
     }
 
+    /// <summary>What the tests read from the rows handed back.</summary>
+    public static class Result
+    {
+        /// <summary>The field of the table's current rows (those meeting the filter), sorted and comma-joined; "" for no table.</summary>
+        public static string Col(DataSet oDs, string sField, string sFilter = null, int iTable = 0)
+        {
+            if (oDs == null || oDs.Tables.Count <= iTable) return "";
+            return string.Join(",", System.Linq.Enumerable.ToArray(System.Linq.Enumerable.OrderBy(
+                System.Linq.Enumerable.Select(oDs.Tables[iTable].Select(sFilter), r => Convert.ToString(r[sField])), x => x, StringComparer.Ordinal)));
+        }
+    }
+
     /// <summary>Drives a modal dialog: waits on Application.Idle for the form, then runs the test's steps on it.</summary>
     public static class Dialog
     {
