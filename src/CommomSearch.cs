@@ -2907,13 +2907,15 @@ namespace Search
             {
                 bool isLoaded = true;
                 frmSearchDCR frm = new frmSearchDCR(ref oTools, iForNewDCR);
-                // Without a parent the search is modal. With a parent it opens as a non-modal MDI
-                // child, and the method returns before anything is chosen, so roDs is never set
-                // here.
+                // Without a parent the search is modal and roDs gets the pick. With a parent it
+                // opens as a non-modal MDI child, and the method returns before anything is
+                // chosen, so roDs is not set here.
                 if (oFrmMdiParent == null)
                 {
                     frm.CalledFromExplorer = true;
                     frm.ShowDialog();
+                    rsErr = frm.rsErr;
+                    roDs = frm.coDs;
                     frm.Dispose();
                 }
                 else

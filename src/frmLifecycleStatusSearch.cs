@@ -1231,13 +1231,13 @@ namespace Search
                 // clause. The text itself is not trimmed, so " RE" searches for a leading space.
                 if (txtLCSCode.Text.Trim().Length > 0)
                 {
-                    sFilterstring = "STATUS_CODE LIKE N'" + oTools.CompileSQL(txtLCSCode.Text) + "%'";
+                    sFilterstring = "STATUS_CODE LIKE '" + oTools.CompileSQL(txtLCSCode.Text) + "%'";
                 }
                 if (txtLCSDesc.Text.Trim().Length > 0)
                 {
                     if (sFilterstring.Trim().Length > 0)
                         sFilterstring += " AND ";
-                    sFilterstring += "STATUS_DESC LIKE N'" + oTools.CompileSQL(txtLCSDesc.Text) + "%'";
+                    sFilterstring += "STATUS_DESC LIKE '" + oTools.CompileSQL(txtLCSDesc.Text) + "%'";
                 }
                 // With bGeneral set, the type buttons are ignored and every status type stays in
                 // the list.
@@ -1936,13 +1936,13 @@ namespace Search
                     }
                     if (txtLCSCode.Text.Trim().Length > 0)
                     {
-                        sFilterString = "STATUS_CODE LIKE N'" + oTools.CompileSQL(txtLCSCode.Text) + "%'";
+                        sFilterString = "STATUS_CODE LIKE '" + oTools.CompileSQL(txtLCSCode.Text) + "%'";
                     }
                     if (txtLCSDesc.Text.Trim().Length > 0)
                     {
                         if (sFilterString.Trim().Length > 0)
                             sFilterString += " AND ";
-                        sFilterString += "STATUS_DESC LIKE N'" + oTools.CompileSQL(txtLCSDesc.Text) + "%'";
+                        sFilterString += "STATUS_DESC LIKE '" + oTools.CompileSQL(txtLCSDesc.Text) + "%'";
                     }
                     if (!bGeneral)
                     {

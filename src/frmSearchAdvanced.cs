@@ -562,8 +562,8 @@ namespace Search
 
         /// <summary>
         /// The caller receives a copy of oDsSearchResults with the unticked rows removed. For
-        /// example, 5 result rows with IDs 2 and 4 ticked return 2 rows. With NONE, and with
-        /// SINGLE_SELECTION (which has no case here), every result row is returned.
+        /// example, 5 result rows with IDs 2 and 4 ticked return 2 rows. SINGLE_SELECTION is
+        /// handled as RADIO_SELECTION. With NONE, every result row is returned.
         /// </summary>
         private void SelectSearch()
         {
@@ -613,6 +613,7 @@ namespace Search
                             }
                             break;
                         }
+                    case Enumerators.SearchSelection.SINGLE_SELECTION:
                     case Enumerators.SearchSelection.RADIO_SELECTION:
                         {
                             foreach (DataRow oDr in oDsSearchDisplay.Tables[0].Rows)
@@ -974,7 +975,7 @@ namespace Search
         }
 
         /// <summary>
-        /// In radio mode, the double-clicked grid row becomes the only ticked row before
+        /// In radio and single mode, the double-clicked grid row becomes the only ticked row before
         /// SelectSearch runs. In every other mode, SelectSearch uses the ticks as they are.
         /// </summary>
         private void grdSearchResults_DoubleClick(object sender, EventArgs e)
@@ -982,7 +983,7 @@ namespace Search
             try
             {
                 int iKey = 0;
-                if (oSearchSelection == Enumerators.SearchSelection.RADIO_SELECTION)
+                if (oSearchSelection == Enumerators.SearchSelection.RADIO_SELECTION || oSearchSelection == Enumerators.SearchSelection.SINGLE_SELECTION)
                 {
                     if (oDsSearchDisplay != null && oDsSearchDisplay.Tables.Count > 0 && oDsSearchDisplay.Tables[0].Rows.Count > 0)
                     {
@@ -1027,7 +1028,7 @@ namespace Search
         {
             try
             {
-                if (oSearchSelection == Enumerators.SearchSelection.RADIO_SELECTION)
+                if (oSearchSelection == Enumerators.SearchSelection.RADIO_SELECTION || oSearchSelection == Enumerators.SearchSelection.SINGLE_SELECTION)
                 {
                     if (oDsSearchDisplay != null && oDsSearchDisplay.Tables.Count > 0 && oDsSearchDisplay.Tables[0].Rows.Count > 0)
                     {

@@ -807,6 +807,9 @@ namespace Search
                 if (oSearch.Get_ChangeRequestNarration(ref oDsNarration, ref sErr) == 1 && oDsNarration != null &&
                     oDsNarration.Tables.Count > 0 && oDsNarration.Tables[0].Rows.Count > 0)
                     txtChangeRequest.Text = oDsNarration.Tables[0].Rows[0]["REQ_NARRATION"].ToString();
+                // The narration dialog ends by Hide(), so under Mono the form that its ShowDialog
+                // disabled (this one) is not enabled again.
+                this.Enabled = true;
             }
             catch (Exception ex)
             {

@@ -600,6 +600,7 @@ namespace Search
             try
             {
                 txtSelTemplateFile.Text = "";
+                sTemplateFilefromDsk = string.Empty;
                 btnRemoveSelTemplate.Enabled = false;
                 btnPrieviewSelTemplate.Enabled = false;
             }

@@ -44,7 +44,7 @@ namespace Search.Tests
         #endregion
 
         #region CR, DCN, categories, causes, reasons, narrations, action points, MOM
-        // J38 Get_DCR: the look-for value narrows the search; the picked change request comes back with its requests.
+        // J38 Get_DCR (no MDI parent: modal): the look-for value narrows the search; the picked change request comes back with its requests.
         [Fact]
         public void Dcr_SearchedAndPicked()
         {
@@ -64,7 +64,7 @@ namespace Search.Tests
                 Dialog.Pick(f, "xtlDCRSearch", "CR_ID", 2);
                 Dialog.Click(f, "tsbtnSelect");
             });
-            Assert.Equal(1, oSearch.Get_DCR(ref oDs, 0, ref sErr));
+            Assert.Equal(1, oSearch.Get_DCR(ref oDs, null, 0, ref sErr));
             Dialog.Check();
             Assert.Equal(2, iShown);
             Assert.Equal("CR-2", Col(oDs, "CR_REF_NO"));
@@ -90,7 +90,7 @@ namespace Search.Tests
         }
 
         // J38 Get_DCR, the dialog's other searches: "pending for me" (forwarded to me, or waiting for me in a workflow) and
-        // the advanced panel (raised by).
+        // the advanced panel (raised by, then a change request text taken from the narrations); the CR picked after it.
         [Fact]
         public void Dcr_PendingForMeAndAdvancedSearch()
         {
@@ -98,13 +98,14 @@ namespace Search.Tests
             Rows("DOC_INFO_REV", null);
             Rows("CR_MST", "(CR_ID, CR_REF_NO, STATUS, RAISED_BY) VALUES (1, 'CR-1', 0, 'admin'), (2, 'CR-2', 4, 'bob'), (3, 'CR-3', 1, 'bob')");
             Rows("CR_OBJECTS", "(CR_ID, OBJECT_ID, OBJECT_TYPE, INT_REV_NO, IS_GENERATED) VALUES (1, 10, 0, 0, 0), (2, 10, 0, 0, 0), (3, 10, 0, 0, 0)");
-            Rows("CR_REQUESTS", null);
+            Rows("CR_REQUESTS", "(CR_ID, DESC_OF_CHANGE_NEEDED, REQUEST_BY) VALUES (3, 'Clash found at nozzle', 'bob')");
+            Rows("CHG_REQ_NARR_MSTR", "(REQ_ID, REQ_NARRATION) VALUES (1, 'Client request'), (2, 'Clash found')");
             Rows("CR_FORWARD_USERS", "(CR_ID, LOGIN_NAME) VALUES (2, 'admin')");
             Rows("WF_RUN", "(RUN_ID, OBJECT_TYPE, OBJECT_ID) VALUES (1, 'DCR', 3)");
             Rows("WF_RUN_ROUTING_HISTORY", "(RUN_ID, GUIDED_UNGUIDED, STATUS, SENT_TO) VALUES (1, 1, 0, 'admin')");
             CommomSearch oSearch = new CommomSearch(ref oTools);
             DataSet oDs = null;
-            string sPending = "", sAdvanced = "";
+            string sPending = "", sAdvanced = "", sNarrated = "";
             Dialog.When<frmSearchDCR>(f =>
             {
                 Dialog.Field<CheckBox>(f, "chkDCRsPending").Checked = true;
@@ -115,11 +116,20 @@ namespace Search.Tests
                 Dialog.Type(f, "txtDCRraisedBy", "bo");
                 Dialog.Click(f, "tsbtnSearch");
                 sAdvanced = Nodes(f);
+                Dialog.When<frmChangeRequestNarration>(n => { Dialog.Pick(n, "xtlCRNM", "REQ_ID", 2); Dialog.Click(n, "tsbtnSelect"); });
+                Dialog.Click(f, "btnChangeRequest");
+                Dialog.Check();
+                Dialog.Click(f, "tsbtnSearch");
+                sNarrated = Nodes(f);
+                Dialog.Pick(f, "xtlDCRSearch", "CR_ID", 3);
+                Dialog.Click(f, "tsbtnSelect");
             });
             oSearch.Get_DCR(ref oDs, 0, ref sErr);
             Dialog.Check();
             Assert.Equal("CR-2,CR-3", sPending);
             Assert.Equal("CR-2,CR-3", sAdvanced);
+            Assert.Equal("CR-3", sNarrated);
+            Assert.Equal("CR-3", Col(oDs, "CR_REF_NO"));
         }
 
         // J39 Get_DCN(roDs, bMultiple): open DCNs only; one DCN, or several with bMultiple.
@@ -524,23 +534,28 @@ namespace Search.Tests
             Rows("CONFIG_DOC", "(ALLOW_STATUS_INDPNDNT_LCS) VALUES (0)");
         }
 
-        // J26 Get_LifeCycleStatus(release category, …): only released statuses are listed; the pick comes back with its revision series, DialogResult OK.
+        // J26 Get_LifeCycleStatus(release category, …): only released statuses are listed, a typed code filters them; the
+        // pick comes back with its revision series, DialogResult OK.
         [Fact]
         public void LifeCycleStatus_ReleasedStatusPicked()
         {
             Statuses();
             CommomSearch oSearch = new CommomSearch(ref oTools);
             DataSet oDs = null;
-            int iShown = 0;
+            int iShown = 0, iFiltered = 0;
             Dialog.When<frmLifecycleStatusSearch>(f =>
             {
                 iShown = Dialog.Shown(f, "xtlLCSsearch");
+                Dialog.Type(f, "txtLCSCode", "R1");
+                Dialog.Click(f, "tsbSearch");
+                iFiltered = Dialog.Shown(f, "xtlLCSsearch");
                 Dialog.Pick(f, "xtlLCSsearch", "STATUS_CODE", "R1");
                 Dialog.Click(f, "tsbSelect");
             });
             oSearch.Get_LifeCycleStatus(2, 1, 0, ref oDs, ref sErr);
             Dialog.Check();
             Assert.Equal(2, iShown);
+            Assert.Equal(1, iFiltered);
             Assert.Equal(DialogResult.OK, oSearch.DialogResult);
             Assert.Equal("For review", Col(oDs, "STATUS_DESC"));
             Assert.Equal("4", Col(oDs, "REV_SERIES_ID"));

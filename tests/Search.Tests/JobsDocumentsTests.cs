@@ -98,29 +98,37 @@ namespace Search.Tests
             Db.Exec("DELETE FROM FILE_INDEX");
             Db.Exec("DELETE FROM ORDER_DOC_TEMPLATES");
             Db.Exec("INSERT INTO FILE_INDEX (FILE_ID, ORIGINAL_F_NAME) VALUES (100, 'letter.dot'), (101, 'memo.dot'), (102, 'report.dot')");
-            Db.Exec("INSERT INTO TEMPLATE_HDR (TEMPLATE_ID, TEMPLATE_NAME, TEMPLATE_TYPE, FILE_ID) VALUES (1, 'Letter', '.DOT', 100), (2, 'Memo', '.DOT', 101), (3, 'Report', '.DOT', 102), (4, 'Layout', '.DWG', NULL)");
-            Db.Exec("INSERT INTO ORDER_DOC_TEMPLATES (ORDER_ID, TEMPLATE_ID) VALUES (7, 1), (7, 3), (7, 4), (8, 2)");
+            Db.Exec("INSERT INTO TEMPLATE_HDR (TEMPLATE_ID, TEMPLATE_NAME, TEMPLATE_TYPE, FILE_ID, TEMPLALATE_TO_INSERT) VALUES (1, 'Letter', '.DOT', 100, 0), (2, 'Memo', '.DOT', 101, 0), (3, 'Report', '.DOT', 102, 0), (4, 'Layout', '.DWG', NULL, 1), (5, 'Frame', '.DWG', NULL, 0)");
+            Db.Exec("INSERT INTO ORDER_DOC_TEMPLATES (ORDER_ID, TEMPLATE_ID) VALUES (7, 1), (7, 3), (7, 4), (7, 5), (8, 2)");
         }
 
-        // J24 Get_CharacteristicTempaltes(ref iContinue, …, iOrderId, sFileType, …) with no earlier template: the
-        // project's templates of that file type; the pick comes back with Continue 1.
+        // J24 Get_CharacteristicTempaltes(ref iContinue, browse, …, iOrderId, ".DWG", …) with no earlier template: the
+        // project's drawing templates to insert; a local file browsed and then removed does not come back with the
+        // pick, which comes back with Continue 1.
         [Fact]
         public void CharacteristicTemplate_ProjectTemplatesOfTheTypePicked()
         {
             Templates();
             int iContinue = -1, iTemplateId = 0, iShown = 0;
-            string sName = "", sFile = "";
+            string sName = "", sFile = "", sBrowsed = null, sLocal = System.IO.Path.GetTempFileName();
             Dialog.When<frmSearchTemplateCharacteristics>(f =>
             {
                 iShown = Nodes(f, "xtlTemplates");
-                Dialog.Pick(f, "xtlTemplates", "TEMPLATE_ID", 3);
+                Dialog.PickFile(f, "ofdSD", sLocal);
+                Dialog.Click(f, "btnBrowseTemplate");
+                sBrowsed = Dialog.Field<TextBox>(f, "txtSelTemplateFile").Text;
+                Dialog.Click(f, "btnRemoveSelTemplate");
+                Dialog.Pick(f, "xtlTemplates", "TEMPLATE_ID", 4);
                 Dialog.Click(f, "btnSelect");
             });
-            Assert.Equal(1, oSearch.Get_CharacteristicTempaltes(ref iContinue, 0, ref iTemplateId, ref sName, ref sFile, 7, ".DOT", ref sErr));
+            Assert.Equal(1, oSearch.Get_CharacteristicTempaltes(ref iContinue, 1, ref iTemplateId, ref sName, ref sFile, 7, ".DWG", ref sErr));
             Dialog.Check();
-            Assert.Equal(2, iShown);
-            Assert.Equal(3, iTemplateId);
-            Assert.Equal("Report", sName);
+            System.IO.File.Delete(sLocal);
+            Assert.Equal(1, iShown);
+            Assert.Equal(sLocal, sBrowsed);
+            Assert.Equal("", sFile);
+            Assert.Equal(4, iTemplateId);
+            Assert.Equal("Layout", sName);
             Assert.Equal(1, iContinue);
         }
 
@@ -535,12 +543,12 @@ namespace Search.Tests
         }
 
         // J52 Get_Shape: frmSearchAdvanced over the shape search the test defines; a typed criterion, the
-        // double-clicked row handed back whole.
+        // double-clicked row alone handed back whole.
         [Fact]
         public void Shape_TypedCriterion_DoubleClickHandsBackTheRow()
         {
             Db.Exec("DELETE FROM SHAPE_MSTR");
-            Db.Exec("INSERT INTO SHAPE_MSTR (SHAPE_ID, SHAPE_CODE, SHAPE_DESC) VALUES (1, 'PL', 'Plate'), (2, 'PP', 'Pipe'), (3, 'AN', 'Angle')");
+            Db.Exec("INSERT INTO SHAPE_MSTR (SHAPE_ID, SHAPE_CODE, SHAPE_DESC) VALUES (1, 'PL', 'Plate'), (2, 'PP', 'Pipe'), (3, 'AN', 'Angle'), (4, 'PB', 'Pipe bend')");
             SearchDefinition(Shared.Enumerators.SearchIds.ShapeId, "SHAPE_MSTR", "SHAPE_CODE", "TEXT", "Code", 0, "SHAPE_DESC", "TEXT", "Description", 0);
             DataSet oDs = null;
             Dialog.When<frmSearchAdvanced>(f =>
@@ -548,8 +556,9 @@ namespace Search.Tests
                 Assert.Equal(2, Dialog.Shown(f, "xtlWrenchSearch"));
                 Criterion(f, "SHAPE_DESC", "pi");
                 Dialog.Click(f, "tsbtnSearch");
-                Assert.Equal(1, Dialog.Shown(f, "xtlSearchResults"));
-                Assert.Equal("1 Document(s) found", Dialog.Field<Label>(f, "lblMessage").Text);
+                Assert.Equal(2, Dialog.Shown(f, "xtlSearchResults"));
+                Assert.Equal("2 Document(s) found", Dialog.Field<Label>(f, "lblMessage").Text);
+                Dialog.Pick(f, "xtlSearchResults", "COL2", "PP");
                 Raise(Dialog.Field<TreeList>(f, "xtlSearchResults"), "DoubleClick");
             });
             Assert.Equal(1, oSearch.Get_Shape(ref oDs, ref sErr));

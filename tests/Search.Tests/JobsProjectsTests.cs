@@ -444,17 +444,19 @@ namespace Search.Tests
         public void Task_ByProjectNo_LeavesOutTheTaskAndItsLinkedTasks()
         {
             Tasks();
-            string sProNo = "P-100", sShown = null;
+            string sProNo = "P-100", sShown = null, sDrawn = null;
             Dialog.When<frmSearchTask>(f =>
             {
                 sShown = string.Join(",", Dialog.Field<DataSet>(f, "oDsTasks").Tables[0].Rows.Cast<DataRow>().Select(r => r["TASK_ID"].ToString()).ToArray());
                 Dialog.Tick(f, "gcTaskDetails", "TASK_ID", 103, "ICHK");
                 Dialog.Tick(f, "gcTaskDetails", "TASK_ID", 101, "ICHK");
+                sDrawn = Dialog.DrawnTicked(f, "gcTaskDetails", "TASK_ID", 101, "ICHK") + "," + Dialog.DrawnTicked(f, "gcTaskDetails", "TASK_ID", 103, "ICHK");
                 Dialog.Click(f, "btnSelect");
             });
             Assert.Equal(1, Search().Get_Task(ref oDs, 1, 100, ref sErr, ref sProNo, 0));
             Dialog.Check();
             Assert.Equal("101,103", sShown);
+            Assert.Equal("True,True", sDrawn);
             Assert.Equal("101,103", Col(oDs, "TASK_ID"));
             Assert.Equal("P-100,P-100", Col(oDs, "ORDER_NO"));
         }

@@ -170,7 +170,44 @@ namespace Search.Tests
                 oDgv = Field<DataGridView>(oTree, "oGrid");
                 iRow = Field<System.Collections.IList>(oTree, "lShown").IndexOf(Node(oTree, sField, oValue));
             }
-            MouseClick(oDgv, "OnCellMouseClick", ColumnIndex(oDgv, sCheckField), iRow);
+            int iCol = ColumnIndex(oDgv, sCheckField);
+            System.Drawing.Rectangle oCell = oDgv.GetCellDisplayRectangle(iCol, iRow, false);
+            IntPtr ipAt = (IntPtr)(((oCell.Top + oCell.Height / 2) << 16) | (oCell.Left + oCell.Width / 2));
+            Mouse(oDgv, 0x201, ipAt);
+            Mouse(oDgv, 0x202, ipAt);
+            Application.DoEvents();
+        }
+
+        /// <summary>Whether the grid's check-box cell of the row whose sField holds the value is drawn ticked (Mono paints the state its cell's GetCurrentValue gives).</summary>
+        public static bool DrawnTicked(object oForm, string sGrid, string sField, object oValue, string sCheckField)
+        {
+            DataGridView oDgv = Field<DataGridView>(Field<object>(oForm, sGrid), "oDgv");
+            DataGridViewCell oCell = GridRow(oDgv, sField, oValue).Cells[ColumnIndex(oDgv, sCheckField)];
+            return Equals(typeof(DataGridViewCheckBoxCell).GetMethod("GetCurrentValue", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(oCell, null), CheckState.Checked);
+        }
+
+        /// <summary>A mouse button message as the window system sends it (WM_LBUTTONDOWN 0x201 / WM_LBUTTONUP 0x202 at client x, y).</summary>
+        private static void Mouse(Control oControl, int iMsg, IntPtr ipAt)
+        {
+            object oMsg = Message.Create(oControl.Handle, iMsg, (IntPtr)(iMsg == 0x201 ? 1 : 0), ipAt);
+            typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(oControl, new object[] { oMsg });
+        }
+
+        /// <summary>Answers the form's file dialog, once it shows, with the path typed into its file name box, then Open
+        /// (half a second after the call, so that Mono's dialog has finished filling its file view).</summary>
+        public static void PickFile(object oForm, string sDialog, string sPath)
+        {
+            FileDialog oDialog = Field<FileDialog>(oForm, sDialog);
+            ComboBox oName = Field<ComboBox>(oDialog, "fileNameComboBox");
+            Timer oTimer = new Timer { Interval = 500 };
+            oTimer.Tick += delegate
+            {
+                if (!oName.Visible) return;
+                oTimer.Dispose();
+                oName.Text = sPath;
+                Field<Button>(oDialog, "openSaveButton").PerformClick();
+            };
+            oTimer.Start();
         }
 
         /// <summary>Clicks the header of the grid's column of that field (sorts by it, then the other way).</summary>
@@ -241,9 +278,10 @@ namespace Search.Tests
             }
         }
 
-        /// <summary>Presses a button or tool strip button of the form.</summary>
+        /// <summary>Presses a button or tool strip button of the form (as a user can: not on a disabled form).</summary>
         public static void Click(object oForm, string sButton)
         {
+            if (!((Control)oForm).Enabled) throw new InvalidOperationException(sButton + " pressed on a disabled form");
             object o = Field<object>(oForm, sButton);
             if (o is ToolStripItem) ((ToolStripItem)o).PerformClick();
             else ((Button)o).PerformClick();

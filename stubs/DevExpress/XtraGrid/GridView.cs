@@ -255,6 +255,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 oDgvCol.Width = Math.Max(oCol.Width, 5);
                 oDgvCol.Tag = oCol;
                 oDgvCol.SortMode = DataGridViewColumnSortMode.Programmatic;
+                oDgvCol.ReadOnly = oDgvCol is DataGridViewCheckBoxColumn; // a tick changes only through ToggleCheck
                 oDgvCol.Resizable = oCol.OptionsColumn.AllowSize ? DataGridViewTriState.True : DataGridViewTriState.False;
                 if (oCol.ColumnEdit == null && !string.IsNullOrEmpty(oCol.DisplayFormat.FormatString)) oDgvCol.DefaultCellStyle.Format = oCol.DisplayFormat.FormatString;
                 int iSort = lstSort.FindIndex(kv => kv.Key == oCol);
@@ -469,7 +470,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             bool bChecked = !oCheck.IsChecked(oDr[oDc]);
             if (!WriteCell(oDr, oCol, oCheck.ValueFor(bChecked))) return;
             bRefreshing = true;
-            try { Dgv.Rows[iRow].Cells[iCol].Value = bChecked; }
+            try { Dgv.Rows[iRow].Cells[iCol].Value = bChecked; Dgv.InvalidateCell(iCol, iRow); }
             finally { bRefreshing = false; }
             oCheck.RaiseCheckEvents(oCheck);
         }
