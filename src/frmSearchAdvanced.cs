@@ -1357,7 +1357,7 @@ namespace Search
             // gcCol1
             // 
             this.gcCol1.ColumnEdit = this.repositoryItemCheckEdit2;
-            this.gcCol1.FieldName = "COL1";
+            this.gcCol1.FieldName = "_W_SEARCH_RESULT_SEL";
             this.gcCol1.Name = "gcCol1";
             resources.ApplyResources(this.gcCol1, "gcCol1");
             // 

@@ -2,7 +2,8 @@
 // a DataGridView inside a UserControl shows the nodes of a bound DataView/DataTable. Binding is synchronous
 // and focuses the first node; the nodes follow the view's RowFilter/Sort/values through ListChanged; focus
 // and selection raise their events for code and for the mouse; check-box columns write ValueChecked /
-// ValueUnchecked into the bound row; mouse events of the inner grid reach the tree's own handlers.
+// ValueUnchecked into the bound row; a click on a button edit's button raises its ButtonClick; mouse events
+// of the inner grid reach the tree's own handlers.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -487,6 +488,9 @@ namespace DevExpress.XtraTreeList
             TreeListColumn oCol = (TreeListColumn)oGrid.Columns[e.ColumnIndex].Tag;
             oCol.ColumnEdit?.RaiseClick(oCol.ColumnEdit);
             if (oCol.ColumnEdit is RepositoryItemCheckEdit && oCol.CanEdit) { ToggleCheck(oNode, oCol); return; }
+            RepositoryItemButtonEdit oButtonEdit = oCol.ColumnEdit as RepositoryItemButtonEdit;
+            if (oButtonEdit?.ShownButton != null && e.X >= oGrid.Columns[e.ColumnIndex].Width - RepositoryItemButtonEdit.ButtonWidth - 1)
+            { oButtonEdit.RaiseButtonClick(oButtonEdit, oButtonEdit.ShownButton); return; }
             if (bTreeMode && e.ColumnIndex == 0 && oNode.oChildren.Count > 0 && e.X < TextRenderer.MeasureText(Prefix(oNode), oGrid.Font).Width)
                 Toggle(oNode);
         }

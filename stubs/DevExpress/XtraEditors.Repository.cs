@@ -91,6 +91,23 @@ namespace DevExpress.XtraEditors.Repository
         public EditorButtonCollection Buttons { get { return oButtons; } }
         public event ButtonPressedEventHandler ButtonClick;
         internal void RaiseButtonClick(object sender, EditorButton roButton) { ButtonClick?.Invoke(sender, new ButtonPressedEventArgs(roButton)); }
+        /// <summary>Width of the first button, drawn at the right of the cell of a plain button edit.</summary>
+        internal const int ButtonWidth = 20;
+        /// <summary>A plain button edit shows its first button; the popup and spin items derived from it show their text only.</summary>
+        internal EditorButton ShownButton { get { return GetType() == typeof(RepositoryItemButtonEdit) && oButtons.oList.Count > 0 ? (EditorButton)oButtons.oList[0] : null; } }
+        internal override DataGridViewColumn CreateColumn() { return ShownButton != null ? new DataGridViewTextBoxColumn { CellTemplate = new ButtonEditCell() } : base.CreateColumn(); }
+    }
+
+    /// <summary>A text cell with its editor's button ("...") drawn at its right edge.</summary>
+    class ButtonEditCell : DataGridViewTextBoxCell
+    {
+        protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates cellState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
+        {
+            base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
+            Rectangle oButton = new Rectangle(cellBounds.Right - RepositoryItemButtonEdit.ButtonWidth - 1, cellBounds.Top + 1, RepositoryItemButtonEdit.ButtonWidth, cellBounds.Height - 3);
+            ControlPaint.DrawButton(graphics, oButton, ButtonState.Normal);
+            TextRenderer.DrawText(graphics, "...", cellStyle.Font, oButton, SystemColors.ControlText);
+        }
     }
 
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit

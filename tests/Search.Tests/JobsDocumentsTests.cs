@@ -775,7 +775,8 @@ namespace Search.Tests
             Assert.Equal("Delhi", Col(frm.coDs, "CITY"));
         }
 
-        // frmSearchAdvanced, multiple selection: a pick-list criterion and a typed one; the ticked rows handed back.
+        // frmSearchAdvanced, multiple selection: a pick-list criterion opened by its button and a typed one; rows ticked in the tree
+        // and in the grid view handed back.
         [Fact]
         public void SearchAdvanced_MultipleSelection_PickListCriterion_TickedRowsHandedBack()
         {
@@ -790,6 +791,8 @@ namespace Search.Tests
             {
                 TreeList oCrit = Dialog.Field<TreeList>(f, "xtlWrenchSearch");
                 foreach (TreeListNode oNode in oCrit.Nodes) if (oNode["FIELD_NAME"].ToString() == "IS_ASSEMBLY") oCrit.FocusedNode = oNode;
+                Dialog.ClickButton(f, "xtlWrenchSearch", "FIELD_NAME", "IS_ASSEMBLY", "SEARCH_DISPLAY");
+                Assert.Equal(0, Dialog.Field<Panel>(f, "panel2").Controls.GetChildIndex(Dialog.Field<Panel>(f, "panelWrenchSearch")));
                 Dialog.Pick(f, "grdSerachWrench", "DISPLAY_FIELD", "Assembly");
                 Raise(Dialog.Field<object>(f, "grdSerachWrench"), "DoubleClick");
                 Criterion(f, "PART_TYPE_DESC", "%unit");
@@ -799,7 +802,9 @@ namespace Search.Tests
                 Dialog.Click(f, "tsbtnSearch");
                 Assert.Equal(3, Dialog.Shown(f, "xtlSearchResults"));
                 Dialog.Tick(f, "xtlSearchResults", "COL2", "PUMP", "_W_SEARCH_RESULT_SEL");
-                Dialog.Tick(f, "xtlSearchResults", "COL2", "VALVE", "_W_SEARCH_RESULT_SEL");
+                Dialog.Field<CheckBox>(f, "chkShowCustomView").Checked = true;
+                Assert.True(Dialog.DrawnTicked(f, "grdSearchResults", "COL2", "PUMP", "_W_SEARCH_RESULT_SEL"));
+                Dialog.Tick(f, "grdSearchResults", "COL2", "VALVE", "_W_SEARCH_RESULT_SEL");
                 Assert.Equal("Assembly", Dialog.Field<DataSet>(f, "oDsSearchDisplay").Tables[0].Rows[0]["COL4"]);
                 Dialog.Click(f, "tsbSelect");
             });

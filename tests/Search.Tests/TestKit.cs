@@ -156,6 +156,17 @@ namespace Search.Tests
         /// <summary>Clicks the check-box cell (column of sCheckField) of the node / row whose sField holds the value.</summary>
         public static void Tick(object oForm, string sTree, string sField, object oValue, string sCheckField)
         {
+            ClickCell(oForm, sTree, sField, oValue, sCheckField, false);
+        }
+
+        /// <summary>Clicks the button drawn at the right of the tree's button-edit cell (column of sButtonField).</summary>
+        public static void ClickButton(object oForm, string sTree, string sField, object oValue, string sButtonField)
+        {
+            ClickCell(oForm, sTree, sField, oValue, sButtonField, true);
+        }
+
+        private static void ClickCell(object oForm, string sTree, string sField, object oValue, string sColumnField, bool bAtRight)
+        {
             object oHost = Field<object>(oForm, sTree);
             DataGridView oDgv;
             int iRow;
@@ -170,9 +181,9 @@ namespace Search.Tests
                 oDgv = Field<DataGridView>(oTree, "oGrid");
                 iRow = Field<System.Collections.IList>(oTree, "lShown").IndexOf(Node(oTree, sField, oValue));
             }
-            int iCol = ColumnIndex(oDgv, sCheckField);
+            int iCol = ColumnIndex(oDgv, sColumnField);
             System.Drawing.Rectangle oCell = oDgv.GetCellDisplayRectangle(iCol, iRow, false);
-            IntPtr ipAt = (IntPtr)(((oCell.Top + oCell.Height / 2) << 16) | (oCell.Left + oCell.Width / 2));
+            IntPtr ipAt = (IntPtr)(((oCell.Top + oCell.Height / 2) << 16) | (bAtRight ? oCell.Right - 8 : oCell.Left + oCell.Width / 2));
             Mouse(oDgv, 0x201, ipAt);
             Mouse(oDgv, 0x202, ipAt);
             Application.DoEvents();
