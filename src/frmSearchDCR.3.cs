@@ -863,6 +863,8 @@ namespace Search
                 using (_frmSearchLOV frmLOV = new _frmSearchLOV(ref oTools, oTools.ConvertToInt(oRow["CLASS_ID"].ToString()), oTools.ConvertToInt(oRow["CHAR_ID"].ToString())))
                 {
                     frmLOV.ShowDialog();
+                    // The list ends by Hide(), so under Mono this form, which its ShowDialog disabled, is not enabled again.
+                    this.Enabled = true;
                     if (frmLOV.coDs != null && frmLOV.coDs.Tables.Count > 0 && frmLOV.coDs.Tables[0].Rows.Count > 0)
                     {
                         oRow["CHAR_VALUE"] = frmLOV.coDs.Tables[0].Rows[0]["LOV_VALUE"].ToString();

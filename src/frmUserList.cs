@@ -225,6 +225,7 @@ namespace Search
 
         private void tsbtnCancel_Click(object sender, EventArgs e)
         {
+            this.DialogResult = DialogResult.Cancel;
             this.Hide();
         }
 

@@ -90,14 +90,21 @@ namespace Search.Tests
         }
 
         // J38 Get_DCR, the dialog's other searches: "pending for me" (forwarded to me, or waiting for me in a workflow) and
-        // the advanced panel (raised by, then a change request text taken from the narrations); the CR picked after it.
+        // the advanced panel (raised by; a custom property from its list of values, then one typed and Enter; a change request
+        // text taken from the narrations); the CR picked after it.
         [Fact]
         public void Dcr_PendingForMeAndAdvancedSearch()
         {
             Rows("DOC_INFO", "(IDOC_ID, INT_REV_NO, DOC_NO, REV_NO_VALUE) VALUES (10, 0, 'D-10', 'A')");
             Rows("DOC_INFO_REV", null);
-            Rows("CR_MST", "(CR_ID, CR_REF_NO, STATUS, RAISED_BY) VALUES (1, 'CR-1', 0, 'admin'), (2, 'CR-2', 4, 'bob'), (3, 'CR-3', 1, 'bob')");
-            Rows("CR_OBJECTS", "(CR_ID, OBJECT_ID, OBJECT_TYPE, INT_REV_NO, IS_GENERATED) VALUES (1, 10, 0, 0, 0), (2, 10, 0, 0, 0), (3, 10, 0, 0, 0)");
+            Rows("CR_MST", "(CR_ID, CR_REF_NO, STATUS, RAISED_BY) VALUES (1, 'CR-1', 0, 'admin'), (2, 'CR-2', 4, 'bob'), (3, 'CR-3', 1, 'bob'), (4, 'CR-4', 1, 'bob')");
+            Rows("CR_OBJECTS", "(CR_ID, OBJECT_ID, OBJECT_TYPE, INT_REV_NO, IS_GENERATED) VALUES (1, 10, 0, 0, 0), (2, 10, 0, 0, 0), (3, 10, 0, 0, 0), (4, 10, 0, 0, 0)");
+            Rows("CUSTOM_CHAR_MSTR", "(CHAR_ID, DATA_TYPE, CHAR_NAME) VALUES (1, 1, 'Discipline'), (2, 1, 'Area')");
+            Rows("CUSTOM_OBJECT_TYPE_CHAR_LINK", "(CHAR_ID, OBJECT_TYPE, FIELD_NAME) VALUES (1, 3, 'CHAR_1'), (2, 3, 'CHAR_2')");
+            Rows("CUSTOM_CLASS_CHAR_MSTR", "(CHAR_ID, CLASS_ID) VALUES (1, 1), (2, 1)");
+            Rows("CUSTOM_OBJ_TYPE_CLASS_LINK", "(CLASS_ID, OBJ_TYPE) VALUES (1, 3)");
+            Rows("CUSTOM_LOV_MSTR", "(LOV_ID, CLASS_ID, CHAR_ID, LOV_VALUE, LOV_DESCRIPTION) VALUES (1, 1, 1, 'Mechanical', 'Mechanical'), (2, 1, 1, 'Piping', 'Piping')");
+            Rows("CUSTOM_CR_CHAR_DETAILS", "(OBJECT_ID, OBJECT_TYPE, CHAR_1, CHAR_2) VALUES (2, 3, 'Piping', '10'), (3, 3, 'Piping', '20'), (4, 3, 'Mechanical', '20')");
             Rows("CR_REQUESTS", "(CR_ID, DESC_OF_CHANGE_NEEDED, REQUEST_BY) VALUES (3, 'Clash found at nozzle', 'bob')");
             Rows("CHG_REQ_NARR_MSTR", "(REQ_ID, REQ_NARRATION) VALUES (1, 'Client request'), (2, 'Clash found')");
             Rows("CR_FORWARD_USERS", "(CR_ID, LOGIN_NAME) VALUES (2, 'admin')");
@@ -105,7 +112,7 @@ namespace Search.Tests
             Rows("WF_RUN_ROUTING_HISTORY", "(RUN_ID, GUIDED_UNGUIDED, STATUS, SENT_TO) VALUES (1, 1, 0, 'admin')");
             CommomSearch oSearch = new CommomSearch(ref oTools);
             DataSet oDs = null;
-            string sPending = "", sAdvanced = "", sNarrated = "";
+            string sPending = "", sAdvanced = "", sListed = "", sTyped = "", sNarrated = "";
             Dialog.When<frmSearchDCR>(f =>
             {
                 Dialog.Field<CheckBox>(f, "chkDCRsPending").Checked = true;
@@ -116,6 +123,14 @@ namespace Search.Tests
                 Dialog.Type(f, "txtDCRraisedBy", "bo");
                 Dialog.Click(f, "tsbtnSearch");
                 sAdvanced = Nodes(f);
+                Dialog.When<_frmSearchLOV>(l => { Dialog.Pick(l, "xtlLOVSelect", "LOV_ID", 2); Dialog.Click(l, "tslSelect"); });
+                Dialog.ClickCell(f, "grdCP", "CHAR_NAME", "Discipline", "CHAR_VALUE");
+                Dialog.Check();
+                Dialog.Click(f, "tsbtnSearch");
+                sListed = Nodes(f);
+                Dialog.ClickCell(f, "grdCP", "CHAR_NAME", "Area", "CHAR_VALUE");
+                Dialog.TypeEnter("20");
+                sTyped = Nodes(f);
                 Dialog.When<frmChangeRequestNarration>(n => { Dialog.Pick(n, "xtlCRNM", "REQ_ID", 2); Dialog.Click(n, "tsbtnSelect"); });
                 Dialog.Click(f, "btnChangeRequest");
                 Dialog.Check();
@@ -127,7 +142,9 @@ namespace Search.Tests
             oSearch.Get_DCR(ref oDs, 0, ref sErr);
             Dialog.Check();
             Assert.Equal("CR-2,CR-3", sPending);
-            Assert.Equal("CR-2,CR-3", sAdvanced);
+            Assert.Equal("CR-2,CR-3,CR-4", sAdvanced);
+            Assert.Equal("CR-2,CR-3", sListed);
+            Assert.Equal("CR-3", sTyped);
             Assert.Equal("CR-3", sNarrated);
             Assert.Equal("CR-3", Col(oDs, "CR_REF_NO"));
         }
@@ -314,17 +331,21 @@ namespace Search.Tests
         #endregion
 
         #region Transmittals, transmittal types, submittals, lifecycle statuses
-        // J46 Get_Transmittal(roDs, null): modal; the picked transmittal comes back in roDs.
+        // J46 Get_Transmittal(roDs, null): modal; the picked transmittal comes back in roDs, also after the To list is cancelled.
         [Fact]
         public void Transmittal_ModalPickComesBack()
         {
             Transmittals();
+            Rows("USER_PERSONAL_SETTINGS", null); // no stored choice: the advanced panel opens
             CommomSearch oSearch = new CommomSearch(ref oTools);
             DataSet oDs = null;
             int iShown = 0;
             Dialog.When<frmSearchTransmittal>(f =>
             {
                 iShown = Dialog.Shown(f, "grdTransSearch");
+                Dialog.When<frmUserList>(u => Dialog.Click(u, "tsbtnCancel"));
+                Dialog.Click(f, "btnTo");
+                Dialog.Check();
                 Dialog.Pick(f, "grdTransSearch", "TRANS_ID", 2);
                 Dialog.Click(f, "tsbtnSelect");
             });

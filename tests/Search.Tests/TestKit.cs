@@ -165,7 +165,8 @@ namespace Search.Tests
             ClickCell(oForm, sTree, sField, oValue, sButtonField, true);
         }
 
-        private static void ClickCell(object oForm, string sTree, string sField, object oValue, string sColumnField, bool bAtRight)
+        /// <summary>Clicks the middle of the cell (column of sColumnField) of the node / row whose sField holds the value, or its right edge.</summary>
+        public static void ClickCell(object oForm, string sTree, string sField, object oValue, string sColumnField, bool bAtRight = false)
         {
             object oHost = Field<object>(oForm, sTree);
             DataGridView oDgv;
@@ -184,6 +185,7 @@ namespace Search.Tests
             int iCol = ColumnIndex(oDgv, sColumnField);
             System.Drawing.Rectangle oCell = oDgv.GetCellDisplayRectangle(iCol, iRow, false);
             IntPtr ipAt = (IntPtr)(((oCell.Top + oCell.Height / 2) << 16) | (bAtRight ? oCell.Right - 8 : oCell.Left + oCell.Width / 2));
+            oDgv.Focus(); // as the window system does on a click
             Mouse(oDgv, 0x201, ipAt);
             Mouse(oDgv, 0x202, ipAt);
             Application.DoEvents();
@@ -195,6 +197,25 @@ namespace Search.Tests
             DataGridView oDgv = Field<DataGridView>(Field<object>(oForm, sGrid), "oDgv");
             DataGridViewCell oCell = GridRow(oDgv, sField, oValue).Cells[ColumnIndex(oDgv, sCheckField)];
             return Equals(typeof(DataGridViewCheckBoxCell).GetMethod("GetCurrentValue", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(oCell, null), CheckState.Checked);
+        }
+
+        /// <summary>Types the digits, then presses Enter, into the control that has the keyboard focus: each key goes down and up
+        /// (WM_KEYDOWN 0x100, WM_KEYUP 0x101) as the message loop takes a key from the window system: pre-processed by the
+        /// control (input and dialog keys), then, unless that used it up, posted to be translated (WM_CHAR) and dispatched.</summary>
+        public static void TypeEnter(string sDigits)
+        {
+            foreach (char c in sDigits + "\r") { Key(0x100, c); Key(0x101, c); }
+        }
+
+        private static void Key(int iMsg, int iKey)
+        {
+            Type tXplat = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI"), tMsg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+            IntPtr ipFocus = (IntPtr)tXplat.GetMethod("GetFocus", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            Message oMsg = Message.Create(ipFocus, iMsg, (IntPtr)iKey, (IntPtr)1);
+            if (Control.FromHandle(ipFocus).PreProcessControlMessage(ref oMsg) != PreProcessControlState.MessageProcessed)
+                tXplat.GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), tMsg, typeof(IntPtr), typeof(IntPtr) }, null)
+                    .Invoke(null, new object[] { ipFocus, Enum.ToObject(tMsg, iMsg), (IntPtr)iKey, (IntPtr)1 });
+            Application.DoEvents();
         }
 
         /// <summary>A mouse button message as the window system sends it (WM_LBUTTONDOWN 0x201 / WM_LBUTTONUP 0x202 at client x, y).</summary>

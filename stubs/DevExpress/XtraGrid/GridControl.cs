@@ -36,6 +36,7 @@ namespace DevExpress.XtraGrid
             oDgv.CellValueChanged += (s, e) => { if (View != null) View.Dgv_CellValueChanged(e); };
             oDgv.CellBeginEdit += (s, e) => { if (View != null) View.Dgv_CellBeginEdit(e); };
             oDgv.CellMouseClick += (s, e) => { if (View != null) View.Dgv_CellMouseClick(e); };
+            oDgv.EditingControlShowing += (s, e) => { if (View != null) View.Dgv_EditingControlShowing(e); };
             oDgv.CellMouseDoubleClick += (s, e) => { if (View != null) View.Dgv_CellMouseDoubleClick(e); };
             oDgv.ColumnHeaderMouseClick += (s, e) => { if (View != null) View.Dgv_ColumnHeaderMouseClick(e); };
             oDgv.ColumnWidthChanged += (s, e) => { if (View != null) View.Dgv_ColumnLayoutChanged(); };

@@ -495,9 +495,27 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
+        /// <summary>Keys typed into a cell's editor reach the column's editor item; so does Enter, which then, unless handled, commits the cell.</summary>
+        internal void Dgv_EditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            e.Control.PreviewKeyDown -= Editor_PreviewKeyDown;
+            e.Control.KeyDown -= Editor_KeyDown;
+            e.Control.PreviewKeyDown += Editor_PreviewKeyDown;
+            e.Control.KeyDown += Editor_KeyDown;
+        }
+        private RepositoryItem CurrentItem { get { return Dgv.CurrentCell == null ? null : ((GridColumn)Dgv.Columns[Dgv.CurrentCell.ColumnIndex].Tag).ColumnEdit; } }
+        private void Editor_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e) { if (e.KeyCode == Keys.Enter && CurrentItem != null) e.IsInputKey = true; }
+        private void Editor_KeyDown(object sender, KeyEventArgs e)
+        {
+            CurrentItem?.RaiseKeyDown(CurrentItem, e);
+            if (e.KeyCode == Keys.Enter && !e.Handled) PostEditor();
+        }
+
         internal void Dgv_CellMouseClick(DataGridViewCellMouseEventArgs e)
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            RepositoryItem oItem = ((GridColumn)Dgv.Columns[e.ColumnIndex].Tag).ColumnEdit;
+            if (e.Button == MouseButtons.Left && Dgv.Rows[e.RowIndex].Tag is DataRow) oItem?.RaiseClick(oItem);
             if (e.Button == MouseButtons.Left && e.Clicks == 1 && Dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn && Dgv.Rows[e.RowIndex].Tag is DataRow) { ToggleCheck(e.RowIndex, e.ColumnIndex); return; }
             string sKey = Dgv.Rows[e.RowIndex].Tag as string;
             if (sKey == null || AUTOFILTER.Equals(sKey) || !dicGroups.ContainsKey(sKey)) return;
