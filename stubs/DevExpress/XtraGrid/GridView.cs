@@ -514,9 +514,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal void Dgv_CellMouseClick(DataGridViewCellMouseEventArgs e)
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
-            RepositoryItem oItem = ((GridColumn)Dgv.Columns[e.ColumnIndex].Tag).ColumnEdit;
-            if (e.Button == MouseButtons.Left && Dgv.Rows[e.RowIndex].Tag is DataRow) oItem?.RaiseClick(oItem);
-            if (e.Button == MouseButtons.Left && e.Clicks == 1 && Dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn && Dgv.Rows[e.RowIndex].Tag is DataRow) { ToggleCheck(e.RowIndex, e.ColumnIndex); return; }
+            if (e.Button == MouseButtons.Left && Dgv.Rows[e.RowIndex].Tag is DataRow)
+            {
+                RepositoryItem oItem = ((GridColumn)Dgv.Columns[e.ColumnIndex].Tag).ColumnEdit;
+                oItem?.RaiseClick(oItem);
+                if (e.Clicks == 1 && Dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) { ToggleCheck(e.RowIndex, e.ColumnIndex); return; }
+            }
             string sKey = Dgv.Rows[e.RowIndex].Tag as string;
             if (sKey == null || AUTOFILTER.Equals(sKey) || !dicGroups.ContainsKey(sKey)) return;
             Rectangle oCell = Dgv.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
