@@ -63,7 +63,7 @@ namespace Search
 
 			// On SQL Server, the check editors write int 1/0 instead of the decimal 1/0 set by the
 			// designer.
-			if(oTools.DB_Type==Shared.Enumerators.ControlData.DatabaseType.SQLSERVER)
+			if(oTools!=null && oTools.DB_Type==Shared.Enumerators.ControlData.DatabaseType.SQLSERVER)
 			{
 				ricCheck.ValueChecked=1;
 				ricCheck.ValueUnchecked=0;
@@ -548,8 +548,8 @@ namespace Search
 				}
 			}
 
-			// Insert statements start at index 1, so slot 0 and the last slot stay null. With 4
-			// rows the array has length 7, and only indexes 1 to 4 are filled.
+			// Insert statements start at index 1, so slot 0 is left for the delete and the last
+			// slot stays null. With 4 rows the array has length 7, and indexes 1 to 4 hold inserts.
 			aSQL= new string[ivRows+3];
 			// iRecCounter is still 0 here, so the length is 3. ExecuteSQL assigns its out
 			// parameter, which replaces this array.
@@ -599,18 +599,10 @@ namespace Search
 				else if(bCheck)
 				{
 					// The delete matches on CUSTOMER_CODE alone, not on ORIGIN_ID_CUSTOMER. It
-					// runs in its own ExecuteSQL call, ahead of the insert batch.
+					// runs first in the same ExecuteSQL batch as the inserts.
 					aVarValue[0]="DELETE FROM CUSTOMER_APPR_MAP WHERE CUSTOMER_CODE= N'" + oTools.CompileSQL(this.sCcode.ToString().Trim()) + "'";
 			
-					ivRetVal=oTools.ExecuteSQL(oTools.Native,  aVarValue, out apvAssocKeys, out srErrMsg);
-
-					if( ivRetVal == -1 )
-					{
-						srErrUpdate=srErrMsg;
-						ivRet=ivRetVal;
-
-						return ivRet;
-					}
+					aSQL[0]=aVarValue[0];
 
 					if(oDsSearch !=null)
 					{
@@ -769,18 +761,11 @@ namespace Search
 
                 else if (bCheck)
                 {
-                    // Removes every mapping for this level before the rows are inserted again.
+                    // Removes every mapping for this level, first in the same ExecuteSQL batch as
+                    // the rows inserted again.
                     aVarValue[0] = "DELETE FROM DP_LEVEL_DOC_APPR_MAP WHERE GENO_KEY=" + this.iGenoKey.ToString();
 
-                    ivRetVal = oTools.ExecuteSQL(oTools.Native, aVarValue, out apvAssocKeys, out srErrMsg);
-
-                    if (ivRetVal == -1)
-                    {
-                        srErrUpdate = srErrMsg;
-                        ivRet = ivRetVal;
-
-                        return ivRet;
-                    }
+                    aSQL[0] = aVarValue[0];
 
                     if (oDsSearch != null)
                     {
