@@ -300,12 +300,13 @@ namespace Search
         }
 
         /// <summary>
-        /// Closing is cancelled and the form only hidden, so the instance and coDs stay alive for
+        /// Closing by the user is cancelled and the form only hidden, so the instance and coDs stay alive for
         /// the caller to read. Cancel goes through Close and lands here too, leaving coDs as it
         /// was.
         /// </summary>
         private void frmChangeRequestNarration_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             Hide();
         }
@@ -333,11 +334,12 @@ namespace Search
         {
             try
             {
-                // Whenever the list has rows, the first node is marked selected and Select
-                // enabled.
-                if (this.xtlCRNM.Nodes.Count > 0 || this.xtlCRNM.Selection.Count > 0)
+                // Whenever the list has rows, Select is enabled; the first node is marked
+                // selected only when no node is selected.
+                if (this.xtlCRNM.Nodes.Count > 0)
                 {
-                    this.xtlCRNM.Nodes.FirstNode.Selected = true;
+                    if (this.xtlCRNM.Selection.Count == 0)
+                        this.xtlCRNM.Nodes.FirstNode.Selected = true;
                     this.tsbtnSelect.Enabled = true;
                 }
             }
