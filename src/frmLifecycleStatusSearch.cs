@@ -1264,6 +1264,26 @@ namespace Search
                 }
 
 
+                if (iFromProjectTransmittal != 1 && iFromProject == 0 && iAccessFrom == 1)
+                {
+                    if (iProjId > 0 && oDsShared.Tables[0].Select(" IS_EXISTS = 1").Length > 0)
+                    {
+                        if (sFilterstring.Trim().Length > 0)
+                            sFilterstring += " AND ";
+                        sFilterstring += " IS_EXISTS = 1";
+                    }
+                    if (oDsReleased != null && oDsReleased.Tables.Count > 0 && oDsReleased.Tables[0].Columns.Contains("SELECTED")
+                        && oDsShared.Tables[0].Columns.Contains("SELECTED") && xtlLCSsearch.DataSource == oDsReleased.Tables[0].DefaultView)
+                    {
+                        foreach (DataRow drCopy in oDsReleased.Tables[0].Rows)
+                        {
+                            DataRow[] drShared = oDsShared.Tables[0].Select("STATUS_CODE='" + oTools.CompileSQL(drCopy["STATUS_CODE"].ToString()) + "'");
+                            if (drShared.Length > 0) drShared[0]["SELECTED"] = drCopy["SELECTED"];
+                        }
+                        oDsShared.Tables[0].AcceptChanges();
+                    }
+                }
+
                 // The filter goes on the table named LCS_DETAILS, while sorting and binding use
                 // Tables[0]. They must be the same table for the filter to show. A missing name
                 // throws into the catch below, which only logs.
@@ -1588,7 +1608,7 @@ namespace Search
                         DataRow[] dr = null;
                         dr = oDsShared.Tables[0].Select(" IS_EXISTS = 1");
                         if (dr != null && dr.Length > 0)
-                            sGroupCode = " AND IS_EXISTS = 1";
+                            sGroupCode = " IS_EXISTS = 1";
 
                         if (rdbWIP.Checked)
                         {
@@ -1820,8 +1840,8 @@ namespace Search
         }
 
         /// <summary>
-        /// Ticks or clears SELECTED on every row of oDsReleased, whatever the text filter or type
-        /// button. It also runs when code assigns chkSelectAll.Checked, but only if the state
+        /// Ticks or clears SELECTED on every row visible in the bound view, under the current text
+        /// filter and type button. It also runs when code assigns chkSelectAll.Checked, but only if the state
         /// actually changes, so assigning false to an unticked box leaves rows as they are.
         /// </summary>
         private void chkSelectAll_CheckStateChanged(object sender, EventArgs e)
@@ -1835,14 +1855,18 @@ namespace Search
                     int iCheck = 0;
                     if (chkSelectAll.CheckState == CheckState.Checked)
                         iCheck = 1;
-                    if (oDsReleased != null && oDsReleased.Tables.Count > 0 && oDsReleased.Tables[0].Rows.Count > 0)
+                    DataView oDvBound = xtlLCSsearch.DataSource as DataView;
+                    if (oDvBound != null && oDvBound.Count > 0)
                     {
-                        if (!oDsReleased.Tables[0].Columns.Contains("SELECTED")) return;
-                        for (int iRow = 0; iRow < oDsReleased.Tables[0].Rows.Count; iRow++)
+                        if (!oDvBound.Table.Columns.Contains("SELECTED")) return;
+                        // Load, a search and Clear set the box to match the rows shown. Clearing it
+                        // for rows that are only partly ticked is such a match and keeps the ticks.
+                        if (iCheck == 0 && oDvBound.ToTable().Select("SELECTED=1").Length < oDvBound.Count) return;
+                        for (int iRow = 0; iRow < oDvBound.Count; iRow++)
                         {
-                            oDsReleased.Tables[0].Rows[iRow]["SELECTED"] = iCheck;
+                            oDvBound[iRow].Row["SELECTED"] = iCheck;
                         }
-                        oDsReleased.Tables[0].AcceptChanges();
+                        oDvBound.Table.AcceptChanges();
                     }
                 }
                 catch (Exception ers)
@@ -1859,8 +1883,8 @@ namespace Search
         private void riChkSelect_EditValueChanged(object sender, EventArgs e)
         {
             // Detached while the box is set from a row edit. Otherwise assigning CheckState would
-            // run chkSelectAll_CheckStateChanged, which overwrites SELECTED on every row of
-            // oDsReleased with the new state.
+            // run chkSelectAll_CheckStateChanged, which overwrites SELECTED on every row visible
+            // in the bound view with the new state.
             this.chkSelectAll.CheckStateChanged -= new EventHandler(this.chkSelectAll_CheckStateChanged);
             try
             {

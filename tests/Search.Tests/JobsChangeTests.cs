@@ -583,7 +583,8 @@ namespace Search.Tests
             Assert.Equal("Numeric", Col(oDs, "DESCR"));
         }
 
-        // J26 Get_LifeCycleStatus, multi from the document search: the caller's codes come ticked, a tick adds one.
+        // J26 Get_LifeCycleStatus, multi from the document search: the caller's codes come ticked, a tick adds one and stays
+        // through a typed filter.
         [Fact]
         public void LifeCycleStatus_DocSearchMultiKeepsPreselectedAndTicked()
         {
@@ -593,7 +594,12 @@ namespace Search.Tests
             oSearch.sSelectedCodes = "R1";
             oSearch.iCalledFromDocSearch = 1;
             DataSet oDs = null;
-            Dialog.When<frmLifecycleStatusSearch>(f => { Dialog.Tick(f, "xtlLCSsearch", "STATUS_CODE", "R2", "SELECTED"); Dialog.Click(f, "tsbSelect"); });
+            Dialog.When<frmLifecycleStatusSearch>(f =>
+            {
+                Dialog.Tick(f, "xtlLCSsearch", "STATUS_CODE", "R2", "SELECTED");
+                Dialog.Type(f, "txtLCSCode", "R");
+                Dialog.Click(f, "tsbSelect");
+            });
             oSearch.Get_LifeCycleStatus(2, 1, 0, ref oDs, ref sErr);
             Dialog.Check();
             Assert.Equal("R1,R2", Col(oDs, "STATUS_CODE"));
