@@ -624,6 +624,7 @@ namespace Search
             // Closing the window is cancelled and the form is only hidden, so the same instance,
             // with its lists and the caller's datasets, can be shown again. Dispose is not reached
             // through the title bar close.
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             this.Hide();
         }
@@ -1117,11 +1118,14 @@ namespace Search
                 // The first query returns rows with LOCATION_TYPE 0, which become the
                 // basic-controls table. The second returns LOCATION_TYPE 1, which become the
                 // custom-properties table. Tables[0] and Tables[1] follow this order.
+                bool bPublic = (tcSearch.SelectedTab == tpPublic);
+                string sScope = " AND (SEARCH_TYPE = " + iSearchType.ToString() + ") AND (IS_PUBLIC = " + (bPublic ? 1 : 0).ToString() + ")" +
+                    (bPublic ? "" : " AND (LOGIN_NAME = N'" + oTools.CompileSQL(oTools.LoginName) + "')");
                 sSql[0] = "*,SELECT DISTINCT SEARCH_NAME, IS_PUBLIC, SEARCH_TYPE, LOCATION_TYPE, SEARCH_LOCATION, SEARCH_VALUE, LOGIN_NAME " +
-                    " FROM   SAVE_SEARCH  WHERE (SEARCH_NAME = N'" + oTools.CompileSQL(sSaveName) + "') AND (LOCATION_TYPE = " + 0.ToString() + ")";
+                    " FROM   SAVE_SEARCH  WHERE (SEARCH_NAME = N'" + oTools.CompileSQL(sSaveName) + "') AND (LOCATION_TYPE = " + 0.ToString() + ")" + sScope;
 
                 sSql[1] = "*,SELECT DISTINCT SEARCH_NAME, IS_PUBLIC, SEARCH_TYPE, LOCATION_TYPE, SEARCH_LOCATION, SEARCH_VALUE, LOGIN_NAME " +
-                    " FROM   SAVE_SEARCH  WHERE (SEARCH_NAME = N'" + oTools.CompileSQL(sSaveName) + "') AND (LOCATION_TYPE = " + 1.ToString() + ")";
+                    " FROM   SAVE_SEARCH  WHERE (SEARCH_NAME = N'" + oTools.CompileSQL(sSaveName) + "') AND (LOCATION_TYPE = " + 1.ToString() + ")" + sScope;
 
                 iRet = oTools.GetData(oTools.Native, sSql, ref oDsTemp, ref sErr);
 

@@ -658,7 +658,8 @@ namespace Search.Tests
         }
 
         // J54 Open_SaveSearch(iType, …) opens frmSaveSearch: in save mode a name typed on the private tab is saved with
-        // the caller's criteria; in open mode the picked public search's rows are added to the caller's datasets.
+        // the caller's criteria; in open mode the picked public search's rows (not those of my private one of that name) are
+        // added to the caller's datasets.
         [Fact]
         public void SaveSearchDialog_SavesPrivateAndOpensPublic()
         {
@@ -680,6 +681,8 @@ namespace Search.Tests
             Assert.Equal("Pump", Col(oDs, "SEARCH_VALUE"));
 
             Assert.Equal(1, oSearch.Save_Search("valves", ref oDsBasic, ref oDsCustom, 5, 1, ref sErr));
+            DataSet oDsMineCustom, oDsMine = Criteria("txtDocNo", "V-1", out oDsMineCustom);
+            Assert.Equal(1, oSearch.Save_Search("valves", ref oDsMine, ref oDsMineCustom, 5, 0, ref sErr));
             oSearch.iSave_Open_Staus = 1;
             DataSet oDsB = new DataSet(), oDsC = new DataSet();
             Dialog.When<frmSaveSearch>(f =>
