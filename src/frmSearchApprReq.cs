@@ -530,11 +530,14 @@ namespace Search
 		/// <param name="e"></param>
 		private void frmSearchApprReq_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Closing is cancelled and the form is hidden, so the instance, its loaded data and
-			// coDs survive for the caller to reuse. This also applies to the Exit button, which
-			// calls Close.
-			e.Cancel = true;
-			this.Hide();
+			// Closing by the user is cancelled and the form is hidden, so the instance, its loaded
+			// data and coDs survive for the caller to reuse. This also applies to the Exit button,
+			// which calls Close. Application exit and system shutdown are let through.
+			if (e.CloseReason == CloseReason.UserClosing || e.CloseReason == CloseReason.None)
+			{
+				e.Cancel = true;
+				this.Hide();
+			}
 		}
 		#endregion
         #endregion
