@@ -512,8 +512,8 @@ namespace Search
         private void xtlArea_DoubleClick(object sender, EventArgs e)
         {
             SelectArea();
-            // Closes only once rows were put into oDsArea.
-            if (oDsArea != null && oDsArea.Tables.Count > 0 && oDsArea.Tables[0].Rows.Count > 0)
+            // Closes only once rows were put into oDsArea, or in modes 1 and 2 once sRtnArea was set.
+            if ((oDsArea != null && oDsArea.Tables.Count > 0 && oDsArea.Tables[0].Rows.Count > 0) || (iClmVisible != -1 && sRtnArea.Length > 0))
             {
                 DialogResult = DialogResult.OK;
                 this.Close();
