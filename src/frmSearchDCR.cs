@@ -172,8 +172,8 @@ namespace Search
                         {
                             sWhereDoc = sWhereDoc + " And UPPER(DOC_INFO.DOC_NO) like  N'" + oTools.CompileSQL(txtDCRObjectNo.Text.ToString().ToUpper()) + "%' ";
                             sWhereDocRev = sWhereDocRev + " And UPPER(DOC_INFO_REV.DOC_NO) like  N'" + oTools.CompileSQL(txtDCRObjectNo.Text.ToString().ToUpper()) + "%' ";
-                            sWherePart = sWherePart + " And UPPER(PART_MASTER.PART_NO) like  N'" + oTools.CompileSQL(txtDCRObjectNo.Text.ToString()) + "%' ";
-                            sWherePartRev = sWherePartRev + " And UPPER(PART_MASTER.PART_NO) like  N'" + oTools.CompileSQL(txtDCRObjectNo.Text.ToString()) + "%' ";
+                            sWherePart = sWherePart + " And UPPER(PART_MASTER.PART_NO) like  N'" + oTools.CompileSQL(txtDCRObjectNo.Text.ToString().ToUpper()) + "%' ";
+                            sWherePartRev = sWherePartRev + " And UPPER(PART_MASTER.PART_NO) like  N'" + oTools.CompileSQL(txtDCRObjectNo.Text.ToString().ToUpper()) + "%' ";
                         }
 
                         //if DocumentRevNo not equals Blank
@@ -181,8 +181,21 @@ namespace Search
                         {
                             sWhereDoc = sWhereDoc + " And UPPER(DOC_INFO.REV_NO_VALUE) like  N'" + oTools.CompileSQL(txtDCRObjectcRevNo.Text.ToString().ToUpper()) + "%' ";
                             sWhereDocRev = sWhereDocRev + " And UPPER(DOC_INFO_REV.REV_NO_VALUE) like  N'" + oTools.CompileSQL(txtDCRObjectcRevNo.Text.ToString().ToUpper()) + "%' ";
-                            sWherePart = sWherePart + " And UPPER(REV_SERIES_DTL_MSTR.EXTERNAL_REV_NO) like  N'" + oTools.CompileSQL(txtDCRObjectcRevNo.Text.ToString()) + "%' ";
-                            sWherePartRev = sWherePartRev + " And UPPER(REV_SERIES_DTL_MSTR.EXTERNAL_REV_NO) like  N'" + oTools.CompileSQL(txtDCRObjectcRevNo.Text.ToString()) + "%' ";
+                            sWherePart = sWherePart + " And UPPER(REV_SERIES_DTL_MSTR.EXTERNAL_REV_NO) like  N'" + oTools.CompileSQL(txtDCRObjectcRevNo.Text.ToString().ToUpper()) + "%' ";
+                            sWherePartRev = sWherePartRev + " And UPPER(REV_SERIES_DTL_MSTR.EXTERNAL_REV_NO) like  N'" + oTools.CompileSQL(txtDCRObjectcRevNo.Text.ToString().ToUpper()) + "%' ";
+                        }
+
+                        //if CNNo not equals Blank
+                        if (!txtCNRefNo.Text.ToString().Trim().Equals(String.Empty))
+                        {
+                            sFrom1 = " And UPPER(DCN_MST.DCN_REF_NO) like  N'" + oTools.CompileSQL(txtCNRefNo.Text.ToString().ToUpper()) + "%' ";
+                            sWhereDoc += sFrom1; sWhereDocRev += sFrom1; sWherePart += sFrom1; sWherePartRev += sFrom1;
+                        }
+
+                        if (!txtChangeRequest.Text.ToString().Trim().Equals(String.Empty))
+                        {
+                            sFrom1 = " And UPPER(CR_REQUESTS.DESC_OF_CHANGE_NEEDED) like  N'" + oTools.CompileSQL(txtChangeRequest.Text.ToString().ToUpper()) + "%'";
+                            sWhereDoc += sFrom1; sWhereDocRev += sFrom1; sWherePart += sFrom1; sWherePartRev += sFrom1;
                         }
 
                         //if DCRraisedBy not Blank
@@ -266,7 +279,7 @@ namespace Search
 
                     if (sFinalSQL.ToString().Trim().Equals("CR_MST.STATUS"))
                     {
-                        if (!(tscmbStatus.SelectedItem.ToString().Trim().Equals("<ALL>")) || !((tscmbStatus.SelectedText.ToString().Trim()).Equals(null)))
+                        if (!(tscmbStatus.SelectedItem.ToString().Trim().Equals("<ALL>")) && !((tscmbStatus.SelectedText.ToString().Trim()).Equals(null)))
                         {
                             sWhereStat = tscmbStatus.SelectedItem.ToString().Trim();
                             switch (sWhereStat)
@@ -474,6 +487,7 @@ namespace Search
                         " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.Doc)).ToString() +
                         " INNER JOIN DOC_INFO_REV ON CR_OBJECTS.OBJECT_ID = DOC_INFO_REV.IDOC_ID AND  CR_OBJECTS.INT_REV_NO = DOC_INFO_REV.INT_REV_NO " +
                         " LEFT OUTER JOIN   CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
+                        sCustomJoins +
                         " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
                         " WHERE CR_MST.CR_ID <> -999 " +
                         sFrom1 + sWhereDocRev + " " + sWhereBB_2 + " " + sCustomWhere +
@@ -484,6 +498,7 @@ namespace Search
                         " INNER JOIN REV_SERIES_DTL_MSTR ON BOM_HDR.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID AND " +
                         " REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = BOM_HDR.INT_REV_NO_INDEX " +
                         " LEFT OUTER JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
+                        sCustomJoins +
                         " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
                         msSQLViewJoins +
                         " WHERE CR_MST.CR_ID <> -999 AND CR_OBJECTS.IS_GENERATED = 0 " +
@@ -516,6 +531,7 @@ namespace Search
                         " INNER JOIN REV_SERIES_DTL_MSTR ON PART_MASTER_REV.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID AND " +
                         " REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = PART_MASTER_REV.INT_REV_NO_INDEX " +
                         " LEFT OUTER JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
+                        sCustomJoins +
                         " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
                         msSQLViewJoins +
                         " WHERE CR_MST.CR_ID <> -999 " +
@@ -674,7 +690,7 @@ namespace Search
                             msSQLViewJoins +
                             " WHERE CR_MST.STATUS=4 AND CR_MST.CR_ID <> -999 " + sWherePart + ") UNION" +
                             " (SELECT DISTINCT  'BOM' + cast(BOM_HDR.BOM_ID as nvarchar) as NewKeyField , CR_MST.CR_ID," +
-                            " CR_MST.CR_REF_NO,  CR_MST.STATUS,  PART_MASTER.PART_ID AS OBJECT_ID, PART_MASTER.PART_NO AS OBJECT_NO,CR_OBJECTS.INT_REV_NO,CR_MST.RAISED_BY," +
+                            " CR_MST.CR_REF_NO,  CR_MST.STATUS,  BOM_HDR.BOM_ID AS OBJECT_ID, PART_MASTER.PART_NO AS OBJECT_NO,CR_OBJECTS.INT_REV_NO,CR_MST.RAISED_BY," +
                             " CR_MST.RAISED_ON, REV_SERIES_DTL_MSTR.EXTERNAL_REV_NO AS USER_REV_NO  ,'BOM' as OBJECT_TYPE   ,DCN_MST.DCN_REF_NO ," + msSQLViewFieldNames + "  FROM CR_MST   INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE" +
                             "=" + ((int)(ObjectType.BOM)).ToString() + " INNER JOIN BOM_HDR ON CR_OBJECTS.OBJECT_ID = BOM_HDR.BOM_ID" +
                             " AND CR_OBJECTS.INT_REV_NO = BOM_HDR.INT_REV_NO  INNER JOIN PART_MASTER ON BOM_HDR.PARENT_PART_ID = PART_MASTER.PART_ID " +
@@ -717,7 +733,7 @@ namespace Search
                             " AND CR_FORWARD_USERS.LOGIN_NAME =  N'" + sLoginName + "'" +
                             " WHERE CR_MST.STATUS=4 AND CR_MST.CR_ID <> -999 " + sWherePart + ") UNION" +
                             " (SELECT DISTINCT  'BOM' + cast(BOM_HDR.BOM_ID as nvarchar) as NewKeyField , CR_MST.CR_ID," +
-                            " CR_MST.CR_REF_NO,  CR_MST.STATUS,  PART_MASTER.PART_ID AS OBJECT_ID, PART_MASTER.PART_NO AS OBJECT_NO,CR_OBJECTS.INT_REV_NO,CR_MST.RAISED_BY," +
+                            " CR_MST.CR_REF_NO,  CR_MST.STATUS,  BOM_HDR.BOM_ID AS OBJECT_ID, PART_MASTER.PART_NO AS OBJECT_NO,CR_OBJECTS.INT_REV_NO,CR_MST.RAISED_BY," +
                             " CR_MST.RAISED_ON, REV_SERIES_DTL_MSTR.EXTERNAL_REV_NO AS USER_REV_NO  ,'BOM' as OBJECT_TYPE   ,DCN_MST.DCN_REF_NO   FROM CR_MST   INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE" +
                             "=" + ((int)(ObjectType.BOM)).ToString() + " INNER JOIN BOM_HDR ON CR_OBJECTS.OBJECT_ID = BOM_HDR.BOM_ID" +
                             " AND CR_OBJECTS.INT_REV_NO = BOM_HDR.INT_REV_NO  INNER JOIN PART_MASTER ON BOM_HDR.PARENT_PART_ID = PART_MASTER.PART_ID " +
