@@ -984,7 +984,8 @@ namespace Search
                             if (oDsTasks != null && oDsTasks.Tables.Count > 0)
                                 gcColumn.VisibleIndex = oDsTasks.Tables[0].Columns.Count + 1;
 
-                            gvTaskDetails.Columns.Add(gcColumn);
+                            if (gvTaskDetails.Columns[gcColumn.FieldName] == null)
+                                gvTaskDetails.Columns.Add(gcColumn);
                         }
                     }
 
