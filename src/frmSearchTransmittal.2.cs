@@ -150,18 +150,18 @@ namespace Search
                                     "LEFT JOIN ORDER_RESOURCES ON ORDER_RESOURCES.ORDER_ID = ORDER_MASTER.ORDER_ID " + _sTable +
                                    "LEFT OUTER  JOIN ORDER_LCS ON ORDER_LCS.STATUS_CODE= LIFECYCLE_STATUS_MASTER.STATUS_CODE AND ORDER_LCS.ORDER_ID=TRANSMITTAL_MST.PROJECT_ID " +
                                     (CustomCharFieldNames.Length > 0 ? CustomCharJoins : "")
-                                    + "WHERE (TRANSMITTAL_MST.TRANS_ID <> - 989 AND (ORDER_RESOURCES.LOGIN_NAME= N'" + _sLoginName + "' " + _sField + "))";
+                                    + "WHERE (TRANSMITTAL_MST.TRANS_ID <> - 989 AND ((ORDER_RESOURCES.LOGIN_NAME= N'" + _sLoginName + "' " + _sField + ")";
 
                         if (oTools.ShowProjIndependentDocs == 1)
                         {
                             // When project-independent documents are shown, transmittals with no
                             // project are also allowed. ISNULL maps a missing PROJECT_ID to -2, so
                             // those rows pass the "<= 0" test.
-                            sReadData[0] = sReadData[0] + " AND (ORDER_RESOURCES.LOGIN_NAME= N'" + _sLoginName + "' OR ( TRANSMITTAL_MST.PROJECT_ID < 1 AND DOC_INFO.CREATED_BY= N'" + _sLoginName + "' OR ISNULL(TRANSMITTAL_MST.PROJECT_ID ,-2) <= 0  ) ))";
+                            sReadData[0] = sReadData[0] + " OR ( TRANSMITTAL_MST.PROJECT_ID < 1 AND DOC_INFO.CREATED_BY= N'" + _sLoginName + "' OR ISNULL(TRANSMITTAL_MST.PROJECT_ID ,-2) <= 0  ) ))";
                         }
                         else
                         {
-                            sReadData[0] = sReadData[0] + " AND (ORDER_RESOURCES.LOGIN_NAME= N'" + _sLoginName + "' OR ( TRANSMITTAL_MST.PROJECT_ID < 1 AND DOC_INFO.CREATED_BY= N'" + _sLoginName + "' ) ))";
+                            sReadData[0] = sReadData[0] + " OR ( TRANSMITTAL_MST.PROJECT_ID < 1 AND DOC_INFO.CREATED_BY= N'" + _sLoginName + "' ) ))";
                         }
                     }
                 }
