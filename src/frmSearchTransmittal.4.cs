@@ -309,14 +309,17 @@ namespace Search
                 txtCC.SuggestionBoxWidth = 0;
                 oTools.Localize(this, Shared.Enumerators.FormID.Search);
 
-                // An empty config value falls through to Convert.ToInt32 below. If that throws,
-                // the outer catch ends the whole load early, skipping the combo and grid setup.
+                // An empty config value uses the default of 50 rows and is not passed to
+                // Convert.ToInt32.
                 if (oTools.get_SysConfigData(Shared.Tools.SysConfig_FieldName.Search_Results_Count).ToString() == "")
                 {
                     tstxtNo.Text = "50";
+                    iNumberofSearchResults = 50;
                 }
-
-                iNumberofSearchResults = Convert.ToInt32(oTools.get_SysConfigData(Shared.Tools.SysConfig_FieldName.Search_Results_Count));
+                else
+                {
+                    iNumberofSearchResults = Convert.ToInt32(oTools.get_SysConfigData(Shared.Tools.SysConfig_FieldName.Search_Results_Count));
+                }
 
                 // Zero or negative counts from config fall back to 50 rows.
                 if (iNumberofSearchResults > 0)
