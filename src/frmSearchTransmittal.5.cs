@@ -907,10 +907,10 @@ namespace Search
                         }
                         catch { }
                     }
-                    // One join clause is appended for each TABLE_ID from 1 to the highest
-                    // returned. A maximum of 2 gives two LEFT JOIN clauses, and 0 gives none.
+                    // One join clause is appended when the highest TABLE_ID returned is 1 or
+                    // more, since every field is read from that single table. 0 gives none.
                     int iMaxTableId = oTools.ConvertToInt(oCustomCharDS.Tables[0].Compute("MAX(TABLE_ID)", "").ToString());
-                    for (int i = 1; i <= iMaxTableId; i++)
+                    for (int i = 1; i <= iMaxTableId && CustomCharJoins == string.Empty; i++)
                     {
                         if (CustomCharJoins == string.Empty)
                             CustomCharJoins = " LEFT JOIN CUSTOM_TRANSMITTAL_CHAR_DETAILS ON CUSTOM_TRANSMITTAL_CHAR_DETAILS.OBJECT_ID=TRANSMITTAL_MST.TRANS_ID " +
