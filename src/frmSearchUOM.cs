@@ -142,11 +142,15 @@ namespace Search
         }
 
         /// <summary>
-        /// Every close request, including Escape and the title-bar button, becomes Hide so the form
-        /// is reused.
+        /// A close requested by the user, including Escape and the title-bar button, becomes Hide so
+        /// the form is reused.
         /// </summary>
         private void frmSearchUOM_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing)
+            {
+                return;
+            }
             e.Cancel = true;
             this.Hide();
         }
