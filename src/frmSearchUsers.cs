@@ -58,12 +58,13 @@ namespace Search
                 {
                     // Preselected ids are comma-separated and quoted the same way as logins.
                     string[] sSplittedLogins = sSelectedLoginIDs.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
+                    string sIdFilter = string.Empty;
                     for (int i = 0; i < sSplittedLogins.Length; i++)
                     {
-                        if (sFilter.Length > 0) sFilter += ",";
-                        sFilter += " N'" + oTools.CompileSQL(sSplittedLogins[i].ToString()) + "'";
+                        if (sIdFilter.Length > 0) sIdFilter += ",";
+                        sIdFilter += " N'" + oTools.CompileSQL(sSplittedLogins[i].ToString()) + "'";
                     }
-                    sFilter = " AND U2.USER_ID IN(" + sFilter + ")";
+                    sFilter += " AND U2.USER_ID IN(" + sIdFilter + ")";
                 }
                 // SQL rejects an empty IN(), so the list gets one placeholder entry when nothing
                 // is preselected.
