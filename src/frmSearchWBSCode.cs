@@ -117,7 +117,8 @@ namespace Search
 				// The flat rows form a tree by linking PARENT_ID to TASK_ID.
 				xtlWBS.KeyFieldName = "TASK_ID";
 				xtlWBS.ParentFieldName = "PARENT_ID";
-				xtlWBS.DataSource = oDs.Tables[0].DefaultView;
+				if (oDs != null && oDs.Tables.Count > 0)
+					xtlWBS.DataSource = oDs.Tables[0].DefaultView;
 
 				// Set CWEI Control
 				oCWEI = new CWEIManager(ref oTools);
@@ -125,7 +126,7 @@ namespace Search
 			}
 			catch (Exception oExp)
 			{
-				MessageBox.Show(oExp.Message, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(oExp.Message, oTools != null ? oTools.ApplicationName : this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 		}
 
