@@ -397,12 +397,12 @@ namespace Search
                                 if (sDispCode == string.Empty)
                                 {
                                     sDispCode =  dr["APP_STAT_CODE"].ToString();
-                                    sDispDesc = dr["APP_STAT_CODE"].ToString();
+                                    sDispDesc = dr["DESCRIPTION"].ToString();
                                 }
                                 else
                                 {
                                     sDispCode = sDispCode + ',' + dr["APP_STAT_CODE"].ToString();
-                                    sDispDesc = sDispDesc + ',' + dr["APP_STAT_CODE"].ToString();
+                                    sDispDesc = sDispDesc + ',' + dr["DESCRIPTION"].ToString();
                                 }
                             }
                         }
