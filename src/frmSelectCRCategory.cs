@@ -196,7 +196,7 @@ namespace Search
                 if (drSelectedRows.Length > 0)
                 {
                     // When nothing is ticked, oDsRef keeps the empty cloned table.
-                    oDsRef.Tables[0].Merge(oDs.Tables[0]);
+                    foreach (DataRow drRow in drSelectedRows) oDsRef.Tables[0].ImportRow(drRow);
                 }
 
                 this.Hide();

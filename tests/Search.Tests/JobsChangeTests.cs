@@ -190,7 +190,7 @@ namespace Search.Tests
             Assert.Equal("Safety", sDescr);
         }
 
-        // J40 Get_CRCategory, multi: the caller's ids come ticked, a tick adds one; oDsCRcategory flags them ICHK=1.
+        // J40 Get_CRCategory, multi: the caller's ids come ticked, a tick adds one; oDsCRcategory holds only the ticked.
         [Fact]
         public void CRCategory_MultiFlagsPreselectedAndTicked()
         {
@@ -203,7 +203,7 @@ namespace Search.Tests
             Dialog.When<frmSelectCRCategory>(f => { Dialog.Tick(f, "xtlCRCategory", "CATEGORY_ID", 3, "ICHK"); Dialog.Click(f, "btnSelect"); });
             oSearch.Get_CRCategory(ref iId, ref sDescr, ref sErr);
             Dialog.Check();
-            Assert.Equal("Cost,Design", Col(oSearch.oDsCRcategory, "CATEGORY_DESCR", "ICHK=1"));
+            Assert.Equal("Cost,Design", Col(oSearch.oDsCRcategory, "CATEGORY_DESCR"));
         }
 
         // J41 Get_CauseCode: typed description filters; the cause comes back.
