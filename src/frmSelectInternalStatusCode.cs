@@ -252,7 +252,10 @@ namespace Search
                     coDs = oDs.Clone();
                     if (oCheckedRows.Length > 0)
                     {
-                        coDs.Tables[0].Merge(oDs.Tables[0]);
+                        foreach (DataRow row in oCheckedRows)
+                        {
+                            coDs.Tables[0].ImportRow(row);
+                        }
                     }
                     else
                     {

@@ -266,7 +266,7 @@ namespace Search.Tests
             Assert.Equal("1", Col(oDs, "REVISION_REQUIRED"));
         }
 
-        // J28 from document search, multi: preselected codes come ticked; the whole list comes back with CHK flags.
+        // J28 from document search, multi: preselected codes come ticked; only the ticked rows come back.
         [Fact]
         public void InternalStatus_DocSearchMultiFlagsPreselectedAndTicked()
         {
@@ -279,7 +279,7 @@ namespace Search.Tests
             Dialog.When<frmSelectInternalStatusCode>(f => { Dialog.Tick(f, "xtlIASC", "INTR_STAT_CODE", "IC", "CHK"); Dialog.Click(f, "btnSelect"); });
             Assert.Equal(1, oSearch.Get_InternalStatus(ref oDs, ref sErr, 0));
             Dialog.Check();
-            Assert.Equal(3, oDs.Tables[0].Rows.Count);
+            Assert.Equal(2, oDs.Tables[0].Rows.Count);
             Assert.Equal("IA,IC", Col(oDs, "INTR_STAT_CODE", "CHK=1"));
         }
 
