@@ -195,6 +195,10 @@ namespace Search
                         {
                             szSQLStr[0] = szSQLStr[0] + "And CREATED_ON between  N'" + dtpHeldOn.Value.ToString("yyyy/MM/dd", CultureInfo.CreateSpecificCulture("en-US")) + " 00:00:00' And  N'" + dtpHeldOn1.Value.ToString("yyyy/MM/dd", CultureInfo.CreateSpecificCulture("en-US")) + " 23:59:59' ";
                         }
+                        else if (dtpHeldOn.Checked)
+                        {
+                            szSQLStr[0] = szSQLStr[0] + "And CREATED_ON >=  N'" + dtpHeldOn.Value.ToString("yyyy/MM/dd", CultureInfo.CreateSpecificCulture("en-US")) + " 00:00:00' ";
+                        }
                         if (chkReleased.Checked)
                         {
                             szSQLStr[0] = szSQLStr[0] + "And MOM_REL_ON is not null";
