@@ -1169,6 +1169,7 @@ END";
             string sProjNO = "";
             try
             {
+                sProjNO = oTools.ConvertToInt(sOrderNumber).ToString();
                 #region IF PROJECT NOT SELECTED
 
                 if (iCategory == 0)
@@ -1503,14 +1504,14 @@ END";
                                         drAdd["CATEGORY"] = drTemp[0]["CATEGORY"].ToString();
                                         drAdd["TEMPLATE_NAME"] = drTemp[0]["TEMPLATE_NAME"].ToString();
                                         drAdd["TEMPLATE_FILE_ID"] = drTemp[0]["TEMPLATE_FILE_ID"].ToString();
-                                        drAdd["ORDER_ID"] = drTemp[0]["ORDER_ID"].ToString();
+                                        drAdd["ORDER_ID"] = drTemp[0]["ORDER_ID"];
                                         drAdd["ORDER_NO"] = drTemp[0]["ORDER_NO"].ToString();
                                         drAdd["TRANS_TYPE_ID"] = drTemp[0]["TRANS_TYPE_ID"].ToString();
                                         drAdd["CATEGORY_DESC"] = drTemp[0]["CATEGORY_DESC"].ToString();
                                         drAdd["GROUP_CODE"] = drTemp[0]["GROUP_CODE"].ToString();
                                         drAdd["GROUP_DESC"] = drTemp[0]["GROUP_DESC"].ToString();
                                         drAdd["IS_EXISTS"] = drTemp[0]["IS_EXISTS"].ToString();
-                                        drAdd["IS_PROJECT_RESOURCE"] = drTemp[0]["IS_PROJECT_RESOURCE"].ToString();
+                                        drAdd["IS_PROJECT_RESOURCE"] = drTemp[0]["IS_PROJECT_RESOURCE"];
                                         drAdd["STATUS_CODE"] = null;
                                         drAdd["STATUS_DESC"] = null;
                                         oDsProjectTypeLCS.Tables[0].Rows.Add(drAdd);
@@ -1571,7 +1572,7 @@ END";
                                                     drAdd["GROUP_CODE"] = drTemp[0]["GROUP_CODE"].ToString();
                                                     drAdd["GROUP_DESC"] = drTemp[0]["GROUP_DESC"].ToString();
                                                     drAdd["IS_EXISTS"] = drTemp[0]["IS_EXISTS"].ToString();
-                                                    drAdd["IS_PROJECT_RESOURCE"] = drTemp[0]["IS_PROJECT_RESOURCE"].ToString();
+                                                    drAdd["IS_PROJECT_RESOURCE"] = drTemp[0]["IS_PROJECT_RESOURCE"];
                                                     drAdd["STATUS_CODE"] = null;
                                                     drAdd["STATUS_DESC"] = null;
                                                     oDsProjectTypeLCS.Tables[0].Rows.Add(drAdd);
@@ -1665,6 +1666,8 @@ END";
 
                 txtOrderNo.Tag = null;
                 txtOrderNo.Text = string.Empty;
+                iTransOrderID = -2;
+                gvTransmittalType.ActiveFilter.Remove(gvTransmittalType.Columns["ORDER_NO"]);
                 // -1 is not positive, so GetDataFromNucleus leaves the order-number box alone. The
                 // clearing just above is what empties it.
                 GetDataFromNucleus(-1);

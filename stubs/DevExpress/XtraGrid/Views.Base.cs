@@ -331,6 +331,13 @@ namespace DevExpress.XtraGrid.Views.Base
             dicFilters[oColumn] = oFilter;
             oView.OnColumnChanged(true);
         }
+
+        /// <summary>Drops the column's filter.</summary>
+        public void Remove(GridColumn oColumn)
+        {
+            dicFilters.Remove(oColumn);
+            oView.OnColumnChanged(true);
+        }
     }
 
     public class FocusedRowChangedEventArgs : EventArgs { }
