@@ -272,8 +272,9 @@ namespace Search
 		}
 		private void frmCheckListSearch_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Closing is always cancelled and the form only hidden, so it is never disposed this
+			// Closing by the user is cancelled and the form only hidden, so it is not disposed this
 			// way; the owner must dispose it.
+			if (e.CloseReason != CloseReason.UserClosing) return;
 			e.Cancel = true; 
 			this.Hide();
 		}

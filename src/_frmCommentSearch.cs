@@ -235,8 +235,9 @@ namespace Search
         private void frmCommentSearch_FormClosing(object sender, FormClosingEventArgs e)
         {
 
-            // Closing is cancelled and the form only hides, so the same instance can be shown
+            // Closing by the user is cancelled and the form only hides, so the instance can be shown
             // again and the caller can still read sSearchResult afterwards.
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             this.Hide();
 

@@ -167,6 +167,7 @@ namespace Search
 
         private void frmSearchBlankfile_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {              
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             this.Hide();            
         }

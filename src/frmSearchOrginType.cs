@@ -533,8 +533,9 @@ namespace Search
 
         private void frmSearchOrginType_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            // Closing is cancelled so the instance and coDs survive for the caller. Escape and the
+            // Closing by the user is cancelled so the instance and coDs survive. Escape and the
             // Close button both end up here and only hide the form.
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             this.Hide();
         }

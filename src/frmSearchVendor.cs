@@ -785,6 +785,7 @@ namespace Search
 
         private void frmSearchVendor_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             this.Hide();
         }

@@ -182,7 +182,7 @@ namespace Search
         private void frmSelectMaster_FormClosing(object sender, FormClosingEventArgs e)
         {
             // A modal dialog is only hidden by closing; a modeless one is kept for the caller too.
-            if (!this.Modal)
+            if (!this.Modal && e.CloseReason == CloseReason.UserClosing)
             {
                 e.Cancel = true;
                 this.Hide();
