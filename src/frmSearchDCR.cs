@@ -1,1051 +1,476 @@
+// The declaring part of frmSearchDCR (change-request search, opened by CommomSearch.Get_DCR):
+// designer fields, constructor, result members, custom-characteristic helpers, enums and the
+// event handlers wired in InitializeComponent (frmSearchDCR.Designer.cs). SearchDCR is in
+// frmSearchDCR.Search.cs.
 using System;
-using System.Windows.Forms;
-using System.Data;
 using System.Collections.Generic;
-using System.Globalization; 
-using System.Drawing.Drawing2D;
-using Shared;
-using WSecurity;
-using WMsg;
-using CustomProperties;
-using WBizLogics;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraTreeList.Nodes;
+using WMsg;
 
 namespace Search
 {
     public partial class frmSearchDCR : System.Windows.Forms.Form
     {
-        #region "Search DCR Module"
+        #region DataMembers
+        private System.Windows.Forms.ToolStrip TS_DCR;
+        private System.Windows.Forms.ToolStripLabel tslLookFor;
+        private System.Windows.Forms.ToolStripComboBox tsbCmblookFor;
+        private System.Windows.Forms.ToolStripComboBox tscmbStatus;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripComboBox tsSearchCryteria;
+        private System.Windows.Forms.ToolStripButton tsbtnSearch;
+        private System.Windows.Forms.ToolStripButton tsbtnClear;
+        private System.Windows.Forms.ToolStripButton tsbtnSelect;
+        private System.Windows.Forms.ToolStripButton tsbNew;
+        private System.Windows.Forms.ToolStripButton tsbtnAdvanced;
+        private System.Windows.Forms.ToolStripButton toolStripButton3;
+        private System.Windows.Forms.ToolStripButton tsbtnExport;
+        private System.Windows.Forms.ToolStripButton tsbtnCancel;
+        private System.Windows.Forms.ToolStripButton tsbClose;
+        private System.Windows.Forms.ToolStripButton tsbRestore;
+        private System.Windows.Forms.ToolStripButton tsbMinimize;
+        private System.Windows.Forms.ComboBox cboDCRstatus;
+        private System.Windows.Forms.Label lblDCRrefNo;
+        private System.Windows.Forms.Label lblDCRstatus;
+        private System.Windows.Forms.TextBox txtDCRrefNo;
+        private System.Windows.Forms.Panel pnlAdvanced;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.TextBox txtCNRefNo;
+        private System.Windows.Forms.Label lblCRCaption;
+        private DevExpress.XtraGrid.GridControl grdCP;
+        private DevExpress.XtraGrid.Views.Grid.GridView CPgridView;
+        private DevExpress.XtraGrid.Columns.GridColumn gcCPName;
+        private DevExpress.XtraGrid.Columns.GridColumn gcCPValue;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit riTextValueGC;
+        private DevExpress.XtraGrid.Columns.GridColumn gcCPDataType;
+        private DevExpress.XtraGrid.Columns.GridColumn gcCPDataWidth;
+        private DevExpress.XtraGrid.Columns.GridColumn gcDataTypeExternal;
+        private DevExpress.XtraGrid.Columns.GridColumn gcClassID;
+        private DevExpress.XtraGrid.Columns.GridColumn gcClassDesc;
+        private DevExpress.XtraGrid.Columns.GridColumn gcCharID;
+        private DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit riNumberEditGC;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit riTextEditGC;
+        private DevExpress.XtraEditors.Repository.RepositoryItemDateEdit riDateEditGC;
+        private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit ribtnLov;
+        private System.Windows.Forms.Button btnChangeRequest;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.TextBox txtChangeRequest;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.TextBox txtDCRObjectNo;
+        private System.Windows.Forms.DateTimePicker dtpDCRraisedOn2;
+        private System.Windows.Forms.Label lblDCRRaisedOn;
+        private System.Windows.Forms.TextBox txtDCRObjectcRevNo;
+        private System.Windows.Forms.Label lblDCRraisedBy;
+        private System.Windows.Forms.TextBox txtDCRraisedBy;
+        private System.Windows.Forms.Label lblOjectRevNo;
+        private System.Windows.Forms.DateTimePicker dtpDCRraisedOn;
+        private System.Windows.Forms.Label lblDCRdocNo;
+        private System.Windows.Forms.CheckBox chkDCRsPending;
+        private System.Windows.Forms.CheckBox chkDCRsContainMyReq;
+        private System.Windows.Forms.Panel pnlDCRDetails;
+        private System.Windows.Forms.SplitContainer splitContainer1;
+        private System.Windows.Forms.Label lblMessage;
+        private System.Windows.Forms.NumericUpDown nudMaxRecords;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Panel panel1;
+        private DevExpress.XtraTreeList.TreeList xtlDCRSearch;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn tlcDCRId;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn tlcRefNo;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn tlcStatus;
+        private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox riieStatus;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn tlcObjectNo;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn tlcObject_type;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn tlcRevno;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn tcCNRefNo;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn tlcraisedPerson;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn tlcraisdOn;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn tlcUserRevisionNo;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn tlcDESC_OF_CHANGE_NEEDED;
+        private System.Windows.Forms.Panel panel2;
+        #endregion
 
-        private static bool IsColumnReference(string sColumn)
+        #region User defined variables
+        private System.ComponentModel.IContainer components = null;
+        private Shared.Tools oTools;
+
+        /// <summary>The picked rows (one per change request and object) after Select; null after Cancel.</summary>
+        public DataSet coDs = null;
+        /// <summary>The last error of the custom-characteristic helpers; read by CommomSearch.Get_DCR.</summary>
+        public string rsErr = string.Empty;
+        /// <summary>Set by CommomSearch when the search runs as the explorer's own window.</summary>
+        public bool CalledFromExplorer = false;
+
+        //Search result: Tables[0] the rows, Tables[1] the object count, Tables[2] the CR count
+        private DataSet oDs = null;
+        //Custom-property criteria shown in grdCP (one row per characteristic, value in CHAR_VALUE)
+        private DataSet oDsCustomProperties = null;
+        //Custom characteristic fields and joins added to every part of the search query
+        private string msSQLViewFieldNames = string.Empty;
+        private string msSQLViewJoins = string.Empty;
+        //Object ids the simple search is limited to (TABLE0.OBJECT_ID in (...)); empty for no limit
+        private string sWhereQuery = string.Empty;
+        //Import mode: the toolbar is locked and an empty result closes the form
+        private bool bImportFromCR = false;
+        //2 limits the simple search to released change requests
+        private int iStatus = 0;
+        //1 when the caller opens the search to start a new change request (shows New)
+        private int iForNewDCR = 0;
+        //Result columns of the custom characteristics, added to xtlDCRSearch at each search
+        private List<TreeListColumn> grdlstcl = new List<TreeListColumn>();
+        //Press kept by MouseDown for the double-click handlers
+        private MouseEventArgs oMEA = null;
+
+        //Custom-property object type of change requests (the type SearchDCR passes to GetSearchString)
+        private const int ciCRObjectType = 3;
+        //Table holding the custom characteristic values of change requests (OBJECT_ID = CR_ID)
+        private const string csCRCharTable = "CUSTOM_CR_CHAR_DETAILS";
+        //Columns of xtlDCRSearch created in InitializeComponent; custom columns follow them
+        private const int ciFixedColumnsCount = 11;
+        #endregion
+
+        #region Enumerators
+        /// <summary>CR_MST.STATUS values (DCN_MST's 0-3 codes; 4 is the forwarded state SearchDCR pairs with CR_FORWARD_USERS).</summary>
+        private enum Status { Open = 0, Submitted = 1, Approved = 2, Rejected = 3, Forwarded = 4, Closed = 5, Released = 6 }
+        /// <summary>CR_OBJECTS.OBJECT_TYPE values (documents are 0 in the project-security filter).</summary>
+        private enum ObjectType { Doc = 0, BOM = 1, Parts = 2 }
+        #endregion
+
+        #region Constructors
+        public frmSearchDCR(ref Shared.Tools roTools, int iForNewDCR)
         {
-            if (string.IsNullOrEmpty(sColumn))
-                return false;
-            foreach (char c in sColumn)
-            {
-                if (!(char.IsLetterOrDigit(c) || c == '_' || c == '.'))
-                    return false;
-            }
-            return true;
+            InitializeComponent();
+            oTools = roTools;
+            this.iForNewDCR = iForNewDCR;
         }
 
-        private void SearchDCR()
+        protected override void Dispose(bool disposing)
         {
-            int iRetval = -1;
-            string[] sSQLQueries = new string[3];
-            string sError = string.Empty;
-            string sFinalSQL = string.Empty;
-            string sSearchCriteria = string.Empty;
-            string sSearchValue = string.Empty;
-            string sWhereStat = string.Empty;
-            string sLoginName = oTools.CompileSQL(oTools.LoginName.ToString());
-            string sFrom1 = string.Empty;
-            string sWhereDoc = string.Empty;
-            string sWhereDocRev = string.Empty;
-            string sWherePart = string.Empty;
-            string sWherePartRev = string.Empty;
-            string sCustomJoins = string.Empty;
-            string sCustomWhere = string.Empty;
-            string sCustomFields = string.Empty;
-            string sWhereDB_2 = string.Empty;
-            string sWhereBB_2 = string.Empty;
-            string sWhere1 = string.Empty;
-            xtlDCRSearch.ClearNodes();
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+        #endregion
+
+        #region "Methods"
+
+        /// <summary>
+        /// The criteria of the simple search. Each item is its caption padded with 1000 blanks and
+        /// the column SearchDCR reads back from position 850 on.
+        /// </summary>
+        private void FillSearchCriteria()
+        {
+            string sPad = oTools.GetString(" ", 1000);
+            tsSearchCryteria.Items.Clear();
+            tsSearchCryteria.Items.Add("CR Reference No" + sPad + "CR_MST.CR_REF_NO");
+            tsSearchCryteria.Items.Add("Status" + sPad + "CR_MST.STATUS");
+            tsSearchCryteria.Items.Add("Object No" + sPad + "OBJECT_NO");
+            tsSearchCryteria.Items.Add("Object Revision No" + sPad + "REV_NO_VALUE");
+            tsSearchCryteria.Items.Add("CN Reference No" + sPad + "DCN_MST.DCN_REF_NO");
+            tsSearchCryteria.Items.Add("Raised By" + sPad + "CR_MST.RAISED_BY");
+            tsSearchCryteria.Items.Add("Change Request" + sPad + "CR_REQUESTS.DESC_OF_CHANGE_NEEDED");
+            tsSearchCryteria.SelectedIndex = 0;
+        }
+
+        /// <summary>The column of the chosen criterion ("" when none is chosen).</summary>
+        private string GetCriterionColumn()
+        {
+            string sItem = Convert.ToString(tsSearchCryteria.SelectedItem);
+            return sItem.Length > 850 ? sItem.Substring(850).Trim() : string.Empty;
+        }
+
+        /// <summary>Filters the shown result rows without a new query ("" shows them all).</summary>
+        private void FilterResult(string sFilter)
+        {
+            if (oDs == null || oDs.Tables.Count == 0)
+                return;
+            oDs.Tables[0].DefaultView.RowFilter = sFilter;
+        }
+
+        /// <summary>
+        /// Loads the custom characteristics of change requests into the criteria grid, with an
+        /// empty CHAR_VALUE for the user to fill. LOV_COUNT tells which ones have a list of values.
+        /// </summary>
+        private int LoadCustomProperties(ref string rsErr)
+        {
+            int iReturn = -1;
+            string sSQL = "SELECT DISTINCT CUSTOM_CHAR_MSTR.CHAR_ID, CUSTOM_CHAR_MSTR.CHAR_NAME, CUSTOM_CHAR_MSTR.DATA_TYPE, " +
+                "CUSTOM_CLASS_CHAR_MSTR.CLASS_ID, CUSTOM_CLASS_MSTR.CLASS_NAME, COT.FIELD_NAME, " +
+                "(SELECT COUNT(*) FROM CUSTOM_LOV_MSTR WHERE CUSTOM_LOV_MSTR.CLASS_ID = CUSTOM_CLASS_CHAR_MSTR.CLASS_ID " +
+                "AND CUSTOM_LOV_MSTR.CHAR_ID = CUSTOM_CHAR_MSTR.CHAR_ID) AS LOV_COUNT " +
+                "FROM CUSTOM_CHAR_MSTR INNER JOIN CUSTOM_OBJECT_TYPE_CHAR_LINK COT ON COT.CHAR_ID = CUSTOM_CHAR_MSTR.CHAR_ID AND COT.OBJECT_TYPE = @p0 " +
+                "INNER JOIN CUSTOM_CLASS_CHAR_MSTR ON CUSTOM_CLASS_CHAR_MSTR.CHAR_ID = CUSTOM_CHAR_MSTR.CHAR_ID " +
+                "INNER JOIN CUSTOM_OBJ_TYPE_CLASS_LINK OCL ON OCL.CLASS_ID = CUSTOM_CLASS_CHAR_MSTR.CLASS_ID AND OCL.OBJ_TYPE = @p0 " +
+                "LEFT JOIN CUSTOM_CLASS_MSTR ON CUSTOM_CLASS_MSTR.CLASS_ID = CUSTOM_CLASS_CHAR_MSTR.CLASS_ID";
             try
             {
-                iRetval = RemoveCustumCharColumns(ref rsErr);
-                iRetval = ReadCustumChar(ref rsErr);
-
-                TreeListColumn[] commonColumns = grdlstcl.ToArray();
-                xtlDCRSearch.Columns.AddRange(commonColumns);
-                if (pnlAdvanced.Visible)
-                {//Advanced Search
-                    if (!(cboDCRstatus.SelectedItem.ToString().Trim().Equals("<ALL>")) || !((cboDCRstatus.SelectedText.ToString().Trim()).Equals(null)))
-                    {
-                        sWhereStat = cboDCRstatus.SelectedItem.ToString().Trim();
-                        switch (sWhereStat)
-                        {
-                            case "Open":
-                                sFrom1 = " And CR_MST.STATUS = " + ((int)Status.Open).ToString();
-                                break;
-                            case "Forwarded":
-                                sFrom1 = sFrom1 + " And CR_MST.STATUS = " + ((int)Status.Forwarded).ToString();
-                                break;
-                            case "Approved":
-                                sFrom1 = " And CR_MST.STATUS =  " + ((int)Status.Approved).ToString();
-                                break;
-                            case "Rejected":
-                                sFrom1 = " And CR_MST.STATUS =" + ((int)Status.Rejected).ToString();
-                                break;
-                            case "Submitted":
-                                sFrom1 = " And CR_MST.STATUS =" + ((int)Status.Submitted).ToString();
-                                break;
-                            case "Closed":
-                                sFrom1 = " And CR_MST.STATUS =" + ((int)Status.Closed).ToString();
-                                break;
-                        }
-                        sWhereDoc += sFrom1;
-                        sWhereDocRev += sFrom1;
-                        sWherePart += sFrom1;
-                        sWherePartRev += sFrom1;
-                    }
-
-                    if (oTools.DB_Type == Shared.Enumerators.ControlData.DatabaseType.SQL)
-                    {
-                        //if DCRNo not equals to Blank
-                        if (!txtDCRrefNo.Text.ToString().Trim().Equals(String.Empty))
-                        {
-                            sFrom1 = " And CR_MST.CR_REF_NO like  N'" + oTools.CompileSQL(this.txtDCRrefNo.Text.ToString()) + "%' ";
-                            sWhereDoc += sFrom1; sWhereDocRev += sFrom1; sWherePart += sFrom1; sWherePartRev += sFrom1;
-                        }
-
-                        //if DocumentNo not equals to Blank
-                        if (!txtDCRObjectNo.Text.ToString().Trim().Equals(String.Empty))
-                        {
-                            sWhereDoc = sWhereDoc + " And DOC_INFO.DOC_NO like  N'" + oTools.CompileSQL(txtDCRObjectNo.Text.ToString()) + "%' ";
-                            sWhereDocRev = sWhereDocRev + " And DOC_INFO_REV.DOC_NO like  N'" + oTools.CompileSQL(txtDCRObjectNo.Text.ToString()) + "%' ";
-                            sWherePart = sWherePart + " And PART_MASTER.PART_NO like  N'" + oTools.CompileSQL(txtDCRObjectNo.Text.ToString()) + "%' ";
-                            sWherePartRev = sWherePartRev + " And PART_MASTER.PART_NO like  N'" + oTools.CompileSQL(txtDCRObjectNo.Text.ToString()) + "%' ";
-                        }
-
-                        //if DocumentRevNo not equals Blank
-                        if (!txtDCRObjectcRevNo.Text.ToString().Trim().Equals(String.Empty))
-                        {
-                            sWhereDoc = sWhereDoc + " And DOC_INFO.REV_NO_VALUE like  N'" + oTools.CompileSQL(txtDCRObjectcRevNo.Text.ToString()) + "%' ";
-                            sWhereDocRev = sWhereDocRev + " And DOC_INFO_REV.REV_NO_VALUE like  N'" + oTools.CompileSQL(txtDCRObjectcRevNo.Text.ToString()) + "%' ";
-                            sWherePart = sWherePart + " And REV_SERIES_DTL_MSTR.EXTERNAL_REV_NO like  N'" + oTools.CompileSQL(txtDCRObjectcRevNo.Text.ToString()) + "%' ";
-                            sWherePartRev = sWherePartRev + " And REV_SERIES_DTL_MSTR.EXTERNAL_REV_NO like  N'" + oTools.CompileSQL(txtDCRObjectcRevNo.Text.ToString()) + "%' ";
-                        }
-
-                        //if CNNo not equals Blank
-                        if (!txtCNRefNo.Text.ToString().Trim().Equals(String.Empty))
-                        {
-                            sFrom1 = " And DCN_MST.DCN_REF_NO like  N'" + oTools.CompileSQL(txtCNRefNo.Text.ToString()) + "%' ";
-                            sWhereDoc += sFrom1; sWhereDocRev += sFrom1; sWherePart += sFrom1; sWherePartRev += sFrom1;
-                        }
-
-                        //if DCRraisedBy not Blank
-                        if (!txtDCRraisedBy.Text.ToString().Trim().Equals(String.Empty))
-                        {
-                            sFrom1 = " And CR_MST.RAISED_BY like  N'" + oTools.CompileSQL(txtDCRraisedBy.Text.ToString()) + "%' ";
-                            sWhereDoc += sFrom1; sWhereDocRev += sFrom1; sWherePart += sFrom1; sWherePartRev += sFrom1;
-                        }
-
-                        if (dtpDCRraisedOn.Checked.Equals(true) && dtpDCRraisedOn2.Checked.Equals(true))
-                        {
-                            sFrom1 = " And CR_MST.RAISED_ON  between  N'" + dtpDCRraisedOn.Value.ToString("yyyy/MM/dd", CultureInfo.CreateSpecificCulture("en-US")) + " 00:00:00 ' and   N'" + dtpDCRraisedOn2.Value.ToString("yyyy/MM/dd") + " 23:59:59 ' ";
-                            sWhereDoc += sFrom1; sWhereDocRev += sFrom1; sWherePart += sFrom1; sWherePartRev += sFrom1;
-                        }
-
-                        //if RaisedOn = TRUE
-                        else if (dtpDCRraisedOn.Checked.Equals(true))
-                        {
-                            sFrom1 = " And CR_MST.RAISED_ON  >=  N'" + dtpDCRraisedOn.Value.ToString("yyyy/MM/dd", CultureInfo.CreateSpecificCulture("en-US")) + " 00:00:00 ' ";
-                            sWhereDoc += sFrom1; sWhereDocRev += sFrom1; sWherePart += sFrom1; sWherePartRev += sFrom1;
-                        }
-
-                        //if RaisedOn2 = TRUE
-                        else if (dtpDCRraisedOn2.Checked.Equals(true))
-                        {
-                            sFrom1 = " And CR_MST.RAISED_ON  <=   N'" + dtpDCRraisedOn2.Value.ToString("yyyy/MM/dd", CultureInfo.CreateSpecificCulture("en-US")) + " 23:59:59 ' ";
-                            sWhereDoc += sFrom1; sWhereDocRev += sFrom1; sWherePart += sFrom1; sWherePartRev += sFrom1;
-                        }
-
-                        if (!txtChangeRequest.Text.ToString().Trim().Equals(String.Empty))
-                        {
-                            sFrom1 = " And CR_REQUESTS.DESC_OF_CHANGE_NEEDED like  N'" + oTools.CompileSQL(txtChangeRequest.Text.ToString()) + "%'";
-                            sWhereDoc += sFrom1; sWhereDocRev += sFrom1; sWherePart += sFrom1; sWherePartRev += sFrom1;
-                        }
-                    }
-                    else if (oTools.DB_Type == Shared.Enumerators.ControlData.DatabaseType.Oracle)
-                    {
-                        //if DCRNo not equals to Blank
-                        if (!txtDCRrefNo.Text.ToString().Trim().Equals(String.Empty))
-                        {
-                            sFrom1 = " And UPPER(CR_MST.CR_REF_NO) like  N'" + oTools.CompileSQL(txtDCRrefNo.Text.ToString().ToUpper()) + "%' ";
-                            sWhereDoc += sFrom1; sWhereDocRev += sFrom1; sWherePart += sFrom1; sWherePartRev += sFrom1;
-                        }
-
-                        //if DocumentNo not equals to Blank
-                        if (!txtDCRObjectNo.Text.ToString().Trim().Equals(String.Empty))
-                        {
-                            sWhereDoc = sWhereDoc + " And UPPER(DOC_INFO.DOC_NO) like  N'" + oTools.CompileSQL(txtDCRObjectNo.Text.ToString().ToUpper()) + "%' ";
-                            sWhereDocRev = sWhereDocRev + " And UPPER(DOC_INFO_REV.DOC_NO) like  N'" + oTools.CompileSQL(txtDCRObjectNo.Text.ToString().ToUpper()) + "%' ";
-                            sWherePart = sWherePart + " And UPPER(PART_MASTER.PART_NO) like  N'" + oTools.CompileSQL(txtDCRObjectNo.Text.ToString().ToUpper()) + "%' ";
-                            sWherePartRev = sWherePartRev + " And UPPER(PART_MASTER.PART_NO) like  N'" + oTools.CompileSQL(txtDCRObjectNo.Text.ToString().ToUpper()) + "%' ";
-                        }
-
-                        //if DocumentRevNo not equals Blank
-                        if (!txtDCRObjectcRevNo.Text.ToString().Trim().Equals(String.Empty))
-                        {
-                            sWhereDoc = sWhereDoc + " And UPPER(DOC_INFO.REV_NO_VALUE) like  N'" + oTools.CompileSQL(txtDCRObjectcRevNo.Text.ToString().ToUpper()) + "%' ";
-                            sWhereDocRev = sWhereDocRev + " And UPPER(DOC_INFO_REV.REV_NO_VALUE) like  N'" + oTools.CompileSQL(txtDCRObjectcRevNo.Text.ToString().ToUpper()) + "%' ";
-                            sWherePart = sWherePart + " And UPPER(REV_SERIES_DTL_MSTR.EXTERNAL_REV_NO) like  N'" + oTools.CompileSQL(txtDCRObjectcRevNo.Text.ToString().ToUpper()) + "%' ";
-                            sWherePartRev = sWherePartRev + " And UPPER(REV_SERIES_DTL_MSTR.EXTERNAL_REV_NO) like  N'" + oTools.CompileSQL(txtDCRObjectcRevNo.Text.ToString().ToUpper()) + "%' ";
-                        }
-
-                        //if CNNo not equals Blank
-                        if (!txtCNRefNo.Text.ToString().Trim().Equals(String.Empty))
-                        {
-                            sFrom1 = " And UPPER(DCN_MST.DCN_REF_NO) like  N'" + oTools.CompileSQL(txtCNRefNo.Text.ToString().ToUpper()) + "%' ";
-                            sWhereDoc += sFrom1; sWhereDocRev += sFrom1; sWherePart += sFrom1; sWherePartRev += sFrom1;
-                        }
-
-                        if (!txtChangeRequest.Text.ToString().Trim().Equals(String.Empty))
-                        {
-                            sFrom1 = " And UPPER(CR_REQUESTS.DESC_OF_CHANGE_NEEDED) like  N'" + oTools.CompileSQL(txtChangeRequest.Text.ToString().ToUpper()) + "%'";
-                            sWhereDoc += sFrom1; sWhereDocRev += sFrom1; sWherePart += sFrom1; sWherePartRev += sFrom1;
-                        }
-
-                        //if DCRraisedBy not Blank
-                        if (!txtDCRraisedBy.Text.ToString().Trim().Equals(String.Empty))
-                        {
-                            sFrom1 = " And UPPER(CR_MST.RAISED_BY) like  N'" + oTools.CompileSQL(txtDCRraisedBy.Text.ToString().ToUpper()) + "%' ";
-                            sWhereDoc += sFrom1; sWhereDocRev += sFrom1; sWherePart += sFrom1; sWherePartRev += sFrom1;
-                        }
-
-                        if (dtpDCRraisedOn.Checked.Equals(true) && dtpDCRraisedOn2.Checked.Equals(true))
-                        {
-                            sFrom1 = " And CR_MST.RAISED_ON  between  N'" + dtpDCRraisedOn.Value.ToString("yyyy/MM/dd", CultureInfo.CreateSpecificCulture("en-US")) + " 00:00:00 ' and   N'" + dtpDCRraisedOn2.Value.ToString("yyyy/MM/dd", CultureInfo.CreateSpecificCulture("en-US")) + " 23:59:59 ' ";
-                            sWhereDoc += sFrom1; sWhereDocRev += sFrom1; sWherePart += sFrom1; sWherePartRev += sFrom1;
-                        }
-
-                        //if RaisedOn = TRUE
-                        else if (dtpDCRraisedOn.Checked.Equals(true))
-                        {
-                            sFrom1 = " And CR_MST.RAISED_ON  >=  N'" + dtpDCRraisedOn.Value.ToString("yyyy/MM/dd", CultureInfo.CreateSpecificCulture("en-US")) + " 00:00:00 ' ";
-                            sWhereDoc += sFrom1; sWhereDocRev += sFrom1; sWherePart += sFrom1; sWherePartRev += sFrom1;
-                        }
-
-                        //if RaisedOn2 = TRUE
-                        else if (dtpDCRraisedOn2.Checked.Equals(true))
-                        {
-                            sFrom1 = " And CR_MST.RAISED_ON  <=   N'" + dtpDCRraisedOn2.Value.ToString("yyyy/MM/dd", CultureInfo.CreateSpecificCulture("en-US")) + " 23:59:59 ' ";
-                            sWhereDoc += sFrom1; sWhereDocRev += sFrom1; sWherePart += sFrom1; sWherePartRev += sFrom1;
-                        }
-                    }
-
-                    if (oDsCustomProperties != null && oDsCustomProperties.Tables.Count > 0 && oDsCustomProperties.Tables[0].Rows.Count > 0)
-                    {
-                        DataSet odsCusA = new DataSet();
-                        DataSet odsCusAB = new DataSet();
-                        odsCusAB.Merge(oDsCustomProperties);
-                        odsCusA = oDsCustomProperties.Copy();
-                        CustomProperties.Functions oCPFuncs = new CustomProperties.Functions(ref oTools);
-                        iRetval = oCPFuncs.ValidateCustomPropertiesForSearch(ref odsCusA, ref sError);
-                        if (iRetval != 1)
-                        {
-                            MessageBox.Show(sError, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            oTools.Msg();
-                            Cursor.Current = Cursors.Default;
-                            return;
-                        }
-                        CustomProperties.Custom objCustom = new CustomProperties.Custom(ref oTools);
-                        iRetval = objCustom.GetSearchString(3, ref odsCusAB, ref sCustomJoins, ref sCustomWhere, ref sCustomFields, ref sError);
-                        if (iRetval == -1)
-                        {
-                            sCustomJoins = "";
-                            sCustomWhere = "";
-                        }
-                    }
-                }
-                else
-                {//Simple Search Action
-                    sFinalSQL = tsSearchCryteria.Text.Substring(850, tsSearchCryteria.Text.Length - 850).Trim();
-
-                    if (iStatus == 2)
-                    {
-                        sFrom1 = " TABLE0.STATUS = " + ((int)Status.Released).ToString();
-                        sWhere1 += sFrom1;
-                    }
-
-                    if (sWhereQuery != string.Empty)
-                    {
-                        sWhere1 += " And UPPER(TABLE0.OBJECT_ID) in (" + sWhereQuery + ") ";
-                    }
-
-                    if (bImportFromCR)
-                    {
-                        tsbCmblookFor.Enabled = false;
-                        tscmbStatus.Enabled = false;
-                        tsSearchCryteria.Enabled = false;
-                        tsbtnSearch.Enabled = false;
-                        tsbtnClear.Enabled = false;
-                        tsbNew.Enabled = false;
-                        tsbtnAdvanced.Enabled = false;
-                        tsbtnExport.Enabled = false;
-                    }
-
-                    if (sFinalSQL.ToString().Trim().Equals("CR_MST.STATUS"))
-                    {
-                        if (!(tscmbStatus.SelectedItem.ToString().Trim().Equals("<ALL>")) && !((tscmbStatus.SelectedText.ToString().Trim()).Equals(null)))
-                        {
-                            sWhereStat = tscmbStatus.SelectedItem.ToString().Trim();
-                            switch (sWhereStat)
-                            {
-                                case "Open":
-                                    sFrom1 = " And CR_MST.STATUS = " + ((int)Status.Open).ToString();
-                                    break;
-                                case "Forwarded":
-                                    sFrom1 = " And CR_MST.STATUS = " + ((int)Status.Forwarded).ToString();
-                                    break;
-                                case "Approved":
-                                    sFrom1 = " And CR_MST.STATUS = " + ((int)Status.Approved).ToString();
-                                    break;
-                                case "Rejected":
-                                    sFrom1 = " And CR_MST.STATUS = " + ((int)Status.Rejected).ToString();
-                                    break;
-                                case "Submitted":
-                                    sFrom1 = " And CR_MST.STATUS = " + ((int)Status.Submitted).ToString();
-                                    break;
-                                case "Closed":
-                                    sFrom1 = " And CR_MST.STATUS = " + ((int)Status.Closed).ToString();
-                                    break;
-                            }
-                            sWhereDoc += sFrom1;
-                            sWhereDocRev += sFrom1;
-                            sWherePart += sFrom1;
-                            sWherePartRev += sFrom1;
-                        }
-                    }//Status
-                    else if (sFinalSQL.ToString().Trim().Equals("OBJECT_NO"))
-                    {
-                        if (!(tsbCmblookFor.Text.Equals(string.Empty)))
-                        {
-                            tsbCmblookFor.Visible = true;
-                            tscmbStatus.Visible = false;
-                            sSearchCriteria = tsSearchCryteria.Text.Substring(850, tsSearchCryteria.Text.Length - 850).Trim();
-                            sSearchValue = tsbCmblookFor.Text.ToString().Trim().ToUpper();
-                            sWhereDoc = sWhereDoc + " And UPPER(DOC_INFO.DOC_NO) like  N'" + oTools.CompileSQL(sSearchValue.ToString().ToUpper()) + "%' ";
-                            sWhereDocRev = sWhereDocRev + " And UPPER(DOC_INFO_REV.DOC_NO) like  N'" + oTools.CompileSQL(sSearchValue.ToString().ToUpper()) + "%' ";
-                            sWherePart = sWherePart + " And UPPER(PART_MASTER.PART_NO) like  N'" + oTools.CompileSQL(sSearchValue.ToString().ToUpper()) + "%' ";
-                            sWherePartRev = sWherePartRev + " And UPPER(PART_MASTER.PART_NO) like  N'" + oTools.CompileSQL(sSearchValue.ToString().ToUpper()) + "%' ";
-                        }
-                    }//ObjectNo
-                    else if (sFinalSQL.ToString().Trim().Equals("REV_NO_VALUE"))
-                    {
-                        if (!(tsbCmblookFor.Text.Equals(string.Empty)))
-                        {
-                            tsbCmblookFor.Visible = true;
-                            tscmbStatus.Visible = false;
-                            sSearchCriteria = tsSearchCryteria.Text.Substring(850, tsSearchCryteria.Text.Length - 850).Trim();
-                            sSearchValue = tsbCmblookFor.Text.ToString().Trim().ToUpper();
-                            sWhereDoc = sWhereDoc + " And UPPER(DOC_INFO.REV_NO_VALUE) like  N'" + oTools.CompileSQL(sSearchValue.ToString().ToUpper()) + "%' ";
-                            sWhereDocRev = sWhereDocRev + " And UPPER(DOC_INFO_REV.REV_NO_VALUE) like  N'" + oTools.CompileSQL(sSearchValue.ToString().ToUpper()) + "%' ";
-                            sWherePart = sWherePart + " And UPPER(REV_SERIES_DTL_MSTR.EXTERNAL_REV_NO) like  N'" + oTools.CompileSQL(sSearchValue.ToString().ToUpper()) + "%' ";
-                            sWherePartRev = sWherePartRev + " And UPPER(REV_SERIES_DTL_MSTR.EXTERNAL_REV_NO) like  N'" + oTools.CompileSQL(sSearchValue.ToString().ToUpper()) + "%' ";
-                        }
-                    }//RevNo
-                    else
-                    {
-                        //for common
-                        if (!(tsbCmblookFor.Text.Equals(string.Empty)))
-                        {
-                            tsbCmblookFor.Visible = true;
-                            tscmbStatus.Visible = false;
-                            sSearchCriteria = tsSearchCryteria.Text.Substring(850, tsSearchCryteria.Text.Length - 850).Trim();
-                            sSearchValue = tsbCmblookFor.Text.ToString().Trim().ToUpper();
-                            if (!tsbCmblookFor.Text.ToString().Trim().Equals("") && IsColumnReference(sSearchCriteria))
-                            {
-                                if (sSearchCriteria == "CR_REQUESTS.DESC_OF_CHANGE_NEEDED")
-                                    sFrom1 = " And UPPER( " + sSearchCriteria + " ) like  N'" + oTools.CompileSQL(sSearchValue.ToString()) + "%' ";
-                                else
-                                    sFrom1 = " And UPPER( " + sSearchCriteria + " ) like  N'" + oTools.CompileSQL(sSearchValue.ToString()) + "%' ";
-                                sWhereDoc += sFrom1;
-                                sWhereDocRev += sFrom1;
-                                sWherePart += sFrom1;
-                                sWherePartRev += sFrom1;
-                            }
-                        }
-                    }
-                }
+                if (oTools.GetData(sSQL, new object[] { ciCRObjectType }, ref oDsCustomProperties, ref rsErr) != 1)
+                    goto OnReturn;
+                oDsCustomProperties.Tables[0].Columns.Add("CHAR_VALUE", typeof(string));
+                oDsCustomProperties.AcceptChanges();
+                grdCP.DataSource = oDsCustomProperties.Tables[0];
+                CPgridView.ExpandAllGroups();
+                CPgridView_FocusedRowChanged(CPgridView, null);
+                iReturn = 1;
             }
-            catch (Exception eException)
+            catch (Exception ex)
             {
-                MessageBox.Show(eException.Message, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                rsErr = ex.Message;
                 try
                 {
-                    oTools.ErrorLog(eException.ToString(), eException.Message, string.Empty, this.Name, "Document");
+                    oTools.ErrorLog(ex.ToString(), ex.Message, "LoadCustomProperties", this.Name, "Search");
                 }
                 catch { }
             }
+        OnReturn:
+            return iReturn;
+        }
 
+        /// <summary>Takes the custom characteristic columns of the last search out of the tree.</summary>
+        private int RemoveCustumCharColumns(ref string rsErr)
+        {
+            int iReturn = -1;
             try
             {
-                sFrom1 = string.Empty;
-                if (chkDCRsContainMyReq.CheckState == CheckState.Checked)
+                foreach (TreeListColumn oCol in grdlstcl)
+                    xtlDCRSearch.Columns.Remove(oCol);
+                grdlstcl.Clear();
+                msSQLViewFieldNames = string.Empty;
+                msSQLViewJoins = string.Empty;
+                iReturn = 1;
+            }
+            catch (Exception ex)
+            {
+                rsErr = ex.Message;
+                try
                 {
-                    sFrom1 = " AND CR_REQUESTS.REQUEST_BY =  N'" + oTools.CompileSQL(this.oTools.LoginName) + "' ";
+                    oTools.ErrorLog(ex.ToString(), ex.Message, "RemoveCustumCharColumns", this.Name, "Search");
                 }
+                catch { }
+            }
+            return iReturn;
+        }
 
-                if (oTools.ProjectSecurity == 1)
+        /// <summary>
+        /// Reads the custom characteristics of change requests: one result column each (grdlstcl),
+        /// their fields for the query (msSQLViewFieldNames, e.g. "CUSTOM_CR_CHAR_DETAILS.CHAR_1,
+        /// CUSTOM_CR_CHAR_DETAILS.CHAR_2") and the join of the values table (msSQLViewJoins).
+        /// </summary>
+        private int ReadCustumChar(ref string rsErr)
+        {
+            int iReturn = -1;
+            string sErr = string.Empty;
+            DataSet oDsChar = null;
+            List<string> aFields = new List<string>();
+            TreeListColumn oCol = null;
+            try
+            {
+                grdlstcl.Clear();
+                msSQLViewFieldNames = string.Empty;
+                msSQLViewJoins = string.Empty;
+                if (oTools.GetData("SELECT DISTINCT CUSTOM_CHAR_MSTR.CHAR_ID, CUSTOM_CHAR_MSTR.CHAR_NAME, COT.FIELD_NAME " +
+                    "FROM CUSTOM_CHAR_MSTR INNER JOIN CUSTOM_OBJECT_TYPE_CHAR_LINK COT ON COT.CHAR_ID = CUSTOM_CHAR_MSTR.CHAR_ID " +
+                    "WHERE COT.OBJECT_TYPE = @p0 ORDER BY COT.FIELD_NAME", new object[] { ciCRObjectType }, ref oDsChar, ref sErr) != 1)
+                    throw new Exception(MsgManager.GetMessage("M_17321") + " " + sErr);
+
+                foreach (DataRow oRow in oDsChar.Tables[0].Rows)
                 {
-                    sWhereDB_2 = " and CR_MST.CR_ID in (";
-                    if (oTools.ShowProjIndependentDocs == 1)
-                        sWhereDB_2 += " select distinct CR_ID from CR_OBJECTS CO  inner join DOC_INFO DI on object_id=idoc_id and  object_type=0  and (   ORDER_ID <1 ) and CO.INT_REV_NO = Di.INT_REV_NO  union ";
+                    string sField = oRow["FIELD_NAME"].ToString().Trim();
+                    // The field name goes into the query text, so only a plain column name is taken.
+                    if (!IsColumnReference(sField) || sField.Contains(".") || aFields.Contains(sField.ToUpper()))
+                        continue;
+                    aFields.Add(sField.ToUpper());
+                    msSQLViewFieldNames += (msSQLViewFieldNames.Length > 0 ? "," : "") + csCRCharTable + "." + sField;
 
-                    sWhereDB_2 = sWhereDB_2 + " select distinct CR_ID from CR_OBJECTS CO  inner join DOC_INFO DI on object_id=idoc_id and  object_type=0 and ORDER_ID >0 " +
-                        "and ORDER_ID in   (select ORDER_RESOURCES.order_id " +
-                        "from ORDER_RESOURCES where  ORDER_RESOURCES.LOGIN_NAME= N'" + oTools.CompileSQL(this.oTools.LoginName) + "' )" +
-                        " and  CO.INT_REV_NO = Di.INT_REV_NO )";
-
-                    sWhereBB_2 = sWhereDB_2.Replace("DOC_INFO", "DOC_INFO_REV");
+                    oCol = new TreeListColumn();
+                    oCol.Caption = oRow["CHAR_NAME"].ToString();
+                    oCol.FieldName = sField;
+                    oCol.Name = "tlcChar_" + sField;
+                    oCol.OptionsColumn.AllowEdit = false;
+                    oCol.Width = 100;
+                    oCol.VisibleIndex = ciFixedColumnsCount + grdlstcl.Count;
+                    grdlstcl.Add(oCol);
                 }
-                else
-                {
-                    sWhereDB_2 = string.Empty;
-                    sWhereBB_2 = string.Empty;
-                }
-
-                string sExtraFields = string.Empty;
                 if (msSQLViewFieldNames.Length > 0)
-                {
-                    sSQLQueries[0] = " SELECT DISTINCT  " + sExtraFields + " 'DOC' + cast(DOC_INFO.IDOC_ID as nvarchar) as NewKeyField , CR_MST.CR_ID, CR_MST.CR_REF_NO, CR_MST.STATUS,  DOC_INFO.IDOC_ID  AS OBJECT_ID, DOC_INFO.DOC_NO AS OBJECT_NO,CR_OBJECTS.INT_REV_NO,CR_MST.RAISED_BY,  CR_MST.RAISED_ON, DOC_INFO.REV_NO_VALUE  ,'DOC' as OBJECT_TYPE ,DCN_MST.DCN_REF_NO , " +
-                        msSQLViewFieldNames +
-                        " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.Doc)).ToString() +
-                        " INNER JOIN DOC_INFO ON CR_OBJECTS.OBJECT_ID = DOC_INFO.IDOC_ID AND  CR_OBJECTS.INT_REV_NO = DOC_INFO.INT_REV_NO " +
-                        " LEFT OUTER  JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                        sCustomJoins +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                        msSQLViewJoins +
-                        " WHERE  CR_MST.CR_ID <> -999 " +
-                        sFrom1 + sWhereDoc + " " + sWhereDB_2 + " " + sCustomWhere +
-                        "  UNION  SELECT DISTINCT  " + sExtraFields + " 'DOC' + cast(DOC_INFO_REV.IDOC_ID as nvarchar) as NewKeyField ,CR_MST.CR_ID, CR_MST.CR_REF_NO, CR_MST.STATUS,  DOC_INFO_REV.IDOC_ID  AS OBJECT_ID, DOC_INFO_REV.DOC_NO,CR_OBJECTS.INT_REV_NO,CR_MST.RAISED_BY,  CR_MST.RAISED_ON, DOC_INFO_REV.REV_NO_VALUE  ,'DOC' as OBJECT_TYPE  ,DCN_MST.DCN_REF_NO , " +
-                        msSQLViewFieldNames +
-                        " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.Doc)).ToString() +
-                        " INNER JOIN DOC_INFO_REV ON CR_OBJECTS.OBJECT_ID = DOC_INFO_REV.IDOC_ID AND  CR_OBJECTS.INT_REV_NO = DOC_INFO_REV.INT_REV_NO " +
-                        " LEFT OUTER JOIN   CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                        sCustomJoins +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                        msSQLViewJoins +
-                        " WHERE CR_MST.CR_ID <> -999 " +
-                        sFrom1 + sWhereDocRev + " " + sWhereBB_2 + " " + sCustomWhere +
-                        " UNION  SELECT DISTINCT  " + sExtraFields + " 'BOM' + cast(BOM_HDR.BOM_ID as nvarchar) as NewKeyField ,CR_MST.CR_ID, CR_MST.CR_REF_NO, CR_MST.STATUS,  BOM_HDR.BOM_ID OBJECT_ID, PART_MASTER.PART_NO as OBJECT_NO,CR_OBJECTS.INT_REV_NO,CR_MST.RAISED_BY,  CR_MST.RAISED_ON, REV_SERIES_DTL_MSTR.EXTERNAL_REV_NO AS USER_REV_NO  ,'BOM' as OBJECT_TYPE  ,DCN_MST.DCN_REF_NO , " +
-                        msSQLViewFieldNames +
-                        " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.BOM)).ToString() +
-                        " INNER JOIN BOM_HDR ON CR_OBJECTS.OBJECT_ID = BOM_HDR.BOM_ID AND  CR_OBJECTS.INT_REV_NO = BOM_HDR.INT_REV_NO " +
-                        " INNER JOIN PART_MASTER ON BOM_HDR.PARENT_PART_ID = PART_MASTER.PART_ID " +
-                        " INNER JOIN REV_SERIES_DTL_MSTR ON BOM_HDR.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID AND " +
-                        " REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = BOM_HDR.INT_REV_NO_INDEX " +
-                        " LEFT OUTER JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                        sCustomJoins +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                        msSQLViewJoins +
-                        " WHERE CR_MST.CR_ID <> -999 AND CR_OBJECTS.IS_GENERATED = 0 " +
-                        sFrom1 + sWherePart + " " + sCustomWhere +
-                        "  UNION  SELECT DISTINCT  " + sExtraFields + " 'BOM' + cast(BOM_HDR_REV.BOM_ID as nvarchar) as NewKeyField ,CR_MST.CR_ID, CR_MST.CR_REF_NO, CR_MST.STATUS,  BOM_HDR_REV.BOM_ID AS OBJECT_ID, PART_MASTER.PART_NO as OBJECT_NO,CR_OBJECTS.INT_REV_NO,CR_MST.RAISED_BY,  CR_MST.RAISED_ON, REV_SERIES_DTL_MSTR.EXTERNAL_REV_NO AS USER_REV_NO  , 'BOM' as OBJECT_TYPE  ,DCN_MST.DCN_REF_NO , " +
-                        msSQLViewFieldNames +
-                        " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.BOM)).ToString() +
-                        " INNER JOIN BOM_HDR_REV ON CR_OBJECTS.OBJECT_ID = BOM_HDR_REV.BOM_ID AND  CR_OBJECTS.INT_REV_NO = BOM_HDR_REV.INT_REV_NO " +
-                        " INNER JOIN PART_MASTER ON BOM_HDR_REV.PARENT_PART_ID = PART_MASTER.PART_ID " +
-                        " INNER JOIN REV_SERIES_DTL_MSTR ON BOM_HDR_REV.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID AND " +
-                        " REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = BOM_HDR_REV.INT_REV_NO_INDEX " +
-                        " LEFT OUTER JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                        sCustomJoins +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                        msSQLViewJoins +
-                        " WHERE CR_MST.CR_ID <> -999 AND CR_OBJECTS.IS_GENERATED = 0 " +
-                        sFrom1 + sWherePartRev + " " + sCustomWhere +
-                        "  UNION  SELECT DISTINCT  " + sExtraFields + " 'PART' + cast(PART_MASTER.PART_ID as nvarchar) as NewKeyField ,CR_MST.CR_ID, CR_MST.CR_REF_NO, CR_MST.STATUS,  PART_MASTER.PART_ID OBJECT_ID, PART_MASTER.PART_NO as OBJECT_NO,CR_OBJECTS.INT_REV_NO,CR_MST.RAISED_BY,  CR_MST.RAISED_ON, REV_SERIES_DTL_MSTR.EXTERNAL_REV_NO AS USER_REV_NO  ,'PART' as OBJECT_TYPE  ,DCN_MST.DCN_REF_NO , " +
-                        msSQLViewFieldNames +
-                        " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.Parts)).ToString() +
-                        " INNER JOIN PART_MASTER ON CR_OBJECTS.OBJECT_ID = PART_MASTER.PART_ID AND  CR_OBJECTS.INT_REV_NO = PART_MASTER.INT_REV_NO " +
-                        " INNER JOIN REV_SERIES_DTL_MSTR ON PART_MASTER.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID AND " +
-                        " REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = PART_MASTER.INT_REV_NO_INDEX " +
-                        " LEFT OUTER JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                        sCustomJoins +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                        msSQLViewJoins +
-                        " WHERE CR_MST.CR_ID <> -999 AND CR_OBJECTS.IS_GENERATED = 0  " +
-                        sFrom1 + sWherePart + " " + sCustomWhere +
-                        "  UNION  SELECT DISTINCT  " + sExtraFields + " 'PART' + cast(PART_MASTER_REV.PART_ID as nvarchar) as NewKeyField ,CR_MST.CR_ID, CR_MST.CR_REF_NO, CR_MST.STATUS,  PART_MASTER_REV.PART_ID AS OBJECT_ID, PART_MASTER_REV.PART_NO as OBJECT_NO,CR_OBJECTS.INT_REV_NO,CR_MST.RAISED_BY,  CR_MST.RAISED_ON, REV_SERIES_DTL_MSTR.EXTERNAL_REV_NO AS USER_REV_NO  ,'PART' as OBJECT_TYPE  ,DCN_MST.DCN_REF_NO , " +
-                        msSQLViewFieldNames +
-                        " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.Parts)).ToString() +
-                        " INNER JOIN PART_MASTER_REV ON CR_OBJECTS.OBJECT_ID = PART_MASTER_REV.PART_ID AND " +
-                        " CR_OBJECTS.INT_REV_NO = PART_MASTER_REV.INT_REV_NO " +
-                        " INNER JOIN REV_SERIES_DTL_MSTR ON PART_MASTER_REV.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID AND " +
-                        " REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = PART_MASTER_REV.INT_REV_NO_INDEX " +
-                        " LEFT OUTER JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                        sCustomJoins +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                        msSQLViewJoins +
-                        " WHERE CR_MST.CR_ID <> -999 " +
-                        sFrom1 + sWherePartRev.Replace("PART_MASTER.", "PART_MASTER_REV.") + " " + sCustomWhere + " ";
-                }
-                else
-                {
-                    sSQLQueries[0] = " SELECT DISTINCT  " + sExtraFields + " 'DOC' + cast(DOC_INFO.IDOC_ID as nvarchar) as NewKeyField , CR_MST.CR_ID, CR_MST.CR_REF_NO, CR_MST.STATUS,  DOC_INFO.IDOC_ID  AS OBJECT_ID, DOC_INFO.DOC_NO AS OBJECT_NO,CR_OBJECTS.INT_REV_NO,CR_MST.RAISED_BY,  CR_MST.RAISED_ON, DOC_INFO.REV_NO_VALUE  ,'DOC' as OBJECT_TYPE ,DCN_MST.DCN_REF_NO  " +
-                        " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.Doc)).ToString() +
-                        " INNER JOIN DOC_INFO ON CR_OBJECTS.OBJECT_ID = DOC_INFO.IDOC_ID AND  CR_OBJECTS.INT_REV_NO = DOC_INFO.INT_REV_NO " +
-                        " LEFT OUTER  JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                        sCustomJoins +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                        " WHERE  CR_MST.CR_ID <> -999 " +
-                        sFrom1 + sWhereDoc + " " + sWhereDB_2 + " " + sCustomWhere +
-                        "  UNION  SELECT DISTINCT  " + sExtraFields + " 'DOC' + cast(DOC_INFO_REV.IDOC_ID as nvarchar) as NewKeyField ,CR_MST.CR_ID, CR_MST.CR_REF_NO, CR_MST.STATUS,  DOC_INFO_REV.IDOC_ID  AS OBJECT_ID, DOC_INFO_REV.DOC_NO,CR_OBJECTS.INT_REV_NO,CR_MST.RAISED_BY,  CR_MST.RAISED_ON, DOC_INFO_REV.REV_NO_VALUE  ,'DOC' as OBJECT_TYPE  ,DCN_MST.DCN_REF_NO  " +
-                        " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.Doc)).ToString() +
-                        " INNER JOIN DOC_INFO_REV ON CR_OBJECTS.OBJECT_ID = DOC_INFO_REV.IDOC_ID AND  CR_OBJECTS.INT_REV_NO = DOC_INFO_REV.INT_REV_NO " +
-                        " LEFT OUTER JOIN   CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                        sCustomJoins +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                        " WHERE CR_MST.CR_ID <> -999 " +
-                        sFrom1 + sWhereDocRev + " " + sWhereBB_2 + " " + sCustomWhere +
-                        " UNION  SELECT DISTINCT  " + sExtraFields + " 'BOM' + cast(BOM_HDR.BOM_ID as nvarchar) as NewKeyField ,CR_MST.CR_ID, CR_MST.CR_REF_NO, CR_MST.STATUS,  BOM_HDR.BOM_ID OBJECT_ID, PART_MASTER.PART_NO as OBJECT_NO,CR_OBJECTS.INT_REV_NO,CR_MST.RAISED_BY,  CR_MST.RAISED_ON, REV_SERIES_DTL_MSTR.EXTERNAL_REV_NO AS USER_REV_NO  ,'BOM' as OBJECT_TYPE  ,DCN_MST.DCN_REF_NO  " +
-                        " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.BOM)).ToString() +
-                        " INNER JOIN BOM_HDR ON CR_OBJECTS.OBJECT_ID = BOM_HDR.BOM_ID AND  CR_OBJECTS.INT_REV_NO = BOM_HDR.INT_REV_NO " +
-                        " INNER JOIN PART_MASTER ON BOM_HDR.PARENT_PART_ID = PART_MASTER.PART_ID " +
-                        " INNER JOIN REV_SERIES_DTL_MSTR ON BOM_HDR.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID AND " +
-                        " REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = BOM_HDR.INT_REV_NO_INDEX " +
-                        " LEFT OUTER JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                        sCustomJoins +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                        msSQLViewJoins +
-                        " WHERE CR_MST.CR_ID <> -999 AND CR_OBJECTS.IS_GENERATED = 0 " +
-                        sFrom1 + sWherePart + " " + sCustomWhere +
-                        "  UNION  SELECT DISTINCT  " + sExtraFields + " 'BOM' + cast(BOM_HDR_REV.BOM_ID as nvarchar) as NewKeyField ,CR_MST.CR_ID, CR_MST.CR_REF_NO, CR_MST.STATUS,  BOM_HDR_REV.BOM_ID AS OBJECT_ID, PART_MASTER.PART_NO as OBJECT_NO,CR_OBJECTS.INT_REV_NO,CR_MST.RAISED_BY,  CR_MST.RAISED_ON, REV_SERIES_DTL_MSTR.EXTERNAL_REV_NO AS USER_REV_NO  , 'BOM' as OBJECT_TYPE  ,DCN_MST.DCN_REF_NO  " +
-                        " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.BOM)).ToString() +
-                        " INNER JOIN BOM_HDR_REV ON CR_OBJECTS.OBJECT_ID = BOM_HDR_REV.BOM_ID AND  CR_OBJECTS.INT_REV_NO = BOM_HDR_REV.INT_REV_NO " +
-                        " INNER JOIN PART_MASTER ON BOM_HDR_REV.PARENT_PART_ID = PART_MASTER.PART_ID " +
-                        " INNER JOIN REV_SERIES_DTL_MSTR ON BOM_HDR_REV.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID AND " +
-                        " REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = BOM_HDR_REV.INT_REV_NO_INDEX " +
-                        " LEFT OUTER JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                        sCustomJoins +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                        " WHERE CR_MST.CR_ID <> -999 AND CR_OBJECTS.IS_GENERATED = 0 " +
-                        sFrom1 + sWherePartRev + " " + sCustomWhere +
-                        "  UNION  SELECT DISTINCT  " + sExtraFields + " 'PART' + cast(PART_MASTER.PART_ID as nvarchar) as NewKeyField ,CR_MST.CR_ID, CR_MST.CR_REF_NO, CR_MST.STATUS,  PART_MASTER.PART_ID OBJECT_ID, PART_MASTER.PART_NO as OBJECT_NO,CR_OBJECTS.INT_REV_NO,CR_MST.RAISED_BY,  CR_MST.RAISED_ON, REV_SERIES_DTL_MSTR.EXTERNAL_REV_NO AS USER_REV_NO  ,'PART' as OBJECT_TYPE  ,DCN_MST.DCN_REF_NO  " +
-                        " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.Parts)).ToString() +
-                        " INNER JOIN PART_MASTER ON CR_OBJECTS.OBJECT_ID = PART_MASTER.PART_ID AND  CR_OBJECTS.INT_REV_NO = PART_MASTER.INT_REV_NO " +
-                        " INNER JOIN REV_SERIES_DTL_MSTR ON PART_MASTER.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID AND " +
-                        " REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = PART_MASTER.INT_REV_NO_INDEX " +
-                        " LEFT OUTER JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                        sCustomJoins +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                        " WHERE CR_MST.CR_ID <> -999 AND CR_OBJECTS.IS_GENERATED = 0  " +
-                        sFrom1 + sWherePart + " " + sCustomWhere +
-                        "  UNION  SELECT DISTINCT  " + sExtraFields + " 'PART' + cast(PART_MASTER_REV.PART_ID as nvarchar) as NewKeyField ,CR_MST.CR_ID, CR_MST.CR_REF_NO, CR_MST.STATUS,  PART_MASTER_REV.PART_ID AS OBJECT_ID, PART_MASTER_REV.PART_NO as OBJECT_NO,CR_OBJECTS.INT_REV_NO,CR_MST.RAISED_BY,  CR_MST.RAISED_ON, REV_SERIES_DTL_MSTR.EXTERNAL_REV_NO AS USER_REV_NO  ,'PART' as OBJECT_TYPE  ,DCN_MST.DCN_REF_NO " +
-                        " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.Parts)).ToString() +
-                        " INNER JOIN PART_MASTER_REV ON CR_OBJECTS.OBJECT_ID = PART_MASTER_REV.PART_ID AND " +
-                        " CR_OBJECTS.INT_REV_NO = PART_MASTER_REV.INT_REV_NO " +
-                        " INNER JOIN REV_SERIES_DTL_MSTR ON PART_MASTER_REV.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID AND " +
-                        " REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = PART_MASTER_REV.INT_REV_NO_INDEX " +
-                        " LEFT OUTER JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                        sCustomJoins +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                        msSQLViewJoins +
-                        " WHERE CR_MST.CR_ID <> -999 " +
-                        sFrom1 + sWherePartRev.Replace("PART_MASTER.", "PART_MASTER_REV.") + " " + sCustomWhere + " ";
-                }
-
-                sSQLQueries[1] = "*,SELECT  COUNT(*) AS ICOUNT FROM (SELECT DISTINCT  DOC_INFO.IDOC_ID" +
-                    " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.Doc)).ToString() +
-                    " INNER JOIN DOC_INFO ON CR_OBJECTS.OBJECT_ID = DOC_INFO.IDOC_ID AND  CR_OBJECTS.INT_REV_NO = DOC_INFO.INT_REV_NO " +
-                    " LEFT OUTER  JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                    sCustomJoins +
-                    " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                    " WHERE  CR_MST.CR_ID <> -999 " +
-                    sFrom1 + sWhereDoc + " " + sWhereDB_2 + " " + sCustomWhere +
-                    "  UNION  SELECT DISTINCT  DOC_INFO_REV.IDOC_ID" +
-                    " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.Doc)).ToString() +
-                    " INNER JOIN DOC_INFO_REV ON CR_OBJECTS.OBJECT_ID = DOC_INFO_REV.IDOC_ID AND  CR_OBJECTS.INT_REV_NO = DOC_INFO_REV.INT_REV_NO " +
-                    " LEFT OUTER JOIN   CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                    sCustomJoins +
-                    " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                    " WHERE CR_MST.CR_ID <> -999 " +
-                    sFrom1 + sWhereDocRev + " " + sWhereBB_2 + " " + sCustomWhere +
-                    " UNION  SELECT DISTINCT  BOM_HDR.BOM_ID " +
-                    " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.BOM)).ToString() +
-                    " INNER JOIN BOM_HDR ON CR_OBJECTS.OBJECT_ID = BOM_HDR.BOM_ID AND  CR_OBJECTS.INT_REV_NO = BOM_HDR.INT_REV_NO " +
-                    " INNER JOIN PART_MASTER ON BOM_HDR.PARENT_PART_ID = PART_MASTER.PART_ID " +
-                    " INNER JOIN REV_SERIES_DTL_MSTR ON BOM_HDR.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID AND " +
-                    " REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = BOM_HDR.INT_REV_NO_INDEX " +
-                    " LEFT OUTER JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                    sCustomJoins +
-                    " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                    " WHERE CR_MST.CR_ID <> -999 " +
-                    sFrom1 + sWherePart + " " + sCustomWhere +
-                    "  UNION  SELECT DISTINCT  BOM_HDR_REV.BOM_ID" +
-                    " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.BOM)).ToString() +
-                    " INNER JOIN BOM_HDR_REV ON CR_OBJECTS.OBJECT_ID = BOM_HDR_REV.BOM_ID AND  CR_OBJECTS.INT_REV_NO = BOM_HDR_REV.INT_REV_NO " +
-                    " INNER JOIN PART_MASTER ON BOM_HDR_REV.PARENT_PART_ID = PART_MASTER.PART_ID " +
-                    " INNER JOIN REV_SERIES_DTL_MSTR ON BOM_HDR_REV.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID AND " +
-                    " REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = BOM_HDR_REV.INT_REV_NO_INDEX " +
-                    " LEFT OUTER JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                    sCustomJoins +
-                    " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                    " WHERE CR_MST.CR_ID <> -999 " +
-                    sFrom1 + sWherePartRev + " " + sCustomWhere +
-                    "  UNION  SELECT DISTINCT  PART_MASTER.PART_ID" +
-                    " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.Parts)).ToString() +
-                    " INNER JOIN PART_MASTER ON CR_OBJECTS.OBJECT_ID = PART_MASTER.PART_ID AND  CR_OBJECTS.INT_REV_NO = PART_MASTER.INT_REV_NO " +
-                    " INNER JOIN REV_SERIES_DTL_MSTR ON PART_MASTER.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID AND " +
-                    " REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = PART_MASTER.INT_REV_NO " +
-                    " LEFT OUTER JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                    sCustomJoins +
-                    " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                    " WHERE CR_MST.CR_ID <> -999 " +
-                    sFrom1 + sWherePart + " " + sCustomWhere +
-                    "  UNION  SELECT DISTINCT PART_MASTER_REV.PART_ID" +
-                    " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.Parts)).ToString() +
-                    " INNER JOIN PART_MASTER_REV ON CR_OBJECTS.OBJECT_ID = PART_MASTER_REV.PART_ID AND  CR_OBJECTS.INT_REV_NO = PART_MASTER_REV.INT_REV_NO " +
-                    " INNER JOIN REV_SERIES_DTL_MSTR ON PART_MASTER_REV.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID AND " +
-                    " REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = PART_MASTER_REV.INT_REV_NO_INDEX " +
-                    " LEFT OUTER JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                    sCustomJoins +
-                    " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                    " WHERE CR_MST.CR_ID <> -999 " +
-                    sFrom1 + sWherePartRev.Replace("PART_MASTER.", "PART_MASTER_REV.") + " " + sCustomWhere + " )A";
-
-                sSQLQueries[2] = "*,SELECT  COUNT(*) AS ICOUNT FROM (SELECT DISTINCT  CR_MST.CR_REF_NO" +
-                    " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.Doc)).ToString() +
-                    " INNER JOIN DOC_INFO ON CR_OBJECTS.OBJECT_ID = DOC_INFO.IDOC_ID AND  CR_OBJECTS.INT_REV_NO = DOC_INFO.INT_REV_NO " +
-                    " LEFT OUTER  JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                    sCustomJoins +
-                    " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                    " WHERE  CR_MST.CR_ID <> -999 " +
-                    sFrom1 + sWhereDoc + " " + sWhereDB_2 + " " + sCustomWhere +
-                    "  UNION  SELECT DISTINCT  CR_MST.CR_REF_NO" +
-                    " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.Doc)).ToString() +
-                    " INNER JOIN DOC_INFO_REV ON CR_OBJECTS.OBJECT_ID = DOC_INFO_REV.IDOC_ID AND  CR_OBJECTS.INT_REV_NO = DOC_INFO_REV.INT_REV_NO " +
-                    " LEFT OUTER JOIN   CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                    sCustomJoins +
-                    " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                    " WHERE CR_MST.CR_ID <> -999 " +
-                    sFrom1 + sWhereDocRev + " " + sWhereBB_2 + " " + sCustomWhere +
-                    " UNION  SELECT DISTINCT  CR_MST.CR_REF_NO " +
-                    " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.BOM)).ToString() +
-                    " INNER JOIN BOM_HDR ON CR_OBJECTS.OBJECT_ID = BOM_HDR.BOM_ID AND  CR_OBJECTS.INT_REV_NO = BOM_HDR.INT_REV_NO " +
-                    " INNER JOIN PART_MASTER ON BOM_HDR.PARENT_PART_ID = PART_MASTER.PART_ID " +
-                    " INNER JOIN REV_SERIES_DTL_MSTR ON BOM_HDR.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID AND " +
-                    " REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = BOM_HDR.INT_REV_NO_INDEX " +
-                    " LEFT OUTER JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                    sCustomJoins +
-                    " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                    " WHERE CR_MST.CR_ID <> -999 " +
-                    sFrom1 + sWherePart + " " + sCustomWhere +
-                    "  UNION  SELECT DISTINCT  CR_MST.CR_REF_NO" +
-                    " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.BOM)).ToString() +
-                    " INNER JOIN BOM_HDR_REV ON CR_OBJECTS.OBJECT_ID = BOM_HDR_REV.BOM_ID AND  CR_OBJECTS.INT_REV_NO = BOM_HDR_REV.INT_REV_NO " +
-                    " INNER JOIN PART_MASTER ON BOM_HDR_REV.PARENT_PART_ID = PART_MASTER.PART_ID " +
-                    " INNER JOIN REV_SERIES_DTL_MSTR ON BOM_HDR_REV.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID AND " +
-                    " REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = BOM_HDR_REV.INT_REV_NO_INDEX " +
-                    " LEFT OUTER JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                    sCustomJoins +
-                    " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                    " WHERE CR_MST.CR_ID <> -999 " +
-                    sFrom1 + sWherePartRev + " " + sCustomWhere +
-                    "  UNION  SELECT DISTINCT  CR_MST.CR_REF_NO" +
-                    " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.Parts)).ToString() +
-                    " INNER JOIN PART_MASTER ON CR_OBJECTS.OBJECT_ID = PART_MASTER.PART_ID AND  CR_OBJECTS.INT_REV_NO = PART_MASTER.INT_REV_NO " +
-                    " INNER JOIN REV_SERIES_DTL_MSTR ON PART_MASTER.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID AND " +
-                    " REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = PART_MASTER.INT_REV_NO_INDEX " +
-                    " LEFT OUTER JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                    sCustomJoins +
-                    " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                    " WHERE CR_MST.CR_ID <> -999 " +
-                    sFrom1 + sWherePart + " " + sCustomWhere +
-                    "  UNION  SELECT DISTINCT CR_MST.CR_REF_NO" +
-                    " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.Parts)).ToString() +
-                    " INNER JOIN PART_MASTER_REV ON CR_OBJECTS.OBJECT_ID = PART_MASTER_REV.PART_ID AND  CR_OBJECTS.INT_REV_NO = PART_MASTER_REV.INT_REV_NO " +
-                    " INNER JOIN REV_SERIES_DTL_MSTR ON PART_MASTER_REV.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID AND " +
-                    " REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = PART_MASTER_REV.INT_REV_NO_INDEX " +
-                    " LEFT OUTER JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                    sCustomJoins +
-                    " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                    " WHERE CR_MST.CR_ID <> -999 " +
-                    sFrom1 + sWherePartRev.Replace("PART_MASTER.", "PART_MASTER_REV.") + " " + sCustomWhere + " )A";
-
-                if (chkDCRsPending.CheckState == CheckState.Checked)
-                {
-                    if (msSQLViewFieldNames.Length > 0)
-                    {
-                        sSQLQueries[0] = " SELECT MAIN.* FROM (" + sSQLQueries[0] + " ) MAIN " +
-                            " INNER JOIN WF_RUN WR ON WR.OBJECT_TYPE='DCR' AND WR.OBJECT_ID=MAIN.CR_ID" +
-                            " INNER JOIN WF_RUN_ROUTING_HISTORY WRH ON WRH.RUN_ID= WR.RUN_ID AND WRH.GUIDED_UNGUIDED IN(1,0)  " +
-                            " AND WRH.STATUS = 0  AND WRH.SENT_TO =  N'" + sLoginName + "' " +
-                            " LEFT OUTER JOIN CR_FORWARD_USERS ON MAIN.CR_ID=CR_FORWARD_USERS.CR_ID " +
-                            " UNION (SELECT DISTINCT  'DOC' + cast(DOC_INFO.IDOC_ID as nvarchar) as NewKeyField , CR_MST.CR_ID, CR_MST.CR_REF_NO, " +
-                            " CR_MST.STATUS,  DOC_INFO.IDOC_ID  AS OBJECT_ID, DOC_INFO.DOC_NO AS OBJECT_NO,CR_OBJECTS.INT_REV_NO,CR_MST.RAISED_BY,  " +
-                            "CR_MST.RAISED_ON, DOC_INFO.REV_NO_VALUE  ,'DOC' as OBJECT_TYPE    ,DCN_MST.DCN_REF_NO ," + msSQLViewFieldNames +
-                            " FROM CR_MST   INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE=" + ((int)(ObjectType.Doc)).ToString() +
-                            " INNER JOIN DOC_INFO ON CR_OBJECTS.OBJECT_ID = DOC_INFO.IDOC_ID AND  CR_OBJECTS.INT_REV_NO = DOC_INFO.INT_REV_NO " +
-                            " LEFT OUTER  JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                            " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                            " RIGHT OUTER JOIN CR_FORWARD_USERS ON CR_MST.CR_ID = CR_FORWARD_USERS.CR_ID " +
-                            " AND CR_FORWARD_USERS.LOGIN_NAME =  N'" + sLoginName + "'" +
-                            msSQLViewJoins +
-                            " WHERE CR_MST.STATUS=4 AND CR_MST.CR_ID <> -999 " + sWhereDoc + ") UNION (SELECT DISTINCT  'PART' + cast(PART_MASTER.PART_ID as nvarchar) as NewKeyField , CR_MST.CR_ID, CR_MST.CR_REF_NO, " +
-                            " CR_MST.STATUS,  PART_MASTER.PART_ID AS OBJECT_ID, PART_MASTER.PART_NO AS OBJECT_NO,CR_OBJECTS.INT_REV_NO,CR_MST.RAISED_BY," +
-                            " CR_MST.RAISED_ON, REV_SERIES_DTL_MSTR.EXTERNAL_REV_NO AS USER_REV_NO  ,'PART' as OBJECT_TYPE   ,DCN_MST.DCN_REF_NO ," + msSQLViewFieldNames +
-                            " FROM CR_MST   INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE" +
-                            "=" + ((int)(ObjectType.Parts)).ToString() + " INNER JOIN PART_MASTER ON CR_OBJECTS.OBJECT_ID = PART_MASTER.PART_ID" +
-                            " AND CR_OBJECTS.INT_REV_NO = PART_MASTER.INT_REV_NO " +
-                            " INNER JOIN REV_SERIES_DTL_MSTR ON PART_MASTER.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID AND" +
-                            " REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = PART_MASTER.INT_REV_NO_INDEX " +
-                            " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                            " LEFT OUTER  JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID  " +
-                            " RIGHT OUTER JOIN CR_FORWARD_USERS ON CR_MST.CR_ID=CR_FORWARD_USERS.CR_ID " +
-                            " AND CR_FORWARD_USERS.LOGIN_NAME =  N'" + sLoginName + "'" +
-                            msSQLViewJoins +
-                            " WHERE CR_MST.STATUS=4 AND CR_MST.CR_ID <> -999 " + sWherePart + ") UNION" +
-                            " (SELECT DISTINCT  'BOM' + cast(BOM_HDR.BOM_ID as nvarchar) as NewKeyField , CR_MST.CR_ID," +
-                            " CR_MST.CR_REF_NO,  CR_MST.STATUS,  BOM_HDR.BOM_ID AS OBJECT_ID, PART_MASTER.PART_NO AS OBJECT_NO,CR_OBJECTS.INT_REV_NO,CR_MST.RAISED_BY," +
-                            " CR_MST.RAISED_ON, REV_SERIES_DTL_MSTR.EXTERNAL_REV_NO AS USER_REV_NO  ,'BOM' as OBJECT_TYPE   ,DCN_MST.DCN_REF_NO ," + msSQLViewFieldNames + "  FROM CR_MST   INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE" +
-                            "=" + ((int)(ObjectType.BOM)).ToString() + " INNER JOIN BOM_HDR ON CR_OBJECTS.OBJECT_ID = BOM_HDR.BOM_ID" +
-                            " AND CR_OBJECTS.INT_REV_NO = BOM_HDR.INT_REV_NO  INNER JOIN PART_MASTER ON BOM_HDR.PARENT_PART_ID = PART_MASTER.PART_ID " +
-                            " INNER JOIN REV_SERIES_DTL_MSTR ON BOM_HDR.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID AND" +
-                            " REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = BOM_HDR.INT_REV_NO_INDEX " +
-                            " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                            " LEFT OUTER  JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID  " +
-                            " RIGHT OUTER JOIN CR_FORWARD_USERS ON CR_MST.CR_ID=CR_FORWARD_USERS.CR_ID " +
-                            " AND CR_FORWARD_USERS.LOGIN_NAME =  N'" + sLoginName + "'" +
-                            msSQLViewJoins +
-                            " WHERE CR_MST.STATUS=4 AND CR_MST.CR_ID <> -999 " + sWherePart + ")";
-                    }
-                    else
-                    {
-                        sSQLQueries[0] = " SELECT MAIN.* FROM (" + sSQLQueries[0] + " ) MAIN " +
-                            " INNER JOIN WF_RUN WR ON WR.OBJECT_TYPE='DCR' AND WR.OBJECT_ID=MAIN.CR_ID" +
-                            " INNER JOIN WF_RUN_ROUTING_HISTORY WRH ON WRH.RUN_ID= WR.RUN_ID AND WRH.GUIDED_UNGUIDED IN(1,0)  " +
-                            " AND WRH.STATUS = 0  AND WRH.SENT_TO =  N'" + sLoginName + "' " +
-                            " LEFT OUTER JOIN CR_FORWARD_USERS ON MAIN.CR_ID=CR_FORWARD_USERS.CR_ID " +
-                            " UNION (SELECT DISTINCT  'DOC' + cast(DOC_INFO.IDOC_ID as nvarchar) as NewKeyField , CR_MST.CR_ID, CR_MST.CR_REF_NO, " +
-                            " CR_MST.STATUS,  DOC_INFO.IDOC_ID  AS OBJECT_ID, DOC_INFO.DOC_NO AS OBJECT_NO,CR_OBJECTS.INT_REV_NO,CR_MST.RAISED_BY,  " +
-                            "CR_MST.RAISED_ON, DOC_INFO.REV_NO_VALUE  ,'DOC' as OBJECT_TYPE    ,DCN_MST.DCN_REF_NO " +
-                            " FROM CR_MST   INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE=" + ((int)(ObjectType.Doc)).ToString() +
-                            " INNER JOIN DOC_INFO ON CR_OBJECTS.OBJECT_ID = DOC_INFO.IDOC_ID AND  CR_OBJECTS.INT_REV_NO = DOC_INFO.INT_REV_NO " +
-                            " LEFT OUTER  JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                            " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                            " RIGHT OUTER JOIN CR_FORWARD_USERS ON CR_MST.CR_ID = CR_FORWARD_USERS.CR_ID " +
-                            " AND CR_FORWARD_USERS.LOGIN_NAME =  N'" + sLoginName + "'" +
-                            " WHERE CR_MST.STATUS=4 AND CR_MST.CR_ID <> -999 " + sWhereDoc + ") UNION (SELECT DISTINCT  'PART' + cast(PART_MASTER.PART_ID as nvarchar) as NewKeyField , CR_MST.CR_ID, CR_MST.CR_REF_NO, " +
-                            " CR_MST.STATUS,  PART_MASTER.PART_ID AS OBJECT_ID, PART_MASTER.PART_NO AS OBJECT_NO,CR_OBJECTS.INT_REV_NO,CR_MST.RAISED_BY," +
-                            " CR_MST.RAISED_ON, REV_SERIES_DTL_MSTR.EXTERNAL_REV_NO AS USER_REV_NO  ,'PART' as OBJECT_TYPE   ,DCN_MST.DCN_REF_NO " +
-                            " FROM CR_MST   INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE" +
-                            "=" + ((int)(ObjectType.Parts)).ToString() + " INNER JOIN PART_MASTER ON CR_OBJECTS.OBJECT_ID = PART_MASTER.PART_ID" +
-                            " AND CR_OBJECTS.INT_REV_NO = PART_MASTER.INT_REV_NO " +
-                            " INNER JOIN REV_SERIES_DTL_MSTR ON PART_MASTER.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID AND" +
-                            " REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = PART_MASTER.INT_REV_NO_INDEX " +
-                            " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                            " LEFT OUTER  JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID  " +
-                            " RIGHT OUTER JOIN CR_FORWARD_USERS ON CR_MST.CR_ID=CR_FORWARD_USERS.CR_ID " +
-                            " AND CR_FORWARD_USERS.LOGIN_NAME =  N'" + sLoginName + "'" +
-                            " WHERE CR_MST.STATUS=4 AND CR_MST.CR_ID <> -999 " + sWherePart + ") UNION" +
-                            " (SELECT DISTINCT  'BOM' + cast(BOM_HDR.BOM_ID as nvarchar) as NewKeyField , CR_MST.CR_ID," +
-                            " CR_MST.CR_REF_NO,  CR_MST.STATUS,  BOM_HDR.BOM_ID AS OBJECT_ID, PART_MASTER.PART_NO AS OBJECT_NO,CR_OBJECTS.INT_REV_NO,CR_MST.RAISED_BY," +
-                            " CR_MST.RAISED_ON, REV_SERIES_DTL_MSTR.EXTERNAL_REV_NO AS USER_REV_NO  ,'BOM' as OBJECT_TYPE   ,DCN_MST.DCN_REF_NO   FROM CR_MST   INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE" +
-                            "=" + ((int)(ObjectType.BOM)).ToString() + " INNER JOIN BOM_HDR ON CR_OBJECTS.OBJECT_ID = BOM_HDR.BOM_ID" +
-                            " AND CR_OBJECTS.INT_REV_NO = BOM_HDR.INT_REV_NO  INNER JOIN PART_MASTER ON BOM_HDR.PARENT_PART_ID = PART_MASTER.PART_ID " +
-                            " INNER JOIN REV_SERIES_DTL_MSTR ON BOM_HDR.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID AND" +
-                            " REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = BOM_HDR.INT_REV_NO_INDEX " +
-                            " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                            " LEFT OUTER  JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID  " +
-                            " RIGHT OUTER JOIN CR_FORWARD_USERS ON CR_MST.CR_ID=CR_FORWARD_USERS.CR_ID " +
-                            " AND CR_FORWARD_USERS.LOGIN_NAME =  N'" + sLoginName + "'" +
-                            " WHERE CR_MST.STATUS=4 AND CR_MST.CR_ID <> -999 " + sWherePart + ")";
-                    }
-
-                    sSQLQueries[1] = "*, SELECT  COUNT(*) AS ICOUNT FROM( SELECT MAIN.* FROM " +
-                        " ( SELECT DISTINCT   DOC_INFO.IDOC_ID AS OBJECT_ID,CR_MST.CR_ID,CR_MST.CR_REF_NO" +
-                        " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID " +
-                        " and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.Doc)).ToString() +
-                        " INNER JOIN DOC_INFO ON CR_OBJECTS.OBJECT_ID = DOC_INFO.IDOC_ID AND  CR_OBJECTS.INT_REV_NO = DOC_INFO.INT_REV_NO  " +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                        " LEFT OUTER  JOIN CR_REQUESTS " +
-                        " ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                        " WHERE  CR_MST.CR_ID <> -999    " + sWhereDoc +
-                        " UNION  SELECT DISTINCT  DOC_INFO_REV.IDOC_ID  as OBJECT_ID ,CR_MST.CR_ID, CR_MST.CR_REF_NO " +
-                        " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.Doc)).ToString() +
-                        " INNER JOIN DOC_INFO_REV ON CR_OBJECTS.OBJECT_ID = DOC_INFO_REV.IDOC_ID " +
-                        " AND  CR_OBJECTS.INT_REV_NO = DOC_INFO_REV.INT_REV_NO " +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null  " +
-                        " LEFT OUTER JOIN  CR_REQUESTS " +
-                        " ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                        " WHERE CR_MST.CR_ID <> -999    " + sWhereDocRev +
-                        " UNION  SELECT DISTINCT BOM_HDR.BOM_ID as OBJECT_ID ,CR_MST.CR_ID, CR_MST.CR_REF_NO " +
-                        " FROM CR_MST INNER JOIN CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID" +
-                        " and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.BOM)).ToString() +
-                        " INNER JOIN BOM_HDR ON CR_OBJECTS.OBJECT_ID = BOM_HDR.BOM_ID" +
-                        " AND  CR_OBJECTS.INT_REV_NO = BOM_HDR.INT_REV_NO " +
-                        " INNER JOIN PART_MASTER ON BOM_HDR.PARENT_PART_ID = PART_MASTER.PART_ID " +
-                        " INNER JOIN REV_SERIES_DTL_MSTR ON BOM_HDR.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID " +
-                        " AND  REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = BOM_HDR.INT_REV_NO_INDEX " +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null  " +
-                        " LEFT OUTER JOIN CR_REQUESTS " +
-                        " ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                        " WHERE CR_MST.CR_ID <> -999   " + sWherePart +
-                        " UNION  SELECT DISTINCT BOM_HDR_REV.BOM_ID  as OBJECT_ID,CR_MST.CR_ID,CR_MST.CR_REF_NO " +
-                        " FROM CR_MST INNER JOIN CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID " +
-                        " AND CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.BOM)).ToString() +
-                        " INNER JOIN BOM_HDR_REV ON CR_OBJECTS.OBJECT_ID = BOM_HDR_REV.BOM_ID" +
-                        " AND  CR_OBJECTS.INT_REV_NO = BOM_HDR_REV.INT_REV_NO " +
-                        " INNER JOIN PART_MASTER ON BOM_HDR_REV.PARENT_PART_ID = PART_MASTER.PART_ID " +
-                        " INNER JOIN REV_SERIES_DTL_MSTR ON BOM_HDR_REV.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID " +
-                        " AND REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = BOM_HDR_REV.INT_REV_NO_INDEX " +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                        " LEFT OUTER JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID" +
-                        " WHERE CR_MST.CR_ID <> -999" + sWherePartRev +
-                        " UNION  SELECT DISTINCT PART_MASTER.PART_ID  as OBJECT_ID,CR_MST.CR_ID, CR_MST.CR_REF_NO  " +
-                        " FROM CR_MST INNER JOIN CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID " +
-                        " and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.Parts)).ToString() +
-                        " INNER JOIN PART_MASTER ON CR_OBJECTS.OBJECT_ID = PART_MASTER.PART_ID " +
-                        " AND  CR_OBJECTS.INT_REV_NO = PART_MASTER.INT_REV_NO " +
-                        " INNER JOIN REV_SERIES_DTL_MSTR " +
-                        " ON PART_MASTER.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID " +
-                        " AND  REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = PART_MASTER.INT_REV_NO " +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                        " LEFT OUTER JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                        " WHERE CR_MST.CR_ID <> -999 " + sWherePart +
-                        " UNION  SELECT PART_MASTER_REV.PART_ID as OBJECT_ID ,CR_MST.CR_ID,CR_MST.CR_REF_NO " +
-                        " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID " +
-                        " and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.Parts)).ToString() +
-                        " INNER JOIN PART_MASTER_REV ON CR_OBJECTS.OBJECT_ID = PART_MASTER_REV.PART_ID " +
-                        " AND  CR_OBJECTS.INT_REV_NO = PART_MASTER_REV.INT_REV_NO " +
-                        "  INNER JOIN REV_SERIES_DTL_MSTR ON PART_MASTER_REV.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID" +
-                        " AND REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = PART_MASTER_REV.INT_REV_NO_INDEX " +
-                        "  LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                        " LEFT OUTER JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                        " WHERE CR_MST.CR_ID <> -999 " + sWherePartRev.Replace("PART_MASTER.", "PART_MASTER_REV.") + " ) MAIN  " +
-                        " INNER JOIN WF_RUN WR ON WR.OBJECT_TYPE='DCR' AND WR.OBJECT_ID=MAIN.CR_ID " +
-                        " INNER JOIN WF_RUN_ROUTING_HISTORY WRH ON WRH.RUN_ID= WR.RUN_ID AND WRH.GUIDED_UNGUIDED IN(1,0)  " +
-                        " AND WRH.STATUS = 0 AND WRH.SENT_TO =  N'" + sLoginName + "'" +
-                        " LEFT OUTER JOIN CR_FORWARD_USERS " +
-                        " ON MAIN.CR_ID=CR_FORWARD_USERS.CR_ID  " +
-                        " UNION (SELECT DISTINCT DOC_INFO.IDOC_ID  as OBJECT_ID,CR_MST.CR_ID,CR_MST.CR_REF_NO " +
-                        " FROM CR_MST INNER JOIN CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID " +
-                        " AND CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.Doc)).ToString() +
-                        " INNER JOIN DOC_INFO ON CR_OBJECTS.OBJECT_ID = DOC_INFO.IDOC_ID " +
-                        " AND  CR_OBJECTS.INT_REV_NO = DOC_INFO.INT_REV_NO  " +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                        " LEFT OUTER JOIN CR_REQUESTS " +
-                        " ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                        " RIGHT OUTER JOIN CR_FORWARD_USERS " +
-                        " ON CR_MST.CR_ID = CR_FORWARD_USERS.CR_ID " +
-                        " AND CR_FORWARD_USERS.LOGIN_NAME = N'" + sLoginName + "'" +
-                        " WHERE CR_MST.STATUS=4 AND CR_MST.CR_ID <> -999 " + sWhereDoc + ") " +
-                        " UNION (SELECT DISTINCT PART_MASTER.PART_ID as OBJECT_ID , CR_MST.CR_ID, CR_MST.CR_REF_NO" +
-                        " FROM CR_MST   INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID " +
-                        " and CR_OBJECTS.OBJECT_TYPE" + "=" + ((int)(ObjectType.Parts)).ToString() + " INNER JOIN PART_MASTER ON CR_OBJECTS.OBJECT_ID = PART_MASTER.PART_ID " +
-                        " AND CR_OBJECTS.INT_REV_NO = PART_MASTER.INT_REV_NO " +
-                        " INNER JOIN REV_SERIES_DTL_MSTR  ON PART_MASTER.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID" +
-                        " AND REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = PART_MASTER.INT_REV_NO_INDEX" +
-                        " LEFT OUTER  JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID" +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                        " RIGHT OUTER JOIN CR_FORWARD_USERS ON CR_MST.CR_ID=CR_FORWARD_USERS.CR_ID" +
-                        " AND CR_FORWARD_USERS.LOGIN_NAME =  N'" + sLoginName + "'" +
-                        " WHERE CR_MST.STATUS=4 AND CR_MST.CR_ID <> -999 " + sWherePart + ") UNION" +
-                        " (SELECT DISTINCT  BOM_HDR.BOM_ID as OBJECT_ID ,  CR_MST.CR_ID, " +
-                        "CR_MST.CR_REF_NO FROM CR_MST   INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID " +
-                        " and CR_OBJECTS.OBJECT_TYPE" + "=" + ((int)(ObjectType.BOM)).ToString() + " INNER JOIN BOM_HDR ON CR_OBJECTS.OBJECT_ID = BOM_HDR.BOM_ID " +
-                        " AND CR_OBJECTS.INT_REV_NO = BOM_HDR.INT_REV_NO  INNER JOIN PART_MASTER " +
-                        " ON BOM_HDR.PARENT_PART_ID = PART_MASTER.PART_ID " +
-                        " INNER JOIN REV_SERIES_DTL_MSTR " +
-                        " ON BOM_HDR.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID " +
-                        " AND REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = BOM_HDR.INT_REV_NO_INDEX  " +
-                        " LEFT OUTER  JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID" +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null" +
-                        " RIGHT OUTER JOIN CR_FORWARD_USERS ON CR_MST.CR_ID=CR_FORWARD_USERS.CR_ID " +
-                        " AND CR_FORWARD_USERS.LOGIN_NAME =  N'" + sLoginName + "'" +
-                        " WHERE CR_MST.STATUS=4 AND CR_MST.CR_ID <> -999 " + sWherePart + ") )A";
-
-                    sSQLQueries[2] = "*, SELECT  COUNT(*) AS ICOUNT FROM( SELECT MAIN.* FROM " +
-                        " ( SELECT DISTINCT  CR_MST.CR_ID FROM CR_MST INNER JOIN  CR_OBJECTS" +
-                        " ON CR_OBJECTS.CR_ID = CR_MST.CR_ID " +
-                        " and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.Doc)).ToString() +
-                        " INNER JOIN DOC_INFO" +
-                        " ON CR_OBJECTS.OBJECT_ID = DOC_INFO.IDOC_ID AND  CR_OBJECTS.INT_REV_NO = DOC_INFO.INT_REV_NO " +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null" +
-                        " LEFT OUTER  JOIN CR_REQUESTS " +
-                        " ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                        " WHERE  CR_MST.CR_ID <> -999    " + sWhereDoc +
-                        " UNION  SELECT DISTINCT  CR_MST.CR_ID" +
-                        " FROM CR_MST INNER JOIN  CR_OBJECTS" +
-                        " ON CR_OBJECTS.CR_ID = CR_MST.CR_ID" +
-                        " and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.Doc)).ToString() +
-                        " INNER JOIN DOC_INFO_REV" +
-                        " ON CR_OBJECTS.OBJECT_ID = DOC_INFO_REV.IDOC_ID " +
-                        " AND  CR_OBJECTS.INT_REV_NO = DOC_INFO_REV.INT_REV_NO " +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null" +
-                        " LEFT OUTER JOIN  CR_REQUESTS " +
-                        " ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                        " WHERE CR_MST.CR_ID <> -999    " + sWhereDocRev +
-                        " UNION  SELECT DISTINCT CR_MST.CR_ID " +
-                        " FROM CR_MST INNER JOIN  CR_OBJECTS" +
-                        " ON CR_OBJECTS.CR_ID = CR_MST.CR_ID" +
-                        " and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.BOM)).ToString() +
-                        " INNER JOIN BOM_HDR" +
-                        " ON CR_OBJECTS.OBJECT_ID = BOM_HDR.BOM_ID" +
-                        " AND  CR_OBJECTS.INT_REV_NO = BOM_HDR.INT_REV_NO " +
-                        " INNER JOIN PART_MASTER ON BOM_HDR.PARENT_PART_ID = PART_MASTER.PART_ID " +
-                        " INNER JOIN REV_SERIES_DTL_MSTR ON BOM_HDR.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID " +
-                        " AND  REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = BOM_HDR.INT_REV_NO_INDEX " +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                        " LEFT OUTER JOIN CR_REQUESTS " +
-                        " ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                        " WHERE CR_MST.CR_ID <> -999   " + sWherePart +
-                        " UNION  SELECT DISTINCT CR_MST.CR_ID " +
-                        " FROM CR_MST INNER JOIN  CR_OBJECTS" +
-                        " ON CR_OBJECTS.CR_ID = CR_MST.CR_ID " +
-                        " AND CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.BOM)).ToString() +
-                        " INNER JOIN BOM_HDR_REV" +
-                        " ON CR_OBJECTS.OBJECT_ID = BOM_HDR_REV.BOM_ID" +
-                        " AND  CR_OBJECTS.INT_REV_NO = BOM_HDR_REV.INT_REV_NO " +
-                        " INNER JOIN PART_MASTER ON BOM_HDR_REV.PARENT_PART_ID = PART_MASTER.PART_ID " +
-                        " INNER JOIN REV_SERIES_DTL_MSTR ON BOM_HDR_REV.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID " +
-                        " AND REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = BOM_HDR_REV.INT_REV_NO_INDEX " +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                        " LEFT OUTER JOIN CR_REQUESTS" +
-                        " ON CR_MST.CR_ID = CR_REQUESTS.CR_ID" +
-                        " WHERE CR_MST.CR_ID <> -999" + sWherePartRev +
-                        " UNION  SELECT DISTINCT CR_MST.CR_ID" +
-                        " FROM CR_MST INNER JOIN  CR_OBJECTS" +
-                        " ON CR_OBJECTS.CR_ID = CR_MST.CR_ID " +
-                        " and CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.Parts)).ToString() +
-                        " INNER JOIN PART_MASTER" +
-                        " ON CR_OBJECTS.OBJECT_ID = PART_MASTER.PART_ID " +
-                        " AND  CR_OBJECTS.INT_REV_NO = PART_MASTER.INT_REV_NO " +
-                        " INNER JOIN REV_SERIES_DTL_MSTR " +
-                        " ON PART_MASTER.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID " +
-                        " AND  REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = PART_MASTER.INT_REV_NO " +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                        " LEFT OUTER JOIN CR_REQUESTS" +
-                        " ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                        " WHERE CR_MST.CR_ID <> -999 " + sWherePart +
-                        " UNION  SELECT CR_MST.CR_ID" +
-                        " FROM CR_MST INNER JOIN  CR_OBJECTS" +
-                        " ON CR_OBJECTS.CR_ID = CR_MST.CR_ID " +
-                        " and CR_OBJECTS.OBJECT_TYPE  =" + ((int)(ObjectType.Parts)).ToString() +
-                        " INNER JOIN PART_MASTER_REV" +
-                        " ON CR_OBJECTS.OBJECT_ID = PART_MASTER_REV.PART_ID " +
-                        " AND  CR_OBJECTS.INT_REV_NO = PART_MASTER_REV.INT_REV_NO " +
-                        "  INNER JOIN REV_SERIES_DTL_MSTR ON PART_MASTER_REV.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID" +
-                        " AND REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = PART_MASTER_REV.INT_REV_NO " +
-                        "  LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                        " LEFT OUTER JOIN CR_REQUESTS" +
-                        " ON CR_MST.CR_ID = CR_REQUESTS.CR_ID " +
-                        " WHERE CR_MST.CR_ID <> -999 " + sWherePartRev.Replace("PART_MASTER.", "PART_MASTER_REV.") + ") MAIN  " +
-                        " INNER JOIN WF_RUN WR ON WR.OBJECT_TYPE='DCR' AND WR.OBJECT_ID=MAIN.CR_ID " +
-                        " INNER JOIN WF_RUN_ROUTING_HISTORY WRH ON WRH.RUN_ID= WR.RUN_ID AND WRH.GUIDED_UNGUIDED IN(1,0)  " +
-                        " AND WRH.STATUS = 0  AND WRH.SENT_TO =  N'" + sLoginName + "'" +
-                        " LEFT OUTER JOIN CR_FORWARD_USERS " +
-                        " ON MAIN.CR_ID=CR_FORWARD_USERS.CR_ID  " +
-                        " UNION (SELECT DISTINCT CR_MST.CR_ID" +
-                        " FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID " +
-                        " AND CR_OBJECTS.OBJECT_TYPE =" + ((int)(ObjectType.Doc)).ToString() +
-                        " INNER JOIN DOC_INFO ON CR_OBJECTS.OBJECT_ID = DOC_INFO.IDOC_ID " +
-                        " AND  CR_OBJECTS.INT_REV_NO = DOC_INFO.INT_REV_NO " +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                        " LEFT OUTER JOIN CR_REQUESTS " +
-                        " ON CR_MST.CR_ID = CR_REQUESTS.CR_ID" +
-                        " RIGHT OUTER JOIN CR_FORWARD_USERS " +
-                        " ON CR_MST.CR_ID = CR_FORWARD_USERS.CR_ID" +
-                        " AND CR_FORWARD_USERS.LOGIN_NAME = N'" + sLoginName + "'" +
-                        " WHERE CR_MST.STATUS=4 AND CR_MST.CR_ID <> -999 " + sWhereDoc + ") " +
-                        " UNION (SELECT DISTINCT CR_MST.CR_ID FROM CR_MST INNER JOIN CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID " +
-                        " and CR_OBJECTS.OBJECT_TYPE" + "=" + ((int)(ObjectType.Parts)).ToString() +
-                        " INNER JOIN PART_MASTER ON CR_OBJECTS.OBJECT_ID = PART_MASTER.PART_ID " +
-                        " AND CR_OBJECTS.INT_REV_NO = PART_MASTER.INT_REV_NO " +
-                        " INNER JOIN REV_SERIES_DTL_MSTR  ON PART_MASTER.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID" +
-                        " AND REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = PART_MASTER.INT_REV_NO_INDEX" +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                        " LEFT OUTER JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID" +
-                        " RIGHT OUTER JOIN CR_FORWARD_USERS ON CR_MST.CR_ID=CR_FORWARD_USERS.CR_ID" +
-                        " AND CR_FORWARD_USERS.LOGIN_NAME =  N'" + sLoginName + "'" +
-                        " WHERE CR_MST.STATUS=4 AND CR_MST.CR_ID <> -999 " + sWherePart + ") " +
-                        " UNION (SELECT DISTINCT  CR_MST.CR_ID FROM CR_MST INNER JOIN  CR_OBJECTS ON CR_OBJECTS.CR_ID = CR_MST.CR_ID " +
-                        " and CR_OBJECTS.OBJECT_TYPE" + "=" + ((int)(ObjectType.BOM)).ToString() + " INNER JOIN BOM_HDR ON CR_OBJECTS.OBJECT_ID = BOM_HDR.BOM_ID " +
-                        " AND CR_OBJECTS.INT_REV_NO = BOM_HDR.INT_REV_NO " +
-                        " INNER JOIN PART_MASTER  ON BOM_HDR.PARENT_PART_ID = PART_MASTER.PART_ID " +
-                        " INNER JOIN REV_SERIES_DTL_MSTR  ON BOM_HDR.REV_SERIES_ID = REV_SERIES_DTL_MSTR.REV_SERIES_ID " +
-                        " AND REV_SERIES_DTL_MSTR.INTERNAL_REV_NO = BOM_HDR.INT_REV_NO_INDEX  " +
-                        " LEFT OUTER  JOIN CR_REQUESTS ON CR_MST.CR_ID = CR_REQUESTS.CR_ID" +
-                        " LEFT JOIN DCN_MST ON DCN_MST.DCN_ID=CR_OBJECTS.DCN_ID and CR_OBJECTS.DCN_ID is not null " +
-                        " RIGHT OUTER JOIN CR_FORWARD_USERS ON CR_MST.CR_ID=CR_FORWARD_USERS.CR_ID " +
-                        " AND CR_FORWARD_USERS.LOGIN_NAME =  N'" + sLoginName + "'" +
-                        " WHERE CR_MST.STATUS=4 AND CR_MST.CR_ID <> -999 " + sWherePart + "))A";
-                }
-
-                //Fixing for Export group by filters showing all the documents
-                if (bImportFromCR && sWhere1 != string.Empty)
-                {
-                    sSQLQueries[0] = "*, SELECT TOP " + nudMaxRecords.Value.ToString() + " * FROM (" + sSQLQueries[0] + ") AS TABLE0 where " + sWhere1 + " ORDER BY CR_REF_NO";
-                }
-                else
-                {
-                    sSQLQueries[0] = "*, SELECT TOP " + nudMaxRecords.Value.ToString() + " * FROM (" + sSQLQueries[0] + ") AS TABLE0 ORDER BY CR_REF_NO";
-                }
-
-                iRetval = oTools.GetData(oTools.Native, sSQLQueries, ref oDs, ref sError);
-                if (iRetval != 1)
-                {
-                    MessageBox.Show(sError, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    oTools.Msg();
-                    Cursor.Current = Cursors.Default;
-                    return;
-                }
-                if (oDs.Tables[0].Rows.Count == 0)
-                {
-                    tsbtnSelect.Enabled = false;
-                    if (bImportFromCR)
-                    {
-                        MessageBox.Show(MsgManager.GetMessage("M_3999"), oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        this.Close();
-                    }
-                }
-
-                GetExtraDocumentDetails(ref oDs, oDs.Tables[0].TableName.ToString());
+                    msSQLViewJoins = " LEFT JOIN " + csCRCharTable + " ON " + csCRCharTable + ".OBJECT_ID = CR_MST.CR_ID AND " +
+                        csCRCharTable + ".OBJECT_TYPE = " + ciCRObjectType.ToString() + " ";
+                iReturn = 1;
+            }
+            catch (Exception ex)
+            {
+                rsErr = ex.Message;
+                MessageBox.Show(ex.Message, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 try
                 {
-                    xtlDCRSearch.AfterFocusNode -= xtlDCRSearch_AfterFocusNode;
-                    xtlDCRSearch.RootValue = null;
-
-                    oDs.Tables[0].PrimaryKey = new DataColumn[] { oDs.Tables[0].Columns["CR_ID"], oDs.Tables[0].Columns["OBJECT_ID"], oDs.Tables[0].Columns["OBJECT_TYPE"], oDs.Tables[0].Columns["INT_REV_NO"] };
-                    oDs.Tables[0].AcceptChanges();
-
-                    xtlDCRSearch.DataSource = oDs.Tables[0];
+                    oTools.ErrorLog(ex.ToString(), ex.Message, "ReadCustumChar", this.Name, "Search");
                 }
                 catch { }
-                finally
-                { xtlDCRSearch.AfterFocusNode += xtlDCRSearch_AfterFocusNode; }
-
-                if (xtlDCRSearch.Nodes.Count > 0)
-                {
-                    xtlDCRSearch.Nodes.FirstNode.Selected = true;
-                }
-
-                int iCRCount = 0;
-                int iObjectCount = 0;
-                if (oDs == null)
-                {
-                    lblMessage.Text = "0 Objects(s) found";
-                    return;
-                }
-                if (oDs.Tables.Count == 0)
-                {
-                    lblMessage.Text = "0 Object(s) found";
-                    return;
-                }
-                if (oDs.Tables[0].Rows.Count == 0)
-                {
-                    lblMessage.Text = "0 Object(s) found";
-                }
-                if (oDs != null && oDs.Tables.Count > 0 && oDs.Tables[2].Rows.Count > 0)
-                    iCRCount = Convert.ToInt32(oDs.Tables[2].Rows[0]["ICOUNT"].ToString());
-                if (oDs != null && oDs.Tables.Count > 0 && oDs.Tables[1].Rows.Count > 0)
-                    iObjectCount = Convert.ToInt32(oDs.Tables[1].Rows[0]["ICOUNT"].ToString());
-                lblMessage.Text = iCRCount.ToString() + " Change Request(s) in " + iObjectCount.ToString() + " objects";
-                lblMessage.Refresh();
-
-                CommomSearch oCommomSearch = new CommomSearch(ref oTools);
-                oCommomSearch.SaveSearchCombo(tsbCmblookFor, CommomSearch.SearhModule.DCR);
             }
-            catch (Exception eException)
+            return iReturn;
+        }
+
+        /// <summary>
+        /// Adds what the tree shows but the search query does not select: DESC_OF_CHANGE_NEEDED
+        /// (every request of the change request, joined by "; ") and REVISION_NO (the revision
+        /// the change request was raised on).
+        /// </summary>
+        private void GetExtraDocumentDetails(ref DataSet roDs, string sTableName)
+        {
+            const int ciChunk = 500;
+            string sErr = string.Empty;
+            DataSet oDsReq = null;
+            Dictionary<string, StringBuilder> oDesc = new Dictionary<string, StringBuilder>();
+            List<object> aoIds = new List<object>();
+            try
             {
-                MessageBox.Show(eException.Message, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                DataTable oDt = roDs.Tables[sTableName];
+                if (!oDt.Columns.Contains("DESC_OF_CHANGE_NEEDED"))
+                    oDt.Columns.Add("DESC_OF_CHANGE_NEEDED", typeof(string));
+                if (!oDt.Columns.Contains("REVISION_NO"))
+                    oDt.Columns.Add("REVISION_NO", oDt.Columns["INT_REV_NO"].DataType);
+
+                foreach (DataRow oRow in oDt.Rows)
+                {
+                    if (oRow["CR_ID"] != DBNull.Value && !oDesc.ContainsKey(oRow["CR_ID"].ToString()))
+                    {
+                        oDesc.Add(oRow["CR_ID"].ToString(), new StringBuilder());
+                        aoIds.Add(oRow["CR_ID"]);
+                    }
+                }
+                // The ids go as parameters, a chunk at a time.
+                for (int i = 0; i < aoIds.Count; i += ciChunk)
+                {
+                    object[] aoChunk = aoIds.GetRange(i, Math.Min(ciChunk, aoIds.Count - i)).ToArray();
+                    StringBuilder sIn = new StringBuilder();
+                    for (int j = 0; j < aoChunk.Length; j++)
+                        sIn.Append(j == 0 ? "@p0" : ",@p" + j.ToString());
+                    if (oTools.GetData("SELECT CR_ID, DESC_OF_CHANGE_NEEDED FROM CR_REQUESTS WHERE CR_ID IN (" + sIn.ToString() + ") ORDER BY CR_ID",
+                        aoChunk, ref oDsReq, ref sErr) != 1)
+                        throw new Exception(sErr);
+                    foreach (DataRow oReq in oDsReq.Tables[0].Rows)
+                    {
+                        string sText = oReq["DESC_OF_CHANGE_NEEDED"].ToString().Trim();
+                        StringBuilder sbDesc;
+                        if (sText.Length == 0 || !oDesc.TryGetValue(oReq["CR_ID"].ToString(), out sbDesc))
+                            continue;
+                        sbDesc.Append(sbDesc.Length > 0 ? "; " : "").Append(sText);
+                    }
+                }
+                foreach (DataRow oRow in oDt.Rows)
+                {
+                    StringBuilder sbDesc;
+                    oRow["REVISION_NO"] = oRow["INT_REV_NO"];
+                    if (oDesc.TryGetValue(oRow["CR_ID"].ToString(), out sbDesc))
+                        oRow["DESC_OF_CHANGE_NEEDED"] = sbDesc.ToString();
+                }
+                oDt.AcceptChanges();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 try
                 {
-                    oTools.ErrorLog(eException.ToString(), eException.Message, string.Empty, this.Name, "Search");
+                    oTools.ErrorLog(ex.ToString(), ex.Message, "GetExtraDocumentDetails", this.Name, "Search");
+                }
+                catch { }
+            }
+        }
+
+        /// <summary>
+        /// Hands the selected rows back in coDs (the result schema, one row per selected node) and
+        /// hides the form. 1 when something was picked.
+        /// </summary>
+        private int SelectDCR()
+        {
+            int iReturn = -1;
+            try
+            {
+                if (oDs == null || oDs.Tables.Count == 0 || xtlDCRSearch.Selection.Count == 0)
+                {
+                    MessageBox.Show(oTools.GetMessage(MsgManager.GetMessage("M_3325"), 1500091, true), oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    goto OnReturn;
+                }
+                coDs = oDs.Clone();
+                foreach (TreeListNode oNode in xtlDCRSearch.Selection)
+                {
+                    // The key SearchDCR gives the result table: CR_ID, OBJECT_ID, OBJECT_TYPE, INT_REV_NO.
+                    DataRow oRow = oDs.Tables[0].Rows.Find(new object[] { oNode["CR_ID"], oNode["OBJECT_ID"], oNode["OBJECT_TYPE"], oNode["INT_REV_NO"] });
+                    if (oRow != null)
+                        coDs.Tables[0].ImportRow(oRow);
+                }
+                coDs.AcceptChanges();
+                this.Hide();
+                iReturn = 1;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                try
+                {
+                    oTools.ErrorLog(ex.ToString(), ex.Message, "SelectDCR", this.Name, "Search");
+                }
+                catch { }
+            }
+        OnReturn:
+            return iReturn;
+        }
+
+        /// <summary>
+        /// A double click on a result cell selects, like Select. One double click raises several
+        /// events; once the form is hidden the others find it so and do nothing.
+        /// </summary>
+        private void SelectOnCell(Point oPt)
+        {
+            if (!this.Visible || xtlDCRSearch.Selection.Count == 0)
+                return;
+            if (xtlDCRSearch.CalcHitInfo(oPt).HitInfoType == HitInfoType.Cell)
+                SelectDCR();
+        }
+        #endregion "Methods"
+
+        #region "Form Events"
+        private void frmSearchDCR_Load(object sender, EventArgs e)
+        {
+            string sErr = string.Empty;
+            try
+            {
+                oTools.Localize(this, Shared.Enumerators.FormID.Search);
+                coDs = null;
+                rsErr = string.Empty;
+                FillSearchCriteria();
+                if (tscmbStatus.Items.Count > 0) tscmbStatus.SelectedIndex = 0;
+                if (cboDCRstatus.Items.Count > 0) cboDCRstatus.SelectedIndex = 0;
+                dtpDCRraisedOn.Value = DateTime.Now;
+                dtpDCRraisedOn2.Value = DateTime.Now;
+                dtpDCRraisedOn.Checked = false;
+                dtpDCRraisedOn2.Checked = false;
+                tsbNew.Visible = (iForNewDCR == 1);
+                tsbtnSelect.Enabled = false;
+                lblMessage.Text = string.Empty;
+                frmSearchDCR_Resize(sender, e);
+
+                CommomSearch oCommon = new CommomSearch(ref oTools);
+                oCommon.FillSearchCombo(tsbCmblookFor, CommomSearch.SearhModule.DCR);
+
+                if (LoadCustomProperties(ref sErr) != 1)
+                    MessageBox.Show(MsgManager.GetMessage("M_17321") + " " + sErr, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                try
+                {
+                    oTools.ErrorLog(ex.ToString(), ex.Message, string.Empty, this.Name, "Search");
                 }
                 catch { }
             }
@@ -1053,6 +478,484 @@ namespace Search
             Cursor.Current = Cursors.Default;
         }
 
-        #endregion "Search DCR Module"
+        private void frmSearchDCR_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+            {
+                this.Close();
+            }
+        }
+
+        private void frmSearchDCR_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            try
+            {
+                // Ends the window bookkeeping CommomSearch starts for the explorer's MDI child.
+                Shared.UIOperations.Close(this.Text, this, e.CloseReason.ToString());
+            }
+            catch (Exception ex)
+            {
+                try
+                {
+                    oTools.ErrorLog(ex.ToString(), ex.Message, string.Empty, this.Name, "Search");
+                }
+                catch { }
+            }
+        }
+
+        private void frmSearchDCR_Resize(object sender, EventArgs e)
+        {
+            try
+            {
+                // The window's own minimise, restore and close buttons are for the explorer's
+                // window when it is maximised.
+                bool bShow = CalledFromExplorer && this.WindowState == FormWindowState.Maximized;
+                tsbMinimize.Visible = bShow;
+                tsbRestore.Visible = bShow;
+                tsbClose.Visible = bShow;
+            }
+            catch (Exception ex)
+            {
+                try
+                {
+                    oTools.ErrorLog(ex.ToString(), ex.Message, string.Empty, this.Name, "Search");
+                }
+                catch { }
+            }
+        }
+
+        /// <summary>Enter in a criterion runs the search.</summary>
+        private void Trap_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                e.Handled = true;
+                tsbtnSearch_Click(sender, e);
+            }
+        }
+        #endregion "Form Events"
+
+        #region "Toolbar Events"
+        private void TS_DCR_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // A click on the toolbar commits the value still being typed in the criteria grid.
+                CPgridView.PostEditor();
+            }
+            catch { }
+        }
+
+        private void tsbtnSearch_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                oTools.Msg("Searching....");
+                Cursor.Current = Cursors.WaitCursor;
+                CPgridView.PostEditor();
+                tsbtnSelect.Enabled = false;
+                SearchDCR();
+                tsbtnSelect.Enabled = xtlDCRSearch.Nodes.Count > 0;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                try
+                {
+                    oTools.ErrorLog(ex.ToString(), ex.Message, string.Empty, this.Name, "Search");
+                }
+                catch { }
+            }
+            oTools.Msg();
+            Cursor.Current = Cursors.Default;
+        }
+
+        private void tsbtnSelect_Click(object sender, EventArgs e)
+        {
+            SelectDCR();
+        }
+
+        private void tsbtnClear_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                tsbCmblookFor.Text = string.Empty;
+                if (tsSearchCryteria.Items.Count > 0) tsSearchCryteria.SelectedIndex = 0;
+                if (tscmbStatus.Items.Count > 0) tscmbStatus.SelectedIndex = 0;
+                if (cboDCRstatus.Items.Count > 0) cboDCRstatus.SelectedIndex = 0;
+                txtDCRrefNo.Text = string.Empty;
+                txtCNRefNo.Text = string.Empty;
+                txtChangeRequest.Text = string.Empty;
+                txtDCRObjectNo.Text = string.Empty;
+                txtDCRObjectcRevNo.Text = string.Empty;
+                txtDCRraisedBy.Text = string.Empty;
+                dtpDCRraisedOn.Checked = false;
+                dtpDCRraisedOn2.Checked = false;
+                chkDCRsPending.Checked = false;
+                chkDCRsContainMyReq.Checked = false;
+                if (oDsCustomProperties != null && oDsCustomProperties.Tables.Count > 0)
+                {
+                    foreach (DataRow oRow in oDsCustomProperties.Tables[0].Rows)
+                        oRow["CHAR_VALUE"] = DBNull.Value;
+                    oDsCustomProperties.AcceptChanges();
+                }
+                xtlDCRSearch.ClearNodes();
+                lblMessage.Text = string.Empty;
+                tsbtnSelect.Enabled = false;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                try
+                {
+                    oTools.ErrorLog(ex.ToString(), ex.Message, string.Empty, this.Name, "Search");
+                }
+                catch { }
+            }
+        }
+
+        /// <summary>
+        /// Opened for a new change request (iForNewDCR 1): New hands back an empty result, telling
+        /// the caller to start a new change request rather than take an existing one.
+        /// </summary>
+        private void tsbNew_Click(object sender, EventArgs e)
+        {
+            coDs = (oDs != null) ? oDs.Clone() : new DataSet();
+            this.Hide();
+        }
+
+        private void tsbtnAdvanced_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmSearchDCR));
+                // The image follows the state before the toggle: it shows what the button switches to.
+                tsbtnAdvanced.Image = pnlAdvanced.Visible ? (Image)resources.GetObject("tsbtnAdvanced.Image") : (Image)resources.GetObject("toolStripButton3.Image");
+                pnlAdvanced.Visible = !pnlAdvanced.Visible;
+                tsbtnAdvanced.CheckState = pnlAdvanced.Visible ? CheckState.Checked : CheckState.Unchecked;
+                // SearchDCR reads either the advanced panel or the toolbar criteria.
+                tslLookFor.Enabled = !pnlAdvanced.Visible;
+                tsbCmblookFor.Enabled = !pnlAdvanced.Visible;
+                tscmbStatus.Enabled = !pnlAdvanced.Visible;
+                tsSearchCryteria.Enabled = !pnlAdvanced.Visible;
+            }
+            catch (Exception ex)
+            {
+                try
+                {
+                    oTools.ErrorLog(ex.ToString(), ex.Message, string.Empty, this.Name, "Search");
+                }
+                catch { }
+            }
+        }
+
+        private void tsbtnExport_Click(object sender, EventArgs e)
+        {
+            string sErr = string.Empty;
+            try
+            {
+                if (oDs == null || oDs.Tables.Count == 0 || xtlDCRSearch.Nodes.Count == 0)
+                {
+                    MessageBox.Show(MsgManager.GetMessage("M_4064"), oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+                using (SaveFileDialog oFd = new SaveFileDialog())
+                {
+                    oFd.RestoreDirectory = true;
+                    oFd.Filter = "Excel files (*.xls)|*.xls";
+                    oFd.FileName = "Change Request Search Results " + DateTime.Now.ToString("MM-dd-yy", CultureInfo.CreateSpecificCulture("en-US"));
+                    if (oFd.ShowDialog() != DialogResult.OK)
+                        return;
+                    string sFileName = oFd.FileName.Trim();
+                    if (File.Exists(sFileName) && !oTools.CanWrite(sFileName, ref sErr))
+                        throw new Exception("The selected file is opened or Read Only. Close the file and try again.");
+                    xtlDCRSearch.ExportToXls(sFileName);
+                    MessageBox.Show(MsgManager.GetMessage("M_4242"), oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(MsgManager.GetMessage("M_1099") + ex.Message, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
+        private void tsbtnCancel_Click(object sender, EventArgs e)
+        {
+            // A null coDs tells the caller nothing was chosen.
+            coDs = null;
+            this.Close();
+        }
+
+        private void tsbClose_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                this.Close();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(oTools.GetMessage(MsgManager.GetMessage("M_4354"), 1900022, true) + ex.Message, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void tsbRestore_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                this.WindowState = FormWindowState.Normal;
+                this.StartPosition = FormStartPosition.CenterScreen;
+                this.Visible = true;
+                this.BringToFront();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(oTools.GetMessage(MsgManager.GetMessage("M_4354"), 1900022, true) + ex.Message, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void tsbMinimize_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                this.WindowState = FormWindowState.Minimized;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(oTools.GetMessage(MsgManager.GetMessage("M_4354"), 1900022, true) + ex.Message, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>The toolbar shows the status list for the Status criterion, else the look-for box.</summary>
+        private void tsSearchCryteria_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            bool bStatus = GetCriterionColumn() == "CR_MST.STATUS";
+            tscmbStatus.Visible = bStatus;
+            tsbCmblookFor.Visible = !bStatus;
+            if (bStatus && tscmbStatus.Items.Count > 0)
+                tscmbStatus.SelectedIndex = 0;
+        }
+
+        /// <summary>A look-for value belongs to the criterion it was typed for.</summary>
+        private void tsSearchCryteria_TextChanged(object sender, EventArgs e)
+        {
+            tsbCmblookFor.Text = string.Empty;
+        }
+
+        /// <summary>Narrows the shown results as the look-for value is typed (prefix, ignoring case).</summary>
+        private void tsbCmblookFor_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                string sColumn = GetCriterionColumn();
+                sColumn = sColumn.Substring(sColumn.LastIndexOf('.') + 1);
+                if (tsbCmblookFor.Text.Length == 0 || sColumn.Length == 0 || sColumn == "STATUS" || oDs == null || oDs.Tables.Count == 0 || !oDs.Tables[0].Columns.Contains(sColumn))
+                {
+                    FilterResult(string.Empty);
+                    return;
+                }
+                StringBuilder sbValue = new StringBuilder();
+                foreach (char c in tsbCmblookFor.Text)
+                {
+                    // LIKE wildcards and brackets are taken literally.
+                    if (c == '*' || c == '%' || c == '[' || c == ']')
+                        sbValue.Append('[').Append(c).Append(']');
+                    else
+                        sbValue.Append(c);
+                }
+                FilterResult("CONVERT(" + sColumn + ", 'System.String') LIKE '" + oTools.CompileSQL(sbValue.ToString()) + "%'");
+            }
+            catch (Exception ex)
+            {
+                try
+                {
+                    oTools.ErrorLog(ex.ToString(), ex.Message, string.Empty, this.Name, "Search");
+                }
+                catch { }
+            }
+        }
+
+        /// <summary>Narrows the shown results to the chosen status ("&lt;ALL&gt;" shows them all).</summary>
+        private void tscmbStatus_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                Status eStatus;
+                if (GetCriterionColumn() == "CR_MST.STATUS" && Enum.TryParse(tscmbStatus.Text.Trim(), out eStatus))
+                    FilterResult("STATUS = " + ((int)eStatus).ToString());
+                else
+                    FilterResult(string.Empty);
+            }
+            catch (Exception ex)
+            {
+                try
+                {
+                    oTools.ErrorLog(ex.ToString(), ex.Message, string.Empty, this.Name, "Search");
+                }
+                catch { }
+            }
+        }
+        #endregion "Toolbar Events"
+
+        #region "Advanced Panel Events"
+        /// <summary>Takes a change-request text from the narration list as the Change Request criterion.</summary>
+        private void btnChangeRequest_Click(object sender, EventArgs e)
+        {
+            DataSet oDsNarration = null;
+            string sErr = string.Empty;
+            try
+            {
+                CommomSearch oSearch = new CommomSearch(ref oTools);
+                if (oSearch.Get_ChangeRequestNarration(ref oDsNarration, ref sErr) == 1 && oDsNarration != null &&
+                    oDsNarration.Tables.Count > 0 && oDsNarration.Tables[0].Rows.Count > 0)
+                    txtChangeRequest.Text = oDsNarration.Tables[0].Rows[0]["REQ_NARRATION"].ToString();
+                // The narration dialog ends by Hide(), so under Mono the form that its ShowDialog
+                // disabled (this one) is not enabled again.
+                this.Enabled = true;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                try
+                {
+                    oTools.ErrorLog(ex.ToString(), ex.Message, string.Empty, this.Name, "Search");
+                }
+                catch { }
+            }
+        }
+
+        /// <summary>
+        /// The value cell edits with the editor of the focused characteristic: its list of values,
+        /// a date (DATA_TYPE 3), a number (DATA_TYPE 2) or text.
+        /// </summary>
+        private void CPgridView_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
+        {
+            try
+            {
+                DataRow oRow = CPgridView.GetFocusedDataRow();
+                if (oRow == null)
+                    return;
+                if (oTools.ConvertToInt(oRow["LOV_COUNT"].ToString()) > 0)
+                    gcCPValue.ColumnEdit = ribtnLov;
+                else if (oRow["DATA_TYPE"].ToString() == "3")
+                    gcCPValue.ColumnEdit = riDateEditGC;
+                else if (oRow["DATA_TYPE"].ToString() == "2")
+                    gcCPValue.ColumnEdit = riNumberEditGC;
+                else
+                    gcCPValue.ColumnEdit = riTextEditGC;
+            }
+            catch (Exception ex)
+            {
+                try
+                {
+                    oTools.ErrorLog(ex.ToString(), ex.Message, string.Empty, this.Name, "Search");
+                }
+                catch { }
+            }
+        }
+
+        /// <summary>Picks the value of the focused characteristic from its list of values.</summary>
+        private void ribtnLov_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                DataRow oRow = CPgridView.GetFocusedDataRow();
+                if (oRow == null)
+                    return;
+                using (_frmSearchLOV frmLOV = new _frmSearchLOV(ref oTools, oTools.ConvertToInt(oRow["CLASS_ID"].ToString()), oTools.ConvertToInt(oRow["CHAR_ID"].ToString())))
+                {
+                    frmLOV.ShowDialog();
+                    // The list ends by Hide(), so under Mono this form, which its ShowDialog disabled, is not enabled again.
+                    this.Enabled = true;
+                    if (frmLOV.coDs != null && frmLOV.coDs.Tables.Count > 0 && frmLOV.coDs.Tables[0].Rows.Count > 0)
+                    {
+                        oRow["CHAR_VALUE"] = frmLOV.coDs.Tables[0].Rows[0]["LOV_VALUE"].ToString();
+                        oRow.AcceptChanges();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                try
+                {
+                    oTools.ErrorLog(ex.ToString(), ex.Message, string.Empty, this.Name, "Search");
+                }
+                catch { }
+            }
+        }
+
+        private void riTextValueGC_KeyDown(object sender, KeyEventArgs e)
+        {
+            Trap_KeyDown(sender, e);
+        }
+
+        private void riTextEditGC_KeyDown(object sender, KeyEventArgs e)
+        {
+            Trap_KeyDown(sender, e);
+        }
+
+        private void riNumberEditGC_KeyDown(object sender, KeyEventArgs e)
+        {
+            Trap_KeyDown(sender, e);
+        }
+
+        private void riDateEditGC_KeyDown(object sender, KeyEventArgs e)
+        {
+            Trap_KeyDown(sender, e);
+        }
+        #endregion "Advanced Panel Events"
+
+        #region "Result Events"
+        /// <summary>Select is enabled while result rows are selected.</summary>
+        private void xtlDCRSearch_SelectionChanged(object sender, EventArgs e)
+        {
+            tsbtnSelect.Enabled = xtlDCRSearch.Nodes.Count > 0 && xtlDCRSearch.Selection.Count > 0;
+        }
+
+        private void xtlDCRSearch_AfterFocusNode(object sender, NodeEventArgs e)
+        {
+            xtlDCRSearch_SelectionChanged(sender, e);
+        }
+
+        private void xtlDCRSearch_Click_1(object sender, EventArgs e)
+        {
+            xtlDCRSearch_SelectionChanged(sender, e);
+        }
+
+        private void xtlDCRSearch_MouseDown(object sender, MouseEventArgs e)
+        {
+            // The press is kept: its click count and place tell a double click on a cell.
+            oMEA = e;
+        }
+
+        private void xtlDCRSearch_MouseUp(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                if (oMEA != null && oMEA.Clicks == 2)
+                    SelectOnCell(new Point(oMEA.X, oMEA.Y));
+            }
+            catch { }
+        }
+
+        private void xtlDCRSearch_DoubleClick(object sender, EventArgs e)
+        {
+            try
+            {
+                if (oMEA != null)
+                    SelectOnCell(new Point(oMEA.X, oMEA.Y));
+            }
+            catch { }
+        }
+
+        private void xtlDCRSearch_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                SelectOnCell(new Point(e.X, e.Y));
+            }
+            catch { }
+        }
+        #endregion "Result Events"
     }
 }
