@@ -1,4 +1,4 @@
--- Tables that the search dialogs' SQL reads and writes (from shared/gaps/schema.md §2).
+-- Tables that the search dialogs' SQL reads and writes.
 -- Types are the plainest that fit how the code uses each column: text -> nvarchar (compat.sql),
 -- 0/1 flags (bit) -> int, datetime -> timestamp. Load after stubs/SqlServer/compat.sql.
 

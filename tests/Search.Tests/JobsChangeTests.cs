@@ -44,7 +44,7 @@ namespace Search.Tests
         #endregion
 
         #region CR, DCN, categories, causes, reasons, narrations, action points, MOM
-        // J38 Get_DCR (no MDI parent: modal): the look-for value narrows the search; the picked change request comes back with its requests.
+        // Get_DCR (no MDI parent: modal): the look-for value narrows the search; the picked change request comes back with its requests.
         [Fact]
         public void Dcr_SearchedAndPicked()
         {
@@ -72,7 +72,7 @@ namespace Search.Tests
             Assert.Equal("Move nozzle", Col(oDs, "DESC_OF_CHANGE_NEEDED"));
         }
 
-        // J38 Get_DCR(roDs, 1): opened for a new change request, New hands back an empty result (not null, as Cancel does).
+        // Get_DCR(roDs, 1): opened for a new change request, New hands back an empty result (not null, as Cancel does).
         [Fact]
         public void Dcr_ForNewDcr_NewHandsBackAnEmptyResult()
         {
@@ -89,7 +89,7 @@ namespace Search.Tests
             Assert.Null(oDs);
         }
 
-        // J38 Get_DCR, the dialog's other searches: "pending for me" (forwarded to me, or waiting for me in a workflow) and
+        // Get_DCR, the dialog's other searches: "pending for me" (forwarded to me, or waiting for me in a workflow) and
         // the advanced panel (raised by; a custom property from its list of values, then one typed and Enter; a change request
         // text taken from the narrations); the CR picked after it.
         [Fact]
@@ -149,7 +149,7 @@ namespace Search.Tests
             Assert.Equal("CR-3", Col(oDs, "CR_REF_NO"));
         }
 
-        // J39 Get_DCN(roDs, bMultiple): open DCNs only; one DCN, or several with bMultiple.
+        // Get_DCN(roDs, bMultiple): open DCNs only; one DCN, or several with bMultiple.
         [Theory]
         [InlineData(false, "DCN-2")]
         [InlineData(true, "DCN-1,DCN-2")]
@@ -174,7 +174,7 @@ namespace Search.Tests
             Assert.Equal(sExpected, Col(oDs, "DCN_REF_NO"));
         }
 
-        // J40 Get_CRCategory, single: id and description of the picked category, DialogResult OK.
+        // Get_CRCategory, single: id and description of the picked category, DialogResult OK.
         [Fact]
         public void CRCategory_SinglePickedIdAndDescription()
         {
@@ -190,7 +190,7 @@ namespace Search.Tests
             Assert.Equal("Safety", sDescr);
         }
 
-        // J40 Get_CRCategory, multi: the caller's ids come ticked, a tick adds one; oDsCRcategory holds only the ticked.
+        // Get_CRCategory, multi: the caller's ids come ticked, a tick adds one; oDsCRcategory holds only the ticked.
         [Fact]
         public void CRCategory_MultiFlagsPreselectedAndTicked()
         {
@@ -206,7 +206,7 @@ namespace Search.Tests
             Assert.Equal("Cost,Design", Col(oSearch.oDsCRcategory, "CATEGORY_DESCR"));
         }
 
-        // J41 Get_CauseCode: typed description filters; the cause comes back.
+        // Get_CauseCode: typed description filters; the cause comes back.
         [Fact]
         public void CauseCode_FilteredAndPicked()
         {
@@ -219,7 +219,7 @@ namespace Search.Tests
             Assert.Equal("CLI", Col(oDs, "CAUSE_CODE"));
         }
 
-        // J42 Get_ChangeReason: the picked reason comes back.
+        // Get_ChangeReason: the picked reason comes back.
         [Fact]
         public void ChangeReason_Picked()
         {
@@ -232,7 +232,7 @@ namespace Search.Tests
             Assert.Equal("Safety", Col(oDs, "REASON_DESC"));
         }
 
-        // J43 Get_ChangeRequestNarration: typed text, Search, the picked narration.
+        // Get_ChangeRequestNarration: typed text, Search, the picked narration.
         [Fact]
         public void ChangeRequestNarration_SearchedAndPicked()
         {
@@ -254,7 +254,7 @@ namespace Search.Tests
             Assert.Equal("Clash found", Col(oDs, "REQ_NARRATION"));
         }
 
-        // J45 Get_ActionPoint: look-for text, Search, the picked action point.
+        // Get_ActionPoint: look-for text, Search, the picked action point.
         [Fact]
         public void ActionPoint_SearchedAndPicked()
         {
@@ -284,7 +284,7 @@ namespace Search.Tests
             Rows("USER_MSTR", "(LOGIN_NAME, USER_NAME, USER_ID) VALUES ('jdoe', 'John Doe', 5)");
         }
 
-        // J44 Get_MOM(roDs, false): a MOM, then one of its action items; the item, its status text and actionees are merged into the caller's DataSet.
+        // Get_MOM(roDs, false): a MOM, then one of its action items; the item, its status text and actionees are merged into the caller's DataSet.
         [Fact]
         public void Mom_ActionItemMergedIntoCallersDataSet()
         {
@@ -311,7 +311,7 @@ namespace Search.Tests
             Assert.Equal("John Doe", Col(oDs, "USER_NAME", null, 1));
         }
 
-        // J44 Get_MOM(roDs, true): the selected MOMs are added as a table to the caller's DataSet.
+        // Get_MOM(roDs, true): the selected MOMs are added as a table to the caller's DataSet.
         [Fact]
         public void Mom_MultiAddsTheSelectedMomsAsATable()
         {
@@ -331,7 +331,7 @@ namespace Search.Tests
         #endregion
 
         #region Transmittals, transmittal types, submittals, lifecycle statuses
-        // J46 Get_Transmittal(roDs, null): modal; the picked transmittal comes back in roDs, also after the To list is cancelled.
+        // Get_Transmittal(roDs, null): modal; the picked transmittal comes back in roDs, also after the To list is cancelled.
         [Fact]
         public void Transmittal_ModalPickComesBack()
         {
@@ -356,7 +356,7 @@ namespace Search.Tests
             Assert.Equal("P-5", Col(oDs, "ORDER_NO"));
         }
 
-        // J46 Get_Transmittal(roDs, MDI parent, order, creator, category, status): an MDI child that searches at once for the
+        // Get_Transmittal(roDs, MDI parent, order, creator, category, status): an MDI child that searches at once for the
         // preset creator, project, category and status (true: not released); nothing comes back in roDs.
         [Fact]
         public void Transmittal_MdiPresetSearchRunsAtOnce()
@@ -380,7 +380,7 @@ namespace Search.Tests
             Assert.Null(oDs);
         }
 
-        // J46 Get_Transmittal_Info, multi: the caller's ids come ticked, a tick adds one; the ticked rows come back.
+        // Get_Transmittal_Info, multi: the caller's ids come ticked, a tick adds one; the ticked rows come back.
         [Fact]
         public void TransmittalInfo_MultiKeepsPreselectedAndTicked()
         {
@@ -395,7 +395,7 @@ namespace Search.Tests
             Assert.Equal("TR-1,TR-3", Col(oDs, "TRANS_REF_NO"));
         }
 
-        // J46 Get_Transmittal_Info(roDs, 0): Select opens the transmittal through the caller's oIShowObj instead of returning.
+        // Get_Transmittal_Info(roDs, 0): Select opens the transmittal through the caller's oIShowObj instead of returning.
         [Fact]
         public void TransmittalInfo_NotForReturn_OpensThePickedTransmittal()
         {
@@ -420,7 +420,7 @@ namespace Search.Tests
             Rows("ORDER_LCS", null);
         }
 
-        // J47 Get_TransType(order id, …) outside transmittals: the project's types of the category.
+        // Get_TransType(order id, …) outside transmittals: the project's types of the category.
         [Fact]
         public void TransType_OfTheProjectAndCategory()
         {
@@ -436,7 +436,7 @@ namespace Search.Tests
             Assert.Equal("T1", Col(oDs, "TRANS_CODE"));
         }
 
-        // J47 Get_TransType for a report: several types, the caller's "|id|" list comes ticked.
+        // Get_TransType for a report: several types, the caller's "|id|" list comes ticked.
         [Fact]
         public void TransType_ForReportPreselectedIds()
         {
@@ -450,7 +450,7 @@ namespace Search.Tests
             Assert.Equal("T2,T3", Col(oDs, "TRANS_CODE"));
         }
 
-        // J47 Get_TransType(order id, …) from a project: the project-based dialog lists the project's types; the picked row comes back.
+        // Get_TransType(order id, …) from a project: the project-based dialog lists the project's types; the picked row comes back.
         [Fact]
         public void TransType_ProjectBasedDialogPick()
         {
@@ -465,7 +465,7 @@ namespace Search.Tests
             Assert.Equal("P-5", Col(oDs, "ORDER_NO"));
         }
 
-        // J47 Get_TransType(roDs) for a transmittal: the project-based dialog over every project's types; the picked row comes back.
+        // Get_TransType(roDs) for a transmittal: the project-based dialog over every project's types; the picked row comes back.
         [Fact]
         public void TransType_ForTransmittalEveryProjectsTypes()
         {
@@ -482,7 +482,7 @@ namespace Search.Tests
             Assert.Equal("P-6", Col(oDs, "ORDER_NO"));
         }
 
-        // J47 Get_TransType(order id, …) from the transmittal workspace: a project with one type (no statuses) gets it with no dialog, Category forced to 0.
+        // Get_TransType(order id, …) from the transmittal workspace: a project with one type (no statuses) gets it with no dialog, Category forced to 0.
         [Fact]
         public void TransType_SingleProjectTypeTakenWithoutDialog()
         {
@@ -499,7 +499,7 @@ namespace Search.Tests
             Assert.Equal(0, oSearch.Category);
         }
 
-        // J48 Get_Submittal: submittals of a known type; Select opens the picked one through oIShowObj and hands nothing back;
+        // Get_Submittal: submittals of a known type; Select opens the picked one through oIShowObj and hands nothing back;
         // the grid layout written on close (hidden column, sort order) is read on the next open.
         [Fact]
         public void Submittal_OpenedAndGridLayoutKept()
@@ -555,7 +555,7 @@ namespace Search.Tests
             Rows("CONFIG_DOC", "(ALLOW_STATUS_INDPNDNT_LCS) VALUES (0)");
         }
 
-        // J26 Get_LifeCycleStatus(release category, …): only released statuses are listed, a typed code filters them; the
+        // Get_LifeCycleStatus(release category, …): only released statuses are listed, a typed code filters them; the
         // pick comes back with its revision series, DialogResult OK.
         [Fact]
         public void LifeCycleStatus_ReleasedStatusPicked()
@@ -583,7 +583,7 @@ namespace Search.Tests
             Assert.Equal("Numeric", Col(oDs, "DESCR"));
         }
 
-        // J26 Get_LifeCycleStatus, multi from the document search: the caller's codes come ticked, a tick adds one and stays
+        // Get_LifeCycleStatus, multi from the document search: the caller's codes come ticked, a tick adds one and stays
         // through a typed filter.
         [Fact]
         public void LifeCycleStatus_DocSearchMultiKeepsPreselectedAndTicked()
@@ -606,7 +606,7 @@ namespace Search.Tests
         }
         #endregion
 
-        #region Public forms callers open themselves (jobs.md §4)
+        #region Public forms callers open themselves
         // _frmSrchDCN: the ref-no criterion narrows the search; Exit hands back null.
         [Fact]
         public void SrchDCN_RefNoFiltersAndExitReturnsNull()

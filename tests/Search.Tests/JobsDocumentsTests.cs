@@ -10,7 +10,7 @@ using static Search.Tests.Result;
 
 namespace Search.Tests
 {
-    /// <summary>Jobs J23–J25, J27–J37 (documents, templates, classification), J49–J52 (part masters), J53–J55
+    /// <summary>Document, template and classification jobs, part masters and the jobs with no dialog
     /// (search-value cache, saved searches, SelectDistinct), each started through its CommomSearch method; and the
     /// public forms of this area that callers open themselves.</summary>
     public class JobsDocumentsTests
@@ -77,7 +77,7 @@ namespace Search.Tests
         #endregion
 
         #region D. Documents, templates, classification
-        // J23 Get_NonMappedTemplates: a template with its file name.
+        // Get_NonMappedTemplates: a template with its file name.
         [Fact]
         public void BlankFile_PickedTemplateComesBackWithItsFile()
         {
@@ -102,7 +102,7 @@ namespace Search.Tests
             Db.Exec("INSERT INTO ORDER_DOC_TEMPLATES (ORDER_ID, TEMPLATE_ID) VALUES (7, 1), (7, 3), (7, 4), (7, 5), (8, 2)");
         }
 
-        // J24 Get_CharacteristicTempaltes(ref iContinue, browse, …, iOrderId, ".DWG", …) with no earlier template: the
+        // Get_CharacteristicTempaltes(ref iContinue, browse, …, iOrderId, ".DWG", …) with no earlier template: the
         // project's drawing templates to insert; a local file browsed and then removed does not come back with the
         // pick, which comes back with Continue 1.
         [Fact]
@@ -132,7 +132,7 @@ namespace Search.Tests
             Assert.Equal(1, iContinue);
         }
 
-        // J24 Get_CharacteristicTempaltes(ref id, ref name, 0, "", ref file, …): the look-for text filters by name and
+        // Get_CharacteristicTempaltes(ref id, ref name, 0, "", ref file, …): the look-for text filters by name and
         // is kept in the recent values of Template_AddDoc.
         [Fact]
         public void CharacteristicTemplate_LookForFiltersAndIsRemembered()
@@ -155,7 +155,7 @@ namespace Search.Tests
             Assert.Contains("Me", oSearch.Get_SearchValueFromCache(CommomSearch.SearhModule.Template_AddDoc).Cast<string>());
         }
 
-        // J25 Get_Genealogy(eObject, true, …): only a leaf can be picked; the pick comes back as id, string and row.
+        // Get_Genealogy(eObject, true, …): only a leaf can be picked; the pick comes back as id, string and row.
         [Fact]
         public void Genealogy_LeafOnly_ParentRefused_LeafHandedBack()
         {
@@ -186,7 +186,7 @@ namespace Search.Tests
             Assert.Equal(DialogResult.OK, oSearch.DialogResult);
         }
 
-        // J25 Get_Genealogy(eObject, ref id, …) with bShowAllGen: every source, the preset id focused, typing filters;
+        // Get_Genealogy(eObject, ref id, …) with bShowAllGen: every source, the preset id focused, typing filters;
         // Cancel takes no action (0, id kept).
         [Fact]
         public void Genealogy_AllSources_PresetFocused_TypingFilters_CancelReturnsZero()
@@ -213,7 +213,7 @@ namespace Search.Tests
             Assert.Null(oDt);
         }
 
-        // J25 Get_Genealogy(eObject, false, oDsPartInfo, …): always the standard source, even for a wrench caller; any node.
+        // Get_Genealogy(eObject, false, oDsPartInfo, …): always the standard source, even for a wrench caller; any node.
         [Fact]
         public void Genealogy_WithPartInfo_StandardSourceOnly_ParentPicked()
         {
@@ -230,7 +230,7 @@ namespace Search.Tests
             Assert.Equal("Docs", sString);
         }
 
-        // J27 Get_ApprovalStatus: the caller's codes come ticked with their FAC/CAC, a tick adds one.
+        // Get_ApprovalStatus: the caller's codes come ticked with their FAC/CAC, a tick adds one.
         [Fact]
         public void ApprovalStatus_CallersCodesStayTickedWithTheirValues()
         {
@@ -250,7 +250,7 @@ namespace Search.Tests
             Assert.Equal("1", Col(oDs, "FAC", "APP_STAT_CODE='A'"));
         }
 
-        // J28 Get_InternalStatus(…, iOrderId): the project's own codes, one picked.
+        // Get_InternalStatus(…, iOrderId): the project's own codes, one picked.
         [Fact]
         public void InternalStatus_ProjectCodePicked()
         {
@@ -266,7 +266,7 @@ namespace Search.Tests
             Assert.Equal("1", Col(oDs, "REVISION_REQUIRED"));
         }
 
-        // J28 from document search, multi: preselected codes come ticked; only the ticked rows come back.
+        // from document search, multi: preselected codes come ticked; only the ticked rows come back.
         [Fact]
         public void InternalStatus_DocSearchMultiFlagsPreselectedAndTicked()
         {
@@ -289,7 +289,7 @@ namespace Search.Tests
             Db.Exec("INSERT INTO DOC_APR_REQ_CODES_MSTR (APR_REQ_CODE, APR_REQ_DESC) VALUES ('R1', 'For approval'), ('R2', 'For information'), ('R3', 'For review')");
         }
 
-        // J29 Get_ApprovalRequest from document search, multi: preselected and ticked codes.
+        // Get_ApprovalRequest from document search, multi: preselected and ticked codes.
         [Fact]
         public void ApprovalRequest_DocSearchMultiReturnsTickedCodes()
         {
@@ -309,7 +309,7 @@ namespace Search.Tests
             Assert.Equal("R1,R3", Col(oDs, "APR_REQ_CODE"));
         }
 
-        // J29 Get_ApprovalRequest with no switches: the highlighted code.
+        // Get_ApprovalRequest with no switches: the highlighted code.
         [Fact]
         public void ApprovalRequest_SinglePickedCode()
         {
@@ -327,7 +327,7 @@ namespace Search.Tests
             Db.Exec("INSERT INTO DOC_ORG_MSTR (ID, CODE, DESCR) VALUES (1, 'INT', 'Internal'), (2, 'CLI', 'Client'), (3, '-999', 'hidden'), (4, 'CON', 'Contractor')");
         }
 
-        // J30 Get_OriginType: look-for text in the description filters; Search keeps it among the recent values of
+        // Get_OriginType: look-for text in the description filters; Search keeps it among the recent values of
         // Task_OriginType; the picked type comes back.
         [Fact]
         public void OriginType_DescriptionFilteredRememberedAndPicked()
@@ -351,7 +351,7 @@ namespace Search.Tests
             Assert.Equal(new[] { "C" }, oSearch.Get_SearchValueFromCache(CommomSearch.SearhModule.Task_OriginType).Cast<string>());
         }
 
-        // J31 Get_DocOrigin.
+        // Get_DocOrigin.
         [Fact]
         public void DocOrigin_PickedOriginComesBack()
         {
@@ -365,7 +365,7 @@ namespace Search.Tests
             Assert.Equal("Client", Col(oDs, "DESCR"));
         }
 
-        // J32 Get_SheetSize.
+        // Get_SheetSize.
         [Fact]
         public void SheetSize_PickedSizeComesBack()
         {
@@ -378,7 +378,7 @@ namespace Search.Tests
             Assert.Equal("A3", Col(oDs, "SHT_DESC"));
         }
 
-        // J33 Get_AssocPurpose: from a submittal only submittal purposes; preset ids ticked; several picked.
+        // Get_AssocPurpose: from a submittal only submittal purposes; preset ids ticked; several picked.
         [Fact]
         public void AssocPurpose_SubmittalPurposesPresetAndMultiple()
         {
@@ -396,7 +396,7 @@ namespace Search.Tests
             Assert.Equal("APP,INF", Col(oDs, "PURPOSE_CODE"));
         }
 
-        // J34 Get_SubmittalDocType: typed code filters, the picked type is handed back.
+        // Get_SubmittalDocType: typed code filters, the picked type is handed back.
         [Fact]
         public void SubmittalDocType_FilteredAndPicked()
         {
@@ -411,7 +411,7 @@ namespace Search.Tests
             Assert.Equal("Data sheet", Col(oDs, "DOC_TYPE_DESC"));
         }
 
-        // J35 Get_BoardCode.
+        // Get_BoardCode.
         [Fact]
         public void BoardCode_Picked()
         {
@@ -424,7 +424,7 @@ namespace Search.Tests
             Assert.Equal("2", Col(oDs, "BOARD_ID"));
         }
 
-        // J36 Get_SelectCheckLists: the caller's check lists come ticked; Cancel keeps the list, Select hands back the changed one.
+        // Get_SelectCheckLists: the caller's check lists come ticked; Cancel keeps the list, Select hands back the changed one.
         [Fact]
         public void CheckLists_CurrentTicked_ChangedListBack()
         {
@@ -444,7 +444,7 @@ namespace Search.Tests
             Assert.Equal("DOC", Col(oDs, "CHKL_CODE"));
         }
 
-        // J37 Get_Comment: typed text, Search, the picked comment's text.
+        // Get_Comment: typed text, Search, the picked comment's text.
         [Fact]
         public void Comment_SearchedAndPickedTextComesBack()
         {
@@ -468,7 +468,7 @@ namespace Search.Tests
         #endregion
 
         #region G. Parts / BOM masters
-        // J49 Get_PartGroup and Get_Part_Group (both on frmSearchPartGroup): typed code filters; the group comes back
+        // Get_PartGroup and Get_Part_Group (both on frmSearchPartGroup): typed code filters; the group comes back
         // with its genealogy; Get_Part_Group also hands back DialogResult OK.
         [Fact]
         public void PartGroup_BothMethods_FilteredAndPickedWithGenealogy()
@@ -497,7 +497,7 @@ namespace Search.Tests
             Assert.Equal("Parts/Valves", Col(oDs, "GENEALOGY_STRING"));
         }
 
-        // J50 GetPartType: typed code filters; IS_ASSEMBLY reads YES/NO.
+        // GetPartType: typed code filters; IS_ASSEMBLY reads YES/NO.
         [Fact]
         public void PartType_FilteredAndPickedWithAssemblyFlag()
         {
@@ -518,7 +518,7 @@ namespace Search.Tests
             Assert.Equal("YES", Col(oDs, "IS_ASSEMBLY"));
         }
 
-        // J51 Get_UOM with IncludeBomWeight 1: only units counted in the BOM weight; typed code filters; the picked unit.
+        // Get_UOM with IncludeBomWeight 1: only units counted in the BOM weight; typed code filters; the picked unit.
         [Fact]
         public void Uom_WeightUnitsOnly_TypedCodeFilters_PickedUnitComesBack()
         {
@@ -542,7 +542,7 @@ namespace Search.Tests
             Assert.Equal("Kilonewton", Col(oDs, "UOM"));
         }
 
-        // J52 Get_Shape: frmSearchAdvanced over the shape search the test defines; a typed criterion, the
+        // Get_Shape: frmSearchAdvanced over the shape search the test defines; a typed criterion, the
         // double-clicked row alone handed back whole.
         [Fact]
         public void Shape_TypedCriterion_DoubleClickHandsBackTheRow()
@@ -570,7 +570,7 @@ namespace Search.Tests
         #endregion
 
         #region H. Non-dialog jobs
-        // J53 the recent search values: one row per value and module for a login (a repeat is not added), Workspace
+        // the recent search values: one row per value and module for a login (a repeat is not added), Workspace
         // and the explorer's cache keep only the last value; SaveSearchCombo adds a new text to the combo and the cache, FillSearchCombo reads them back.
         [Fact]
         public void SearchValueCache_PerLoginAndModule_WorkspaceKeepsOne_CombosSaveAndFill()
@@ -604,7 +604,7 @@ namespace Search.Tests
             Assert.Equal(new[] { "pump", "valve", "gate" }, tscbo.Items.Cast<string>());
         }
 
-        // J54 Save_Search of recent searches: each call is one numbered set; only the five newest sets stay
+        // Save_Search of recent searches: each call is one numbered set; only the five newest sets stay
         // (numbered 1..5); Open_SaveSearch finds a recent set by its criteria text.
         [Fact]
         public void SaveSearch_RecentKeepsFiveNewestSets_OpenFindsOneByCriteria()
@@ -628,7 +628,7 @@ namespace Search.Tests
             Assert.Equal(0, oDsC.Tables[0].Rows.Count);
         }
 
-        // J54 named saves: Get_Saved_Searches lists my private searches and everyone's public ones of the type;
+        // named saves: Get_Saved_Searches lists my private searches and everyone's public ones of the type;
         // Open_SaveSearch loads one private search's basic and custom rows.
         [Fact]
         public void SavedSearches_MyPrivateAndAllPublic_OneLoadedByName()
@@ -657,7 +657,7 @@ namespace Search.Tests
             Assert.Equal("steel", Col(oDsC, "SEARCH_VALUE"));
         }
 
-        // J54 Open_SaveSearch(iType, …) opens frmSaveSearch: in save mode a name typed on the private tab is saved with
+        // Open_SaveSearch(iType, …) opens frmSaveSearch: in save mode a name typed on the private tab is saved with
         // the caller's criteria; in open mode the picked public search's rows (not those of my private one of that name) are
         // added to the caller's datasets.
         [Fact]
@@ -698,7 +698,7 @@ namespace Search.Tests
             Assert.Equal("valves", Col(oDsB, "SEARCH_NAME"));
         }
 
-        // J55 SelectDistinct: one row per distinct combination of the fields, only those columns; no fields throws.
+        // SelectDistinct: one row per distinct combination of the fields, only those columns; no fields throws.
         [Fact]
         public void SelectDistinct_OneRowPerCombination()
         {
@@ -717,7 +717,7 @@ namespace Search.Tests
         }
         #endregion
 
-        #region Public forms opened by callers (jobs.md §4)
+        #region Public forms opened by callers
         // _frmCheckListSearch: typed text, Search, two items picked.
         [Fact]
         public void CheckListItems_SearchedAndTwoPicked()

@@ -40,7 +40,7 @@ namespace Search.Tests
             Db.Exec("INSERT INTO ORDER_EXT_RESOURCES (EXT_RES_ID, ORDER_ID, RES_NAME, EMAIL_ID) VALUES (1, 9, 'Vera Vendor', 'v@x.com'), (2, 9, 'Karl Client', 'k@x.com'), (3, 8, 'Other', 'o@x.com')");
         }
 
-        // J14 Get_Discipline: departments (iDept 1) pick several, only the login's disciplines under origin
+        // Get_Discipline: departments (iDept 1) pick several, only the login's disciplines under origin
         // administration; the preset-code overload focuses that code.
         [Fact]
         public void Discipline_DepartmentsUnderOriginAdministration_AndPresetCode()
@@ -72,7 +72,7 @@ namespace Search.Tests
             Assert.Equal("MEC", Col(oDs, "DISPLN_CODE"));
         }
 
-        // J15 Get_GroupUsers: the constructor's filter, the login left out for a personal folder, a group's members
+        // Get_GroupUsers: the constructor's filter, the login left out for a personal folder, a group's members
         // only, select-all of those shown; DialogResult is raised to OK.
         [Fact]
         public void GroupUsers_FilterGroupAndSelectAll()
@@ -101,7 +101,7 @@ namespace Search.Tests
             Assert.Equal("CARL", Col(oDs, "LOGIN_NAME"));
         }
 
-        // J15 Get_GroupUsers with preselected logins: the order's timesheet approvers only, the given login ticked.
+        // Get_GroupUsers with preselected logins: the order's timesheet approvers only, the given login ticked.
         [Fact]
         public void GroupUsers_TimesheetApproversWithPreselectedLogin()
         {
@@ -119,7 +119,7 @@ namespace Search.Tests
             Assert.Equal("CARL", Col(oDs, "LOGIN_NAME"));
         }
 
-        // J16 Get_SelectUsers (generic list): the caller's list is normalised (ROW_STATUS "O"), enabled users are
+        // Get_SelectUsers (generic list): the caller's list is normalised (ROW_STATUS "O"), enabled users are
         // added ("N") and listed ones removed; OK hands back the edited copy, the caller's DataSet stays as it was.
         [Fact]
         public void SelectUsers_AddsAndRemoves()
@@ -146,7 +146,7 @@ namespace Search.Tests
             Assert.Equal("ANNA,BOB", Col(oDsGiven, "LOGIN_NAME"));
         }
 
-        // J16 Get_SelectUsers for an order with its external resources: the team's internal users (IUserOrigin 0)
+        // Get_SelectUsers for an order with its external resources: the team's internal users (IUserOrigin 0)
         // are offered, the given external resource stays ticked; Cancel keeps the list, OK collects oDsExternalRes.
         [Fact]
         public void SelectUsers_OrderTeamAndExternalResources_CancelThenOK()
@@ -178,7 +178,7 @@ namespace Search.Tests
             Assert.Equal("k@x.com,v@x.com", Col(oSearch.oDsExternalRes, "EMAIL_ID"));
         }
 
-        // J16 Get_SelectUsers for SecurityDCR: the caller's own DataSet is edited.
+        // Get_SelectUsers for SecurityDCR: the caller's own DataSet is edited.
         [Fact]
         public void SelectUsers_SecurityDCR_EditsTheCallersList()
         {
@@ -193,7 +193,7 @@ namespace Search.Tests
             Assert.Equal("ANNA,CARL", Col(oDsGiven, "LOGIN_NAME"));
         }
 
-        // J16 the report, multi-project and object-security lists: a report offers disabled users of the project
+        // the report, multi-project and object-security lists: a report offers disabled users of the project
         // team; multi-project offers members of any team; object security returns 1 on OK only.
         [Fact]
         public void SelectUsers_ReportMultiProjectAndObjectSecurityLists()
@@ -223,7 +223,7 @@ namespace Search.Tests
             Assert.Equal("2", sShown);   // internal, enabled team members
         }
 
-        // J16 Get_SelectProjectTeam: the caller's DataSet is edited in place; OK collects the ticked external resources.
+        // Get_SelectProjectTeam: the caller's DataSet is edited in place; OK collects the ticked external resources.
         [Fact]
         public void SelectProjectTeam_EditsInPlaceWithExternalResources()
         {
@@ -252,7 +252,7 @@ namespace Search.Tests
             Assert.Equal("N", oDs.Tables[0].Select("LOGIN_NAME = 'CARL'")[0]["ROW_STATUS"]);
         }
 
-        // J17 Get_SelectGroups: the caller's groups come ticked and stay with the newly ticked one.
+        // Get_SelectGroups: the caller's groups come ticked and stay with the newly ticked one.
         [Fact]
         public void SelectGroups_KeepsTheCallersGroupsTicked()
         {
@@ -282,7 +282,7 @@ namespace Search.Tests
             Db.Exec("INSERT INTO USER_ORIGIN_MAP (LOGIN_NAME, ORIGIN_ID) VALUES ('BOB', 12), ('BOB', 13), ('BOB', 22), ('BOB', 23), ('BOB', 42)");
         }
 
-        // J18 Get_Customer from the database: several at a time, the caller's codes come ticked.
+        // Get_Customer from the database: several at a time, the caller's codes come ticked.
         [Fact]
         public void Customer_Database_PreselectedAndTicked()
         {
@@ -298,7 +298,7 @@ namespace Search.Tests
             Assert.Equal("Bolt,Crane", Col(oDs, "NAME"));
         }
 
-        // J18 Get_Customer under origin administration (login not ADMIN): the web API lists the login's customers.
+        // Get_Customer under origin administration (login not ADMIN): the web API lists the login's customers.
         [Fact]
         public void Customer_WebApi_PermittedOnly()
         {
@@ -319,7 +319,7 @@ namespace Search.Tests
             Assert.Equal("13", Col(oDs, "ORIGIN_ID"));
         }
 
-        // J19 Get_Vendor from the database: a source filter joins the sources; several vendors at a time.
+        // Get_Vendor from the database: a source filter joins the sources; several vendors at a time.
         [Fact]
         public void Vendor_Database_BySourceSeveral()
         {
@@ -347,7 +347,7 @@ namespace Search.Tests
             Assert.Equal("Steel,Steel", Col(oDs, "SOURCE_NAME"));
         }
 
-        // J19 Get_Vendor under origin administration: the refused token is renewed (Relogin) and the login's vendors listed.
+        // Get_Vendor under origin administration: the refused token is renewed (Relogin) and the login's vendors listed.
         [Fact]
         public void Vendor_WebApi_ReloginOnRefusedToken()
         {
@@ -367,7 +367,7 @@ namespace Search.Tests
             Assert.Equal("Wire AS", Col(oDs, "VENDOR_NAME"));
         }
 
-        // J20 Get_OtherUnit: other units only, and only the login's under origin administration.
+        // Get_OtherUnit: other units only, and only the login's under origin administration.
         [Fact]
         public void OtherUnit_PermittedOtherUnitsOnly()
         {
@@ -385,7 +385,7 @@ namespace Search.Tests
             Assert.Equal("2", Col(oDs, "ORIGIN"));
         }
 
-        // J21 Get_Servers with a selected server: that server is focused and handed back.
+        // Get_Servers with a selected server: that server is focused and handed back.
         [Fact]
         public void Servers_FocusesTheSelectedServer()
         {

@@ -7,8 +7,8 @@ using static Search.Tests.Result;
 
 namespace Search.Tests
 {
-    /// <summary>Jobs J1-J13 and J22 (projects, enquiries, areas, structure, disciplines, positions, PE, order types,
-    /// WBS, tasks, system identifiers), each started through its CommomSearch method.</summary>
+    /// <summary>Project jobs (projects, enquiries, areas, structure, disciplines, positions, PE, order types, WBS, tasks,
+    /// system identifiers), each started through its CommomSearch method.</summary>
     public class JobsProjectsTests
     {
         private Shared.Tools oTools = Db.NewTools();
@@ -31,7 +31,7 @@ namespace Search.Tests
         /// <summary>The values of sField in the first table, "," joined in row order ("" for none / null).</summary>
         #endregion
 
-        #region J1 projects
+        #region projects
         // Get_Order(ref oDs, bEnquiry, …): typed text filters, Select hands back the project; Cancel an empty DataSet.
         [Fact]
         public void Order_TypedAndPicked_CancelGivesEmpty()
@@ -144,7 +144,7 @@ namespace Search.Tests
         }
         #endregion
 
-        #region J2 enquiries
+        #region enquiries
         // Get_Enquiry lists only enquiries; the multi overload marks IS_SELECT_ALL = 0 without select-all.
         [Fact]
         public void Enquiry_OnlyEnquiries_MultiMarksIsSelectAll()
@@ -165,7 +165,7 @@ namespace Search.Tests
         }
         #endregion
 
-        #region J3 project areas
+        #region project areas
         private static void Areas()
         {
             Db.Exec("DELETE FROM WF_TEAM_MST");
@@ -214,7 +214,7 @@ namespace Search.Tests
         }
         #endregion
 
-        #region J4 order structure
+        #region order structure
         private static void Structure()
         {
             Db.Exec("DELETE FROM ORDER_STRUCTURE");
@@ -260,7 +260,7 @@ namespace Search.Tests
         }
         #endregion
 
-        #region J5 project disciplines
+        #region project disciplines
         // Get_ProjectDiscipline: the project's disciplines; Select adds one picked in the discipline picker; Remove refuses
         // one a document uses and drops another.
         [Fact]
@@ -297,7 +297,7 @@ namespace Search.Tests
         }
         #endregion
 
-        #region J6 project positions
+        #region project positions
         // Get_ProjectPosition: look-for text filters by name; the picked position with its cost; Cancel gives an empty DataSet.
         [Fact]
         public void ProjectPosition_FilteredAndPicked()
@@ -317,7 +317,7 @@ namespace Search.Tests
         }
         #endregion
 
-        #region J7 PE
+        #region PE
         // Get_PE, multi: the preselected ids plus a ticked row; DialogResult OK.
         [Fact]
         public void PE_MultiPreselectedPlusTicked()
@@ -335,7 +335,7 @@ namespace Search.Tests
         }
         #endregion
 
-        #region J8 order types
+        #region order types
         // Get_OrderType(…, ref sSelectedID, …, true): hidden types left out, the preselected ids come ticked, a tick adds one; bOKButton.
         [Fact]
         public void OrderType_MultiKeepsPreselectedAndTickedTypes()
@@ -370,7 +370,7 @@ namespace Search.Tests
         }
         #endregion
 
-        #region J9 WBS
+        #region WBS
         // Get_WBS(order id, …): the project's WBS header presets the focused WBS, which Select hands back.
         [Fact]
         public void WBS_ByOrderId_ItsWbsIsPreset()
@@ -414,7 +414,7 @@ namespace Search.Tests
         }
         #endregion
 
-        #region J10-J13 tasks
+        #region tasks
         // Get_WBSTask: typed name, Search, the picked template task with its category.
         [Fact]
         public void WBSTask_SearchedByNameAndPicked()
@@ -546,7 +546,7 @@ namespace Search.Tests
         }
         #endregion
 
-        #region J22 system identifiers
+        #region system identifiers
         // Get_SystemIdentifier: the project's identifiers, the picked one; Cancel leaves the caller's value.
         [Fact]
         public void SystemIdentifier_OfTheProject_CancelKeepsTheValue()
