@@ -505,8 +505,6 @@ namespace Search
 		{
 			string[] aSQL = new string[1];
 			string[] aVarType = new string[1];
-			string[] aVarValue = new string[1];
-			string[] apvAssocKeys = new string[1]; 
 			string sSQLTemp = string.Empty;
 			string srErrMsg = string.Empty;
 			string srDate = string.Empty;
@@ -600,9 +598,8 @@ namespace Search
 				{
 					// The delete matches on CUSTOMER_CODE alone, not on ORIGIN_ID_CUSTOMER. It
 					// runs first in the same ExecuteSQL batch as the inserts.
-					aVarValue[0]="DELETE FROM CUSTOMER_APPR_MAP WHERE CUSTOMER_CODE= N'" + oTools.CompileSQL(this.sCcode.ToString().Trim()) + "'";
+					aSQL[0]="DELETE FROM CUSTOMER_APPR_MAP WHERE CUSTOMER_CODE= N'" + oTools.CompileSQL(this.sCcode.ToString().Trim()) + "'";
 			
-					aSQL[0]=aVarValue[0];
 
 					if(oDsSearch !=null)
 					{
@@ -681,8 +678,6 @@ namespace Search
         {
             string[] aSQL = new string[1];
             string[] aVarType = new string[1];
-            string[] aVarValue = new string[1];
-            string[] apvAssocKeys = new string[1];
             string sSQLTemp = string.Empty;
             string srErrMsg = string.Empty;
             string srDate = string.Empty;
@@ -763,9 +758,8 @@ namespace Search
                 {
                     // Removes every mapping for this level, first in the same ExecuteSQL batch as
                     // the rows inserted again.
-                    aVarValue[0] = "DELETE FROM DP_LEVEL_DOC_APPR_MAP WHERE GENO_KEY=" + this.iGenoKey.ToString();
+                    aSQL[0] = "DELETE FROM DP_LEVEL_DOC_APPR_MAP WHERE GENO_KEY=" + this.iGenoKey.ToString();
 
-                    aSQL[0] = aVarValue[0];
 
                     if (oDsSearch != null)
                     {
