@@ -910,15 +910,9 @@ namespace Search
                     // One join clause is appended when the highest TABLE_ID returned is 1 or
                     // more, since every field is read from that single table. 0 gives none.
                     int iMaxTableId = oTools.ConvertToInt(oCustomCharDS.Tables[0].Compute("MAX(TABLE_ID)", "").ToString());
-                    for (int i = 1; i <= iMaxTableId && CustomCharJoins == string.Empty; i++)
-                    {
-                        if (CustomCharJoins == string.Empty)
-                            CustomCharJoins = " LEFT JOIN CUSTOM_TRANSMITTAL_CHAR_DETAILS ON CUSTOM_TRANSMITTAL_CHAR_DETAILS.OBJECT_ID=TRANSMITTAL_MST.TRANS_ID " +
-                                "AND CUSTOM_TRANSMITTAL_CHAR_DETAILS.OBJECT_TYPE = 13";
-                        else
-                            CustomCharJoins = CustomCharJoins + "  LEFT JOIN CUSTOM_TRANSMITTAL_CHAR_DETAILS CUSTOM_TRANSMITTAL_CHAR_DETAILS ON CUSTOM_TRANSMITTAL_CHAR_DETAILS.OBJECT_ID=" +
-                                "TRANSMITTAL_MST.TRANS_ID AND CUSTOM_TRANSMITTAL_CHAR_DETAILS.OBJECT_TYPE = 13";
-                    }
+                    if (iMaxTableId >= 1 && CustomCharJoins == string.Empty)
+                        CustomCharJoins = " LEFT JOIN CUSTOM_TRANSMITTAL_CHAR_DETAILS ON CUSTOM_TRANSMITTAL_CHAR_DETAILS.OBJECT_ID=TRANSMITTAL_MST.TRANS_ID " +
+                            "AND CUSTOM_TRANSMITTAL_CHAR_DETAILS.OBJECT_TYPE = 13";
                 }
             }
             catch (System.Exception err)
