@@ -1011,16 +1011,17 @@ namespace Search
         }
 
         /// <summary>
-        /// SelectLCS returns no status. The pick travels in coDs, oDtLCSC, sDispCode and sDispDesc.
+        /// SelectLCS returns false when it warned or failed, and the dialog stays open. The pick
+        /// travels in coDs, oDtLCSC, sDispCode and sDispDesc.
         /// </summary>
         private void btnSelect_Click(object sender, System.EventArgs e)
         {
-            SelectLCS();
+            if (!SelectLCS()) return;
             this.Hide();
             DialogResult = DialogResult.OK;
         }
 
-        private void SelectLCS()
+        private bool SelectLCS()
         {
             int iRevSeriesId = -1;
             int iUseExtRevSeries = -1;
@@ -1061,7 +1062,7 @@ namespace Search
                                 {
                                     System.Windows.Forms.MessageBox.Show(MsgManager.GetMessage("M_2753"),
                                                 oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                                    return;
+                                    return false;
                                 }
                                 DataRow[] drFound = dt.Select("STATUS_CODE='" + oTools.CompileSQL((xtlLCSsearch.Selection[0]["STATUS_CODE"]).ToString()) + "'");
                                 if (drFound != null && drFound.Length > 0)
@@ -1144,7 +1145,7 @@ namespace Search
                         System.Windows.Forms.MessageBox.Show(MsgManager.GetMessage("M_2753"),
                                     oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
-                        return;
+                        return false;
                     }
                     string sStatusCode = ((xtlLCSsearch.Selection[0]["STATUS_CODE"])).ToString();
                     string sStatusDesc = ((xtlLCSsearch.Selection[0]["STATUS_DESC"])).ToString();
@@ -1197,6 +1198,7 @@ namespace Search
                     coDs.AcceptChanges();
                 }
                 #endregion
+                return true;
             }
 
             catch (Exception error)
@@ -1207,7 +1209,7 @@ namespace Search
                     oTools.ErrorLog(error.ToString(), error.Message, "", this.Name, "Search");
                 }
                 catch { }
-                return;
+                return false;
             }
             finally
             {
@@ -1533,7 +1535,7 @@ namespace Search
 
         private void tsbSelect_Click(object sender, EventArgs e)
         {
-            SelectLCS();
+            if (!SelectLCS()) return;
             this.Hide();
             DialogResult = DialogResult.OK;
         }
@@ -1659,7 +1661,7 @@ namespace Search
 
         private void frmLifecycleStatusSearch_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            SelectLCS();
+            if (!SelectLCS()) return;
             DialogResult = DialogResult.OK;
             this.Hide();
         }
@@ -1796,7 +1798,7 @@ namespace Search
             if (!bFromTransLCSLink)
             {
                 bFromSelectClick = false;
-                SelectLCS();
+                if (!SelectLCS()) return;
                 if (bMultiSelect)
                 {
                     if (coDs != null && coDs.Tables.Count > 0 && coDs.Tables[0].Rows.Count > 0)

@@ -218,11 +218,11 @@ namespace Search
                             // command.
                             this.oDsitem.Merge(oDataSet);
 
+                            // A thrown exception or a failed fetch skips this line, so
+                            // iSelectionSuccessful stays 0 when the fetch fails or finds no rows,
+                            // or a STATUS value will not convert.
+                            iSelectionSuccessful = 1;
                         }
-
-                        // A thrown exception skips this line, so iSelectionSuccessful stays 0 when
-                        // the fetch finds no rows or a STATUS value will not convert.
-                        iSelectionSuccessful = 1;
                     }
                 }
             }

@@ -1388,6 +1388,7 @@ namespace Search
             // 
             // gcCol5
             // 
+            this.gcCol5.FieldName = "COL5";
             this.gcCol5.Name = "gcCol5";
             resources.ApplyResources(this.gcCol5, "gcCol5");
             // 

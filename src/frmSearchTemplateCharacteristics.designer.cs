@@ -348,7 +348,7 @@ namespace Search
 
               if (iRetVal != -1)
             {
-                if (oDsTemplate == null || oDsTemplate.Tables.Count == 0)
+                if (oDsTemplate != null && oDsTemplate.Tables.Count > 0)
                 {
                     oDsTemplate.Tables[0].PrimaryKey = new System.Data.DataColumn[] { oDsTemplate.Tables[0].Columns["TEMPLATE_ID"] };
                 }

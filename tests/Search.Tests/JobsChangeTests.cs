@@ -555,8 +555,8 @@ namespace Search.Tests
             Rows("CONFIG_DOC", "(ALLOW_STATUS_INDPNDNT_LCS) VALUES (0)");
         }
 
-        // Get_LifeCycleStatus(release category, …): only released statuses are listed, a typed code filters them; the
-        // pick comes back with its revision series, DialogResult OK.
+        // Get_LifeCycleStatus(release category, …): only released statuses are listed, a typed code filters them; Select
+        // with no row warns and stays open; the pick comes back with its revision series, DialogResult OK.
         [Fact]
         public void LifeCycleStatus_ReleasedStatusPicked()
         {
@@ -564,18 +564,27 @@ namespace Search.Tests
             CommomSearch oSearch = new CommomSearch(ref oTools);
             DataSet oDs = null;
             int iShown = 0, iFiltered = 0;
+            bool bOpenAfterWarning = false;
+            System.Collections.Generic.List<string> lMessages = Dialog.Messages = new System.Collections.Generic.List<string>();
             Dialog.When<frmLifecycleStatusSearch>(f =>
             {
                 iShown = Dialog.Shown(f, "xtlLCSsearch");
+                Dialog.Type(f, "txtLCSCode", "X");
+                Dialog.Click(f, "tsbSearch");
+                Dialog.Click(f, "tsbSelect");
+                bOpenAfterWarning = f.Visible;
                 Dialog.Type(f, "txtLCSCode", "R1");
                 Dialog.Click(f, "tsbSearch");
                 iFiltered = Dialog.Shown(f, "xtlLCSsearch");
                 Dialog.Pick(f, "xtlLCSsearch", "STATUS_CODE", "R1");
                 Dialog.Click(f, "tsbSelect");
             });
-            oSearch.Get_LifeCycleStatus(2, 1, 0, ref oDs, ref sErr);
+            try { oSearch.Get_LifeCycleStatus(2, 1, 0, ref oDs, ref sErr); }
+            finally { Dialog.Messages = null; }
             Dialog.Check();
             Assert.Equal(2, iShown);
+            Assert.Equal(new[] { WMsg.MsgManager.GetMessage("M_2753") }, lMessages);
+            Assert.True(bOpenAfterWarning);
             Assert.Equal(1, iFiltered);
             Assert.Equal(DialogResult.OK, oSearch.DialogResult);
             Assert.Equal("For review", Col(oDs, "STATUS_DESC"));

@@ -605,7 +605,7 @@ namespace Search.Tests
         }
 
         // Save_Search of recent searches: each call is one numbered set; only the five newest sets stay
-        // (numbered 1..5); Open_SaveSearch finds a recent set by its criteria text.
+        // (numbered 1..5); Open_SaveSearch finds my recent set of the type by its criteria text.
         [Fact]
         public void SaveSearch_RecentKeepsFiveNewestSets_OpenFindsOneByCriteria()
         {
@@ -621,6 +621,8 @@ namespace Search.Tests
             Assert.Equal("crit2,crit3,crit4,crit5,crit6", Col(oDs, "WCRITERIA"));
             Assert.Equal("1,2,3,4,5", Col(oDs, "SL_NO"));
             Assert.Equal("5", Col(oDs, "SL_NO", "WCRITERIA='crit6'"));
+            Db.Exec("INSERT INTO SAVE_SEARCH (SEARCH_NAME, IS_PUBLIC, SEARCH_TYPE, LOCATION_TYPE, SEARCH_LOCATION, SEARCH_VALUE, LOGIN_NAME, WCRITERIA) VALUES " +
+                "('crit4', 2, 3, 0, 'txtDocNo', 'X-1', 'jdoe', 'crit4'), ('crit4', 2, 5, 0, 'txtDocNo', 'X-2', @p0, 'crit4')", oTools.LoginName);
 
             DataSet oDsB = new DataSet(), oDsC = new DataSet();
             Assert.Equal(1, oSearch.Open_SaveSearch("crit4", (int)Shared.Enumerators.Search.MRU, 3, ref oDsB, ref oDsC, ref sErr));
@@ -787,7 +789,7 @@ namespace Search.Tests
             Db.Exec("INSERT INTO PART_TYPE_MASTER (PART_TYPE_ID, PART_TYPE_CODE, PART_TYPE_DESC, IS_ASSEMBLY) VALUES " +
                 "(1, 'BRACKET', 'Wall bracket', 0), (2, 'BOLT', 'Hex bolt', 0), (3, 'PUMP', 'Pump set', 1), (4, 'PANEL', 'Control panel', 1), (5, 'VALVE', 'Valve unit', 1)");
             Shared.Enumerators.SearchIds eId = Shared.Enumerators.SearchIds.PartTypeId;
-            SearchDefinition(eId, "PART_TYPE_MASTER", "PART_TYPE_CODE", "TEXT", "Code", 0, "PART_TYPE_DESC", "TEXT", "Description", 0, "IS_ASSEMBLY", "NUMERIC", "Kind", 1);
+            SearchDefinition(eId, "PART_TYPE_MASTER", "PART_TYPE_CODE", "TEXT", "Code", 0, "PART_TYPE_DESC", "TEXT", "Description", 0, "IS_ASSEMBLY", "NUMERIC", "Kind", 1, "PART_TYPE_ID", "NUMERIC", "Id", 0);
             Db.Exec("INSERT INTO SEARCH_LOV (SEARCH_ID, FIELD_NAME, TABLE_NAME, DISPLAY_FIELD, FILTER_FIELD) VALUES (@p0, 'IS_ASSEMBLY', '', 'Part', '0'), (@p0, 'IS_ASSEMBLY', '', 'Assembly', '1')", (int)eId);
             frmSearchAdvanced frm = new frmSearchAdvanced(ref oTools, eId, Shared.Enumerators.SearchSelection.MULTIPLE_SELECTION, "", "");
             Dialog.When<frmSearchAdvanced>(f =>
@@ -808,6 +810,7 @@ namespace Search.Tests
                 Dialog.Field<CheckBox>(f, "chkShowCustomView").Checked = true;
                 Assert.True(Dialog.DrawnTicked(f, "grdSearchResults", "COL2", "PUMP", "_W_SEARCH_RESULT_SEL"));
                 Dialog.Tick(f, "grdSearchResults", "COL2", "VALVE", "_W_SEARCH_RESULT_SEL");
+                Dialog.ClickCell(f, "grdSearchResults", "COL2", "VALVE", "COL5"); // the grid view shows the fourth field
                 Assert.Equal("Assembly", Dialog.Field<DataSet>(f, "oDsSearchDisplay").Tables[0].Rows[0]["COL4"]);
                 Dialog.Click(f, "tsbSelect");
             });
